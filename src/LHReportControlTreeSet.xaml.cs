@@ -1,0 +1,175 @@
+using System.Windows;
+using System.Windows.Controls;
+using C1.WPF.FlexReport;
+
+namespace LH_WelviNor_Main
+{
+    public partial class LHReportControlTreeSet : UserControl
+    {
+        /*-------------*/
+        /* 宣言or取得 */
+        /*-----------*/
+        private C_RadioBoxV[] m_radio = new C_RadioBoxV[(int)ENUM_RADIO.TOTAL];
+        /// <summary>
+        /// This is read when the field is initialised, so the control must be built after
+        /// Application.Current.MainWindow is a MainWindow.
+        /// </summary>
+        private MainWindow m_main = (MainWindow)Application.Current.MainWindow;//MainWindowのデータを取得
+
+        private enum ENUM_RADIO
+        {
+            SET,
+
+            /// <summary>
+            /// TOTAL sizes m_radio, so new entries must go above it.
+            /// </summary>
+            TOTAL
+        }
+
+
+        /*-----------*/
+        /* 宣言終了 */
+        /*-------------*/
+
+        // コンストラクタ
+        public LHReportControlTreeSet()
+        {
+            // InitializeComponent must run first; Init_Controls then reads the RadioBox field it
+            // assigns.
+            InitializeComponent();
+            //初期化
+            Init_Pre();
+        }//public LHReportControlTreeSet()//コンストラクタ
+
+        ///--------------------------------------------------
+        // ラジオボタンチェック
+        private void RadioBox_Check(object sender, RoutedEventArgs e)
+        {
+            //ラジオ切り替え
+            m_main.m_rep_meas.other.patarn = m_radio[0].Get_Check();
+
+            // The stored pattern is updated before Change_Patarn and the grid refresh so that both
+            // see the new choice.
+            m_main.Change_Patarn();
+            m_main.Change_Grid_Report_All(4, 0, 2);
+        }//private void RadioBox_Check(object sender, RoutedEventArgs e)
+
+        /*-------------------*/
+        /* ここから関数処理 */
+        /*-----------------*/
+        ///---------------------------------------------------
+        //初期化
+        public void Init_Update()
+        {
+            // 言語
+            Init_Language();
+
+            // 画面更新
+            Init_Radio();
+        }//public void Init_Update()
+
+        ///---------------------------------------------------
+        //言語変更
+        public void Change_Language()
+        {
+            // 言語
+            Init_Language();
+        }//public void Change_Language()
+
+        ///---------------------------------------------------
+        //座標変更
+        public void Change_Pos()
+        {
+            // 画面更新
+            Init_Radio();
+        }//public void Change_Pos()
+
+        ///--------------------------------------------------
+        //初期化
+        //　言語入れ替え
+        private void Init_Language()
+        {
+            // The configured app language selects the column name used for every lookup in the
+            // language table below.
+            string LANG_CODE = m_main.DB_LANG_COL[m_main.m_config_app.app.lang.app];
+
+            //言語
+            string Text_t_5 = m_main.m_dt[0].Rows[22][LANG_CODE].ToString();//「曲線モード」
+            string Text_t_6 = m_main.m_dt[0].Rows[218][LANG_CODE].ToString();//「プラグ選択」
+            string Text_t_7 = m_main.m_dt[0].Rows[284][LANG_CODE].ToString();//「以下の条件を設定」(アサート)
+            string Text_t_8 = m_main.m_dt[0].Rows[285][LANG_CODE].ToString();//「以上の条件が入力されたら」(アサート)
+            string Text_t_9 = m_main.m_dt[0].Rows[219][LANG_CODE].ToString();//「試験開始PLUGターン数」
+            string Text_t_10 = m_main.m_dt[0].Rows[143][LANG_CODE].ToString();//「LH絶対値」
+            string Text_t_11 = m_main.m_dt[0].Rows[2][LANG_CODE].ToString();//「採取回数」
+            string Text_t_12 = m_main.m_dt[0].Rows[3][LANG_CODE].ToString();//「伝送時間」
+            string Text_t_13 = m_main.m_dt[0].Rows[291][LANG_CODE].ToString();//「簡易モード」
+            string Text_t_14 = m_main.m_dt[0].Rows[23][LANG_CODE].ToString();//「最終PLUGターン数」
+            //--------
+            //モード
+            string model_4 = m_main.DB_PATARN_COL[0];
+            // Row 0 of the pattern table picks between the two assert texts; only "0" chooses the
+            // first.
+            string model_5 = ((m_main.m_dt[2].Rows[0][model_4].ToString() == "0") ? (Text_t_7) : (Text_t_8));
+            string model_6;
+            // Row 26 picks the absolute-value label; "0" gives the transmission-time text and
+            // anything else the sample-count text.
+            string model_7 = ((m_main.m_dt[2].Rows[26][model_4].ToString() == "0") ? (Text_t_12) : (Text_t_11));
+            model_6 = m_main.m_dt[2].Rows[25][model_4].ToString();
+            // A turn count of "-1" in row 25 is shown as the final PLUG turn text instead of a
+            // number.
+            if (model_6 == "-1") model_6 = Text_t_14;//「最終PLUGターン数」
+
+            m_radio[(int)ENUM_RADIO.SET].text_11 = Text_t_5 + "1";
+            // This builds a two-line label, such as "plug:assert,turns:5" then "(abs:time)", with
+            // the newline splitting the lines.
+            m_radio[(int)ENUM_RADIO.SET].text_12 = Text_t_6 + ":" + model_5 + "," + Text_t_9 + ":" + model_6.ToString() + "\n(" + Text_t_10 + ":" + model_7 + ")";
+
+            model_4 = m_main.DB_PATARN_COL[1];
+            model_5 = ((m_main.m_dt[2].Rows[0][model_4].ToString() == "0") ? (Text_t_7) : (Text_t_8));
+            model_7 = ((m_main.m_dt[2].Rows[26][model_4].ToString() == "0") ? (Text_t_12) : (Text_t_11));
+            model_6 = m_main.m_dt[2].Rows[25][model_4].ToString();
+            if (model_6 == "-1") model_6 = Text_t_14;//「最終PLUGターン数」
+
+            m_radio[(int)ENUM_RADIO.SET].text_21 = Text_t_5 + "2";
+            m_radio[(int)ENUM_RADIO.SET].text_22 = Text_t_6 + ":" + model_5 + "," + Text_t_9 + ":" + model_6.ToString() + "\n(" + Text_t_10 + ":" + model_7 + ")";
+
+            model_4 = m_main.DB_PATARN_COL[2];
+            model_5 = ((m_main.m_dt[2].Rows[0][model_4].ToString() == "0") ? (Text_t_7) : (Text_t_8));
+            model_7 = ((m_main.m_dt[2].Rows[26][model_4].ToString() == "0") ? (Text_t_12) : (Text_t_11));
+            model_6 = m_main.m_dt[2].Rows[25][model_4].ToString();
+            if (model_6 == "-1") model_6 = Text_t_14;//「最終PLUGターン数」
+
+            m_radio[(int)ENUM_RADIO.SET].text_31 = Text_t_5 + "3";
+            m_radio[(int)ENUM_RADIO.SET].text_32 = Text_t_6 + ":" + model_5 + "," + Text_t_9 + ":" + model_6.ToString() + "\n(" + Text_t_10 + ":" + model_7 + ")";
+
+            // The fourth option is the simple mode; it reads nothing from the pattern table, and
+            // its second line is left empty.
+            m_radio[(int)ENUM_RADIO.SET].text_41 = Text_t_13;
+            m_radio[(int)ENUM_RADIO.SET].text_42 = "";
+        }//private void Init_Language()
+
+        //　画面更新
+        private void Init_Radio()
+        {
+            //ラジオ
+            m_radio[(int)ENUM_RADIO.SET].Set_Check(m_main.m_rep_meas.other.patarn);
+        }//private void Init_Radio()
+        //---------------------------------
+
+        ///--------------------------------
+        //初期化
+        private void Init_Pre()
+        {
+            Init_Controls();
+        }//private void Init_Pre()
+        //--------
+        //コントロール作成
+        private void Init_Controls()
+        {
+            // The XAML RadioBox fills the SET slot; until then m_radio[0] is null and every
+            // handler would fail.
+            m_radio[(int)ENUM_RADIO.SET] = RadioBox;
+        }//private void Init_Controls()
+        //---------------------------------
+    }//public partial class LHReportControlTreeSet : System.Windows.Controls.UserControl
+}

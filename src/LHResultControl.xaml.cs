@@ -1,0 +1,37 @@
+using System.Windows;
+using System.Windows.Controls;
+
+namespace LH_WelviNor_Main
+{    public partial class LHResultControl : UserControl
+    {
+        /// <summary>
+        /// The cast runs during construction, so the application's main window must already be a
+        /// MainWindow. Otherwise this control throws InvalidCastException.
+        /// </summary>
+        private MainWindow m_main = (MainWindow)System.Windows.Application.Current.MainWindow;
+
+        private int[] TARGET = { 146, 147, -1 };
+        private int[] HEAD = { 145, 145, -1 };
+
+        public LHResultControl()
+        {
+            InitializeComponent();
+        }
+        public void Init_Update()
+        {
+            this.Init_Language();
+        }
+        /// <summary>
+        /// This reapplies the same header texts as Init_Update.
+        /// </summary>
+        public void Change_Language()
+        {
+            this.Init_Language();
+        }
+
+        private void Init_Language()
+        {
+            m_main.TopText_Change_Language(TopBoxB_Top, HEAD, TARGET);
+        }
+    }
+}
