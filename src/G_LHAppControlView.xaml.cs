@@ -7,7 +7,7 @@ using System.Windows.Controls;
 using Microsoft.Win32;
 
 using LH_WelviNor_Main;
-using STRUCT_APP;
+using static LH_WelviNor_Main.STRUCT_APP;
 
 namespace LH_WelviNor_Main
 {

@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows;
 using System.Windows.Controls;
 
-using LH_Communication_Tool;
 
 namespace
     LH_WelviNor_Main

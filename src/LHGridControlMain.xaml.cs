@@ -4,8 +4,6 @@ using System.Data;
 using System.Windows;
 using System.Windows.Controls;
 
-using LH_Communication_Tool;
-using PARAM_FILTER;
 
 namespace
     LH_WelviNor_Main
