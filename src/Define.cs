@@ -259,4 +259,120 @@ namespace LH_WelviNor_Main
 
     public enum SUMMONER_LH_MODE { BASE, EDIT, TOTAL };
 
+    /// <summary>
+    /// Measure modes of the gauge's result screen, the values of m_user_control.v_meas
+    /// (ENUM_APP.MODE_MEAS, 1-based); Get_Meas_Index gives v_meas - 1.
+    /// </summary>
+    public enum MEAS
+    {
+        SIMPLE = (int)ENUM_APP.MODE_MEAS.SIM, ADVANCE, TWO_DIM, PROG
+    };
+
+    /// <summary>
+    /// Sizes in bytes of the value Combo.Set_Id writes through its pointer.
+    /// </summary>
+    public enum ENUM_ARITH { INT = sizeof(int) };
+
+    /// <summary>
+    /// Row filter sections: each is bit n of filter.row.slide (ENUM_APP.FILTER_ROW_ELEM order)
+    /// and slot n of the shared slide array.
+    /// </summary>
+    public enum ENUM_SLIDE
+    {
+        DATE = (int)ENUM_APP.FILTER_ROW_ELEM.DATE, LIST, JUDGE, TYPE, ITEM,
+        TOTAL
+    };
+
+    /// <summary>
+    /// Judge filter boxes; bit n of filter.row.judge keeps rows whose r_judge is n
+    /// (ENUM_APP.MEASURE_JUDGE order), and n indexes CONST_APP.STRING_JUDGE.
+    /// </summary>
+    public enum ENUM_JUDGE
+    {
+        NON = (int)ENUM_APP.MEASURE_JUDGE.NON, GO, NGP, NGM,
+        TOTAL
+    };
+
+    /// <summary>
+    /// Type filter boxes; bit n of filter.row.type keeps rows whose r_type is n
+    /// (ENUM_APP.MEASURE_TYPE_RES order).
+    /// </summary>
+    public enum ENUM_TYPE
+    {
+        HEIGHT_UP = (int)ENUM_APP.MEASURE_TYPE_RES.HEIGHT_UP, HEIGHT_DOWN, CIRCLE_HOLE, CIRCLE_SHAFT, WIDTH_IN, WIDTH_OUT,
+        MAXMIN_SHAFT_UP, MAXMIN_HOLE_UP, MAXMIN_HOLE_DOWN, MAXMIN_SHAFT_DOWN, MAXMIN_UP, MAXMIN_DOWN,
+        TAPER, PERPEND, ANGLE1, DISTANCE, CALCLATE, ABS, INC,
+        COORD_SET, RECALL, POLER, XY, COORD_DIFF, ANGLE2, ANGLE3, CIRCLE_PITCH, REGRESS,
+        TOTAL
+    };
+
+    /// <summary>
+    /// Judge masks the filter's All box sets and clears: ALL is one bit per ENUM_JUDGE box.
+    /// </summary>
+    public enum COND_FILTER_JUDGE_ON { NON = 0, ALL = (1 << (int)ENUM_JUDGE.TOTAL) - 1 };
+
+    /// <summary>
+    /// Type masks the filter's All box sets and clears: ALL is one bit per ENUM_TYPE box.
+    /// </summary>
+    public enum COND_FILTER_TYPE_ON { NON = 0, ALL = (1 << (int)ENUM_TYPE.TOTAL) - 1 };
+
+    /// <summary>
+    /// Slots of the list-number range; NULL marks a bound that is not set (the one int the
+    /// range boxes, limited to plus or minus int.MaxValue, cannot give).
+    /// </summary>
+    public enum ENUM_LIST { START = (int)ENUM_APP.FILTER_ROW_ELEM_LIST.S, END, NULL = int.MinValue };
+
+    /// <summary>
+    /// Key limits of U_TextBlockTextBox.m_mode (TEXT_PRE_MODE): INT takes signed whole numbers.
+    /// </summary>
+    public enum ENUM_KEYLIMIT { INT = (int)TEXT_PRE_MODE.INT };
+
+    /// <summary>
+    /// Texts of the row filter sections: member + 1 is the row of the application text table.
+    /// </summary>
+    public enum FILE_COLUMN
+    {
+        ALL_SELECT = (int)LANGUAGE_DATA_APP.LANG_ALL_SELECT - 1,
+        ENABLE = (int)LANGUAGE_DATA_APP.LANG_FILTER_ENABLE - 1,
+        F_LIST_START = (int)LANGUAGE_DATA_APP.LANG_START - 1,
+        F_LIST_END = (int)LANGUAGE_DATA_APP.LANG_END - 1,
+        F_JUDGE = (int)LANGUAGE_DATA_APP.LANG_MEAS_JUDGE - 1,
+        F_TYPE = (int)LANGUAGE_DATA_APP.LANG_MEAS_TYPE - 1,
+        HEIGHT_UP = (int)LANGUAGE_DATA_APP.LANG_TYPE_HEIGHT_UP - 1,
+        HEIGHT_DW = (int)LANGUAGE_DATA_APP.LANG_TYPE_HEIGHT_DOWN - 1,
+        CIRCLE_HOL = (int)LANGUAGE_DATA_APP.LANG_TYPE_CIRCLE_HOLE - 1,
+        CIRCLE_SHA = (int)LANGUAGE_DATA_APP.LANG_TYPE_CIRCLE_SHAFT - 1,
+        WIDTH_IN = (int)LANGUAGE_DATA_APP.LANG_TYPE_WIDTH_IN - 1,
+        WIDTH_OUT = (int)LANGUAGE_DATA_APP.LANG_TYPE_WIDTH_OUT - 1,
+        MAXMIN_SHA_U = (int)LANGUAGE_DATA_APP.LANG_TYPE_SHAFT_UP - 1,
+        MAXMIN_HOL_D = (int)LANGUAGE_DATA_APP.LANG_TYPE_HOLE_DOWN - 1,
+        MAXMIN_HOL_U = (int)LANGUAGE_DATA_APP.LANG_TYPE_HOLE_UP - 1,
+        MAXMIN_SHA_D = (int)LANGUAGE_DATA_APP.LANG_TYPE_SHAFT_DOWN - 1,
+        MAXMIN_SHA_UD = (int)LANGUAGE_DATA_APP.LANG_TYPE_MAXMIN_UP - 1,
+        MAXMIN_HOL_UD = (int)LANGUAGE_DATA_APP.LANG_TYPE_MAXMIN_DOWN - 1,
+        TAPER = (int)LANGUAGE_DATA_APP.LANG_TYPE_TAPER - 1,
+        PERPEND = (int)LANGUAGE_DATA_APP.LANG_TYPE_PERPEND - 1,
+        ANGLE1 = (int)LANGUAGE_DATA_APP.LANG_TYPE_ANGLE_1 - 1,
+        DISTANCE = (int)LANGUAGE_DATA_APP.LANG_TYPE_DISTANCE - 1,
+        CALCLATE = (int)LANGUAGE_DATA_APP.LANG_TYPE_CALCLATE - 1,
+        COORD_SET = (int)LANGUAGE_DATA_APP.LANG_TYPE_COORD_SET - 1,
+        RECALL = (int)LANGUAGE_DATA_APP.LANG_TYPE_RECALL - 1,
+        POLAR = (int)LANGUAGE_DATA_APP.LANG_TYPE_POLER - 1,
+        XY = (int)LANGUAGE_DATA_APP.LANG_TYPE_2D - 1,
+        COORD_SPACE = (int)LANGUAGE_DATA_APP.LANG_TYPE_COORD_DIFF - 1,
+        ANGLE2 = (int)LANGUAGE_DATA_APP.LANG_TYPE_ANGLE_2 - 1,
+        ANGLE3 = (int)LANGUAGE_DATA_APP.LANG_TYPE_ANGLE_3 - 1,
+        CIRCLE_INTERVAL = (int)LANGUAGE_DATA_APP.LANG_TYPE_CIRCLE_PITCH - 1,
+        PROFILE = (int)LANGUAGE_DATA_APP.LANG_TYPE_REGRESS - 1,
+    };
+
+    /// <summary>
+    /// Rows of the application text table the judge filter takes as they are.
+    /// </summary>
+    public enum FILE_DATA_ROW { NON = (int)LANGUAGE_DATA_APP.LANG_NON_JUDGE };
+
+    /// <summary>
+    /// Columns of CONST_APP.STRING_JUDGE: TEXT puts the sign first ("+NG").
+    /// </summary>
+    public enum ENUM_COLUMN { TEXT = 0 };
 }

@@ -589,14 +589,6 @@ namespace LH_WelviNor_Main
         public String str { get; set; }
     }
 
-    // VTF Data Class.
-    // Point XY Class.
-    public class POINT_XY
-    {
-        public double x { get; set; }
-        public double y { get; set; }
-    }
-
     // Data Item Class.
     public class DATA_ITEM
     {
@@ -627,23 +619,6 @@ namespace LH_WelviNor_Main
         public int col { get; set; }
     }
 
-    // VTF Data Class.
-    // VTF CORE Class.
-    public class VTF_CORE
-    {
-        public List<POINT_XY> data { get; set; }
-        public double up { get; set; }
-        public double down { get; set; }
-        public double max { get; set; }
-    }
-
-    // VTF DATA Class.
-    public class VTF_DATA
-    {
-        public int index { get; set; }
-        public VTF_CORE[] data { get; set; }
-    }
-
     // MEAS OTHER Class.
     public class MEASURE_OTHER
     {
@@ -670,43 +645,6 @@ namespace LH_WelviNor_Main
         public string r_list { get; set; }
     }
 
-    // Result Class.
-    public class RESULT_BASE
-    {
-        // Shallow Copy.
-        public object Clone()
-        {
-            // MemberwiseClone copies every field once, so a copy shares the same string instances
-            // as the source.
-            return this.MemberwiseClone();
-        }
-
-        // Shallow Copy.
-        public RESULT_BASE ShallowCopy()
-        {
-            return (RESULT_BASE)this.Clone();
-        }
-
-        public int r_no { get; set; }
-        public int r_abs { get; set; }
-        public string r_label { get; set; }
-        public int r_type { get; set; }
-        public int r_item { get; set; }
-        public double r_value { get; set; }
-        public int r_digit { get; set; }
-        public int r_unit { get; set; }
-        public int r_judge { get; set; }
-        public double r_design { get; set; }
-        public double r_tol_up { get; set; }
-        public double r_tol_down { get; set; }
-        public double r_diff { get; set; }
-        public double r_limit_up { get; set; }
-        public double r_limit_down { get; set; }
-        public DateTime r_date_time { get; set; }
-
-        public int d_sepa { get; set; }
-    }
-	
     // Result View Class.
     public class RESULT_VIEW
     {
@@ -888,13 +826,6 @@ namespace LH_WelviNor_Main
 
         // Type
         public byte[] i_type { get; set; }
-    }
-
-    // Result Info Class.
-    public class RESULT_INFO
-    {
-        public int r_no { get; set; }
-        public string r_list { get; set; }
     }
 
     // Result Class.
