@@ -60,13 +60,13 @@ namespace LH_WelviNor_Main
             for (int i = 0; i < data.data.Count; i++) m_data.Add(new DATA_ITEM() { x_pos = data.data[i].x, value = data.data[i].y, up = data.up, down = data.down });
         }
 
-        private void Set_Axis(double[] max, int index)
+        private unsafe void Set_Axis(double[] max, int index)
         {
             if (!Convert.ToBoolean(m_data.Count)) return;
 
             double unit_x, unit_y, x_min, x_max, y_min, y_max;
             CSTRING x_str = new CSTRING(), y_str = new CSTRING(), format = new CSTRING();
-            m_main.Get_MajorUnit_All(m_data, max, index, out unit_x, out x_min, out x_max, x_str, out unit_y, out y_min, out y_max, y_str, format);
+            m_main.Get_MajorUnit_All(m_data, max, index, &unit_x, &x_min, &x_max, x_str, &unit_y, &y_min, &y_max, y_str, format);
 
             flexChart.AxisX.MajorUnit = unit_x;
             flexChart.AxisX.Min = x_min;

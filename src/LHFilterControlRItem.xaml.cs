@@ -379,9 +379,9 @@ namespace LH_WelviNor_Main
         /// </summary>
         private void All_Select()
         {
-            // When the box is on, every bit of 0xFFFFF (bits 0 to 19) is set; when it is off, the
+            // When the box is on, every bit of 0x7FFFF (bits 0 to 18, one per box) is set; when it is off, the
             // mask is cleared to zero.
-            m_config.item = m_check_a[(int)ENUM_CHECKBOX_A.ALL_SELECT].onoff ? 0xFFFFF : 0x0000;
+            m_config.item = m_check_a[(int)ENUM_CHECKBOX_A.ALL_SELECT].onoff ? 0x7FFFF : 0x0000;
         }
 
         /// <summary>
@@ -423,9 +423,9 @@ namespace LH_WelviNor_Main
         /// </summary>
         private void Init_Check_All()
         {
-            // This compares the whole mask with 0xFFFFF, so the box is checked only when all of
-            // bits 0 to 19 are set.
-            CheckBox_All.onoff = (m_config.item == 0xFFFFF) ? true : false;
+            // This compares the whole mask with 0x7FFFF, so the box is checked only when all of
+            // bits 0 to 18 are set.
+            CheckBox_All.onoff = (m_config.item == 0x7FFFF) ? true : false;
         }
 
         /// <summary>

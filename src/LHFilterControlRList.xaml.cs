@@ -124,10 +124,9 @@ namespace LH_WelviNor_Main
             int start = m_config.list[(int) ENUM_LIST.START];
             int end = m_config.list[(int) ENUM_LIST.END];
             
-            if ( start != (int) ENUM_LIST.NULL )
-                m_textbox[(int) ENUM_TEXTBOX.START].Text = start.ToString();
-            if ( end != (int) ENUM_LIST.NULL )
-                m_textbox[(int) ENUM_TEXTBOX.END].Text = end.ToString();
+            // An unset bound shows an empty box.
+            m_textbox[(int) ENUM_TEXTBOX.START].Text = ( start != (int) ENUM_LIST.NULL ) ? start.ToString() : "";
+            m_textbox[(int) ENUM_TEXTBOX.END].Text = ( end != (int) ENUM_LIST.NULL ) ? end.ToString() : "";
         }
 
         private void Init_Pre()

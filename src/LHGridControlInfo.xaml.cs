@@ -121,6 +121,7 @@ namespace
             for (ppp = 0, ppp_max = buf.Count; ppp < ppp_max; ppp++)
                 m_data[top].Add(new RESULT_INFO
                 {
+                    r_no = buf[ppp].r_no,
                     r_list = meas_under + buf[ppp].r_list,
                 });
         }

@@ -19,6 +19,8 @@ namespace
         private enum ENUM_BUTTON : int
         {
             REPORT,
+            FILTER_R,
+            FILTER_C,
             TOTAL,
         }
 
@@ -52,7 +54,7 @@ namespace
         // Param
         //------------------------------------------------
         private int[] TARGET_B = new int[(int)ENUM_BUTTON.TOTAL] {
-            172,
+            172,174,175,
         };
 
         private int[] TARGET_G_P = new int[(int)ENUM_GRID_P.TOTAL] {
@@ -313,6 +315,8 @@ namespace
         private void Init_Controls()
         {
             m_button[0] = Button_Report;
+            m_button[1] = Button_FilterR;
+            m_button[2] = Button_FilterC;
 
             m_grid_p[0] = LHGridSub.Grid_Print;
             m_grid_p[1] = LHGridSub.Grid_Type;

@@ -117,6 +117,56 @@ namespace LH_WelviNor_Main
             if (scrollViewer != null) scrollViewer.ScrollChanged += Grid_Data_ScrollChanged;
         }
 
+        #region // ▼ Column layout
+        /// <summary>
+        /// Stores each column's place and width: column i in entry i (info_0 .. info_15).
+        /// </summary>
+        public unsafe void Setting_Save(STRUCT_APP.SUMMONER_APP_APP_GRID* grid)
+        {
+            STRUCT_APP.SUMMONER_APP_APP_GRID_CORE* core = &grid->info_0;
+            for (int i = 0; i < DataGrid_N.Columns.Count; i++)
+            {
+                core[i].index = DataGrid_N.Columns[i].DisplayIndex;
+                core[i].width = DataGrid_N.Columns[i].ActualWidth;
+            }
+        }
+
+        /// <summary>
+        /// Applies the stored layout. A layout never saved (every width 0) leaves the XAML's, and a
+        /// column stored with width 0 keeps its own width.
+        /// </summary>
+        public unsafe void Setting_Load(STRUCT_APP.SUMMONER_APP_APP_GRID* grid)
+        {
+            STRUCT_APP.SUMMONER_APP_APP_GRID_CORE* core = &grid->info_0;
+            int count = DataGrid_N.Columns.Count;
+            int i;
+
+            for (i = 0; i < count; i++) if (core[i].width > 0) break;
+            if (i == count) return;
+
+            // Places are set in ascending order, so each move leaves the places before it alone.
+            for (int d = 0; d < count; d++)
+                for (i = 0; i < count; i++)
+                    if (core[i].index == d) DataGrid_N.Columns[i].DisplayIndex = d;
+
+            for (i = 0; i < count; i++)
+                if (core[i].width > 0) DataGrid_N.Columns[i].Width = new DataGridLength(core[i].width);
+        }
+
+        /// <summary>
+        /// True when a column's place or width differs from the stored layout.
+        /// </summary>
+        public unsafe bool Setting_Check(STRUCT_APP.SUMMONER_APP_APP_GRID* grid)
+        {
+            STRUCT_APP.SUMMONER_APP_APP_GRID_CORE* core = &grid->info_0;
+            for (int i = 0; i < DataGrid_N.Columns.Count; i++)
+            {
+                if (core[i].index != DataGrid_N.Columns[i].DisplayIndex || core[i].width != DataGrid_N.Columns[i].ActualWidth) return true;
+            }
+            return false;
+        }
+        #endregion
+
         private void Mouse_Up()
         {
             // A left-button release on the grid raises Change, not Click.

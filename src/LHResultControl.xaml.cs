@@ -10,6 +10,11 @@ namespace LH_WelviNor_Main
         /// </summary>
         private MainWindow m_main = (MainWindow)System.Windows.Application.Current.MainWindow;
 
+        /// <summary>
+        /// Result sets by their index (MainWindow.Get_Meas_Index, ENUM_APP.MEASURE_MODE order).
+        /// </summary>
+        public enum ENUM_MODE { SIMPLE = 0, ADVANCE, TWO_DIM, PROG, FILE, TOTAL };
+
         private int[] TARGET = { 146, 147, -1 };
         private int[] HEAD = { 145, 145, -1 };
 

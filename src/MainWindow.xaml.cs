@@ -71,6 +71,9 @@ namespace LH_WelviNor_Main
         {
             STRUCT_APP.SUMMONER_APP config = new STRUCT_APP.SUMMONER_APP();
             config.app.lang.rep = (int)ENUM_APP.LANGUAGE_REP.APP;
+            // Results: every column shown, no list-number bound set.
+            config.filter.col.res = ENUM_APP.RESULT_F_COL_FULL;
+            config.filter.row.listt.start = config.filter.row.listt.endd = (int)ENUM_LIST.NULL;
             m_config_app = (STRUCT_APP.SUMMONER_APP)new Archive().Load_Manage(Get_Config_Path(), config, typeof(STRUCT_APP.SUMMONER_APP));
         }
 

@@ -1,0 +1,35 @@
+namespace LH_WelviNor_Main
+{
+    /// <summary>
+    /// MainWindow: the row and column filters of the results.
+    /// </summary>
+    public partial class MainWindow
+    {
+        #region // ▼ Filter
+        /// <summary>
+        /// The row filter as it is set (filter.row and the date and list ranges).
+        /// </summary>
+        private Row_Filter Get_Row_Filter()
+        {
+            return new Row_Filter
+            {
+                m_slide = m_config_app.filter.row.slide,
+                m_judge = m_config_app.filter.row.judge.judge,
+                m_type = m_config_app.filter.row.type.type,
+                m_item = m_config_app.filter.row.item.item,
+                m_date = m_filter_row_date,
+                m_list = m_filter_row_list,
+            };
+        }
+
+        /// <summary>
+        /// After the result columns (filter.col.res) changed: the report settings show the columns
+        /// again, since the report may take the result's.
+        /// </summary>
+        public void Change_App_Filter()
+        {
+            VHReport.LHReport.LHReportTree.LHReportTreePaper.Update_Filter_All();
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,368 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace LH_WelviNor_Main
+{
+    /// <summary>
+    /// MainWindow: the result data and the result screen (which part shows, the detail view and
+    /// its VT/F chart). The data is filled from a result file (MainWindow.Files.cs) or from the
+    /// gauge, both through Result_Reader and Set_Result_Data.
+    /// </summary>
+    public partial class MainWindow
+    {
+        #region // ▼ Result data
+        /// <summary>
+        /// Results by [mode][sel][info] (mode: Get_Meas_Index; sel: the program, 0 otherwise;
+        /// info: the info entry). A null slot is not read yet.
+        /// </summary>
+        public RESULT_DATA[][][] m_data_lh = new RESULT_DATA[(int)ENUM_APP.MEASURE_MODE.TOTAL][][];
+
+        /// <summary>
+        /// Info entries by [mode][sel]; a null mode (or program) is not read yet.
+        /// </summary>
+        public ObservableCollection<RESULT_INFO>[][] m_data_info = new ObservableCollection<RESULT_INFO>[(int)ENUM_APP.MEASURE_MODE.TOTAL][];
+
+        /// <summary>
+        /// The gauge's programs (Program mode); null until read.
+        /// </summary>
+        public List<RESULT_SEL> m_data_sel_p;
+
+        /// <summary>
+        /// Selected program, list positions, label and comment, GO/NG counts.
+        /// </summary>
+        public MEASURE_OTHER m_meas = new MEASURE_OTHER();
+
+        /// <summary>
+        /// By mode: the rows of the selected info entry that pass the row filter, in order.
+        /// </summary>
+        public List<RESULT_VIEW>[] m_data_base_view = new List<RESULT_VIEW>[(int)ENUM_APP.MEASURE_MODE.TOTAL];
+
+        /// <summary>
+        /// The VT/F curves of the row in the detail view, in the length unit shown; null when there
+        /// are none.
+        /// </summary>
+        public VTF_DATA m_vtf_view;
+
+        /// <summary>
+        /// Row filter ranges: start and end date, start and end list number (ENUM_LIST).
+        /// </summary>
+        public DateTime[] m_filter_row_date = new DateTime[(int)ENUM_APP.FILTER_ROW_ELEM_DATE.TOTAL];
+        public int[] m_filter_row_list = new int[(int)ENUM_APP.FILTER_ROW_ELEM_LIST.TOTAL];
+
+        public USER_CONTROL m_user_control = new USER_CONTROL();
+
+        // Mode whose report settings m_rep_meas holds; -1 before the first Change_Meas_Cond.
+        private int m_rep_meas_index = -1;
+        #endregion
+
+        #region // ▼ Enums
+        /// <summary>
+        /// Levels of Change_Grid_Report_All; APP redraws what is there.
+        /// </summary>
+        public enum ENUM_REPORT { APP = 4 };
+
+        /// <summary>
+        /// What LHResultControlTree's result buttons pass as the mode mask (no set rebuilt) and the
+        /// target (grid and report), as the home screen does.
+        /// </summary>
+        public enum ENUM_GRID { DIGIT_LENGTH = 0, DIGIT_ANGLE = TARGET_GRID | TARGET_REPORT };
+        #endregion
+
+        #region // ▼ Start
+        /// <summary>
+        /// Empty result data, the row filter ranges and report settings from m_config_app, then
+        /// the result screen's first update.
+        /// </summary>
+        private void Init_Result()
+        {
+            m_filter_row_date[(int)ENUM_APP.FILTER_ROW_ELEM_DATE.START] = m_config_app.filter.row.datee.start;
+            m_filter_row_date[(int)ENUM_APP.FILTER_ROW_ELEM_DATE.END] = m_config_app.filter.row.datee.endd;
+            m_filter_row_list[(int)ENUM_APP.FILTER_ROW_ELEM_LIST.S] = m_config_app.filter.row.listt.start;
+            m_filter_row_list[(int)ENUM_APP.FILTER_ROW_ELEM_LIST.E] = m_config_app.filter.row.listt.endd;
+
+            m_meas.lh_sel_p = new int[(int)ENUM_APP.MEASURE_MODE.TOTAL];
+            m_meas.lh_info_p = new int[(int)ENUM_APP.MEASURE_MODE.TOTAL][];
+            m_meas.lh_info_s = new Point[(int)ENUM_APP.MEASURE_MODE.TOTAL][];
+            m_meas.lh_grid_p_v = new int[(int)ENUM_APP.MEASURE_MODE.TOTAL][][];
+            m_meas.lh_grid_s_v = new Point[(int)ENUM_APP.MEASURE_MODE.TOTAL][][];
+            m_meas.lh_grid_p_s = new int[(int)ENUM_APP.MEASURE_MODE.TOTAL][][];
+            m_meas.lh_grid_s_s = new Point[(int)ENUM_APP.MEASURE_MODE.TOTAL][][];
+            m_meas.label = "";
+            m_meas.comment = "";
+            for (int i = 0; i < (int)ENUM_APP.MEASURE_MODE.TOTAL; i++)
+            {
+                Init_Result_Sel(i, 1);
+                m_data_base_view[i] = new List<RESULT_VIEW>();
+            }
+
+            Change_Meas_Cond();
+            // Written back before the settings are saved (MainWindow.xaml.cs adds its save later).
+            Application.Current.Exit += (sender, e) => Exit_Result();
+
+            Init_Update_Result();
+        }
+
+        /// <summary>
+        /// Puts what the result screen keeps outside m_config_app back into it.
+        /// </summary>
+        private void Exit_Result()
+        {
+            Set_Rep_Meas(m_rep_meas_index, m_rep_meas);
+            m_config_app.filter.row.datee.start = m_filter_row_date[(int)ENUM_APP.FILTER_ROW_ELEM_DATE.START];
+            m_config_app.filter.row.datee.endd = m_filter_row_date[(int)ENUM_APP.FILTER_ROW_ELEM_DATE.END];
+            m_config_app.filter.row.listt.start = m_filter_row_list[(int)ENUM_APP.FILTER_ROW_ELEM_LIST.S];
+            m_config_app.filter.row.listt.endd = m_filter_row_list[(int)ENUM_APP.FILTER_ROW_ELEM_LIST.E];
+        }
+
+        private void Init_Update_Result()
+        {
+            LHResult.Init_Update();
+            LHResult.LHResultTree.Init_Update();
+            LHResult.VHResultLh.LHResultLh.LHResultLhMode.Init_Update();
+            LHResult.VHResultFile.LHResultFile.Init_Update();
+            LHResult.VHResultFile.LHResultFile.LHResultFileCon.Init_Update();
+            LHResult.VHResultSel.LHResultSel.Init_Update();
+            LHResult.VHResultInfo.LHResultInfo.LHGridInfo.Init_Update();
+            LHResult.VHGridMain.LHGridMain.Init_Update();
+            LHResult.VHGridMain.LHGridMain.Setting_Load_All();
+            LHResult.LHCore.Init_Update();
+            LHResult.LHCore.LHCoreTop.Init_Update();
+            LHResult.LHCore.LHCoreTol.Init_Update();
+            LHResult.LHCore.LHCoreTol.LHTolTitle.Init_Update();
+            Init_Language_Chart();
+            Visibility_Result();
+            Visibility_Vtr(false);
+        }
+
+        /// <summary>
+        /// The result screen's part of Change_Language_App_All.
+        /// </summary>
+        private void Change_Language_Result()
+        {
+            LHResult.Change_Language();
+            LHResult.LHResultTree.Change_Language();
+            LHResult.VHResultLh.LHResultLh.LHResultLhMode.Change_Language();
+            LHResult.VHResultFile.LHResultFile.Change_Language();
+            LHResult.VHResultFile.LHResultFile.LHResultFileCon.Change_Language();
+            LHResult.VHResultSel.LHResultSel.Change_Language();
+            LHResult.VHResultInfo.LHResultInfo.LHGridInfo.Change_Language();
+            LHResult.VHGridMain.LHGridMain.Change_Language();
+            LHResult.LHCore.Change_Language();
+            LHResult.LHCore.LHCoreTop.Change_Language();
+            LHResult.LHCore.LHCoreTol.Change_Language();
+            LHResult.LHCore.LHCoreTol.LHTolTitle.Change_Language();
+            Init_Language_Chart();
+        }
+
+        private void Init_Language_Chart()
+        {
+            LHCoreControlChartSel sel = LHResult.LHCore.LHCoreChart.LHCoreChartSel;
+            Button_Change_Language(new Button[] { sel.Button_Vt, sel.Button_F },
+                new int[] { (int)LANGUAGE_DATA_APP.LANG_GRAPH_VT, (int)LANGUAGE_DATA_APP.LANG_GRAPH_F });
+        }
+        #endregion
+
+        #region // ▼ Result sets
+        /// <summary>
+        /// Makes count empty result sets for mode (one per program in Program mode, else one): no
+        /// data, first info entry, lists at the top.
+        /// </summary>
+        public void Init_Result_Sel(int mode, int count)
+        {
+            m_data_lh[mode] = new RESULT_DATA[count][];
+            m_data_info[mode] = null;
+            m_meas.lh_sel_p[mode] = 0;
+            m_meas.lh_info_p[mode] = new int[count];
+            m_meas.lh_info_s[mode] = new Point[count];
+            m_meas.lh_grid_p_v[mode] = new int[count][];
+            m_meas.lh_grid_s_v[mode] = new Point[count][];
+            m_meas.lh_grid_p_s[mode] = new int[count][];
+            m_meas.lh_grid_s_s[mode] = new Point[count][];
+            for (int sel = 0; sel < count; sel++) Init_Result_Pos(mode, sel, 1);
+        }
+
+        /// <summary>
+        /// Puts a read block (a result file, or a set the gauge gave) into set sel of mode.
+        /// </summary>
+        public void Set_Result_Data(int mode, int sel, Result_Reader reader)
+        {
+            if (m_data_info[mode] == null) m_data_info[mode] = new ObservableCollection<RESULT_INFO>[m_data_lh[mode].Length];
+            m_data_info[mode][sel] = new ObservableCollection<RESULT_INFO>(reader.m_info);
+            m_data_lh[mode][sel] = reader.m_data.ToArray();
+            m_meas.lh_info_p[mode][sel] = 0;
+            m_meas.lh_info_s[mode][sel] = new Point();
+            Init_Result_Pos(mode, sel, Math.Max(1, reader.m_info.Count));
+        }
+
+        private void Init_Result_Pos(int mode, int sel, int info)
+        {
+            m_meas.lh_grid_p_v[mode][sel] = new int[info];
+            m_meas.lh_grid_s_v[mode][sel] = new Point[info];
+            m_meas.lh_grid_p_s[mode][sel] = new int[info];
+            m_meas.lh_grid_s_s[mode][sel] = new Point[info];
+        }
+
+        /// <summary>
+        /// Results of the selected info entry of mode; null when not read.
+        /// </summary>
+        private RESULT_DATA Get_Result_Data(int mode)
+        {
+            int sel = m_meas.lh_sel_p[mode];
+            RESULT_DATA[] data = m_data_lh[mode][sel];
+            int info = m_meas.lh_info_p[mode][sel];
+            return (data != null && info < data.Length) ? data[info] : null;
+        }
+
+        /// <summary>
+        /// 0 Simple, 1 Advanced, 2 2D, 3 Program (the gauge's, by v_meas), 4 File (ENUM_APP.MEASURE_MODE).
+        /// </summary>
+        public int Get_Meas_Index()
+        {
+            if (m_user_control.v_mac == (int)ENUM_APP.MODE_MAC.FILE) return (int)ENUM_APP.MEASURE_MODE.FILE;
+            return m_user_control.v_meas - (int)MEAS.SIMPLE;
+        }
+
+        /// <summary>
+        /// First look at the results: shows what is read. The gauge's first read (MainWindow.Gauge.cs)
+        /// comes before this refresh when the gauge side is shown.
+        /// </summary>
+        public void Shot_Grid_Report()
+        {
+            Change_Grid_Report_All((int)ENUM_REPORT.APP, 0, TARGET_GRID | TARGET_REPORT);
+        }
+        #endregion
+
+        #region // ▼ Report settings of the mode
+        /// <summary>
+        /// m_rep_meas becomes the report settings of the mode shown; those of the mode before go
+        /// back into m_config_app.rep.
+        /// </summary>
+        public void Change_Meas_Cond()
+        {
+            int index = Get_Meas_Index();
+            if (index == m_rep_meas_index) return;
+            Set_Rep_Meas(m_rep_meas_index, m_rep_meas);
+            m_rep_meas = Get_Rep_Meas(index);
+            m_rep_meas_index = index;
+        }
+
+        /// <summary>
+        /// The report screen takes the settings now in m_rep_meas.
+        /// </summary>
+        public void Change_Pos()
+        {
+            LHReportControl report = VHReport.LHReport;
+            report.Change_Pos();
+            report.LHReportTree.Change_Pos();
+            report.LHReportTree.LHReportTreePaper.Change_Pos();
+            report.LHReportTree.LHReportTreeHead.Change_Pos();
+            report.LHReportTree.LHReportTreeList.Change_Pos();
+        }
+
+        private STRUCT_APP.SUMMONER_APP_REP_MEAS Get_Rep_Meas(int index)
+        {
+            switch ((ENUM_APP.MEASURE_MODE)index)
+            {
+                case ENUM_APP.MEASURE_MODE.SIM: return m_config_app.rep.simp;
+                case ENUM_APP.MEASURE_MODE.ADV: return m_config_app.rep.adv;
+                case ENUM_APP.MEASURE_MODE.D: return m_config_app.rep.d;
+                case ENUM_APP.MEASURE_MODE.PRO: return m_config_app.rep.prog;
+                default: return m_config_app.rep.file;
+            }
+        }
+
+        private void Set_Rep_Meas(int index, STRUCT_APP.SUMMONER_APP_REP_MEAS rep)
+        {
+            switch ((ENUM_APP.MEASURE_MODE)index)
+            {
+                case ENUM_APP.MEASURE_MODE.SIM: m_config_app.rep.simp = rep; break;
+                case ENUM_APP.MEASURE_MODE.ADV: m_config_app.rep.adv = rep; break;
+                case ENUM_APP.MEASURE_MODE.D: m_config_app.rep.d = rep; break;
+                case ENUM_APP.MEASURE_MODE.PRO: m_config_app.rep.prog = rep; break;
+                case ENUM_APP.MEASURE_MODE.FILE: m_config_app.rep.file = rep; break;
+            }
+        }
+        #endregion
+
+        #region // ▼ Visibility
+        /// <summary>
+        /// Results of the gauge (ENUM_APP.MODE_MAC.LH) or of the file (FILE); shows the list.
+        /// </summary>
+        public void Visibility_Mac(int mac)
+        {
+            m_user_control.v_mac = mac;
+            Visibility_List();
+        }
+
+        /// <summary>
+        /// The gauge's measure mode (MEAS); shows the list.
+        /// </summary>
+        public void Visibility_Meas(int meas)
+        {
+            m_user_control.v_meas = meas;
+            Visibility_List();
+        }
+
+        /// <summary>
+        /// The list (ENUM_APP.MODE_RES.LIST) or the detail view (DATA).
+        /// </summary>
+        public void Visibility_Res(int res)
+        {
+            m_user_control.v_res = res;
+            Visibility_Result();
+        }
+
+        /// <summary>
+        /// The results (ENUM_APP.MODE_REP.RES) or the report preview (REP).
+        /// </summary>
+        public void Visibility_Rep(int rep)
+        {
+            LHResult.Visibility = Show(rep == (int)ENUM_APP.MODE_REP.RES);
+            VHReport.Visibility = Show(rep == (int)ENUM_APP.MODE_REP.REP);
+        }
+
+        /// <summary>
+        /// The chart the detail view draws: VT (CONST_APP.VT) or F.
+        /// </summary>
+        public void Visibility_Vtf(int vtf)
+        {
+            m_user_control.v_vtf = vtf;
+        }
+
+        /// <summary>
+        /// The VT/F buttons show when the row has both curves.
+        /// </summary>
+        public void Visibility_Vtr(bool on)
+        {
+            LHResult.LHCore.LHCoreChart.LHCoreChartSel.Visibility = Show(on);
+        }
+
+        private void Visibility_List()
+        {
+            Delete_Vtf();
+            Visibility_Res((int)ENUM_APP.MODE_RES.LIST);
+        }
+
+        /// <summary>
+        /// Gauge: mode buttons, the program choice in Program mode; file: its name and kind. The info
+        /// list for 2D, Program and file; then the list or the detail view.
+        /// </summary>
+        private void Visibility_Result()
+        {
+            bool file = m_user_control.v_mac == (int)ENUM_APP.MODE_MAC.FILE;
+            int index = Get_Meas_Index();
+            bool list = m_user_control.v_res == (int)ENUM_APP.MODE_RES.LIST;
+
+            LHResult.VHResultLh.Visibility = Show(!file);
+            LHResult.VHResultFile.Visibility = Show(file);
+            LHResult.VHResultSel.Visibility = Show(index == (int)ENUM_APP.MEASURE_MODE.PRO);
+            LHResult.VHResultInfo.Visibility = Show(index >= (int)ENUM_APP.MEASURE_MODE.D);
+            LHResult.VHGridMain.Visibility = Show(list);
+            LHResult.LHCore.Visibility = Show(!list);
+        }
+        #endregion
+    }
+}
