@@ -133,6 +133,7 @@ namespace LH_WelviNor_Main
             LHResult.LHCore.LHCoreTol.Init_Update();
             LHResult.LHCore.LHCoreTol.LHTolTitle.Init_Update();
             Init_Language_Chart();
+            Visibility_Rep((int)ENUM_APP.MODE_REP.RES);
             Visibility_Result();
             Visibility_Vtr(false);
         }
