@@ -21,11 +21,7 @@ namespace LH_WelviNor_Main
             set { SetValue(MethodParameterPropertyT, value); }
         }//スイッチのテキスト
         //--------
-                          public static readonly DependencyProperty MethodParameterPropertyO = DependencyProperty.Register("onoff", typeof(object), typeof(C_CheckBox), new PropertyMetadata(0));
-        /// <summary>
-        /// The property is registered as object with a default of 0, so reading it before a bool is
-        /// set fails the cast in the getter.
-        /// </summary>
+                          public static readonly DependencyProperty MethodParameterPropertyO = DependencyProperty.Register("onoff", typeof(object), typeof(C_CheckBox), new PropertyMetadata(false));
         public bool onoff//ユーザーコントロールのスイッチオンorオフ(CheckBoxのオン：true orオフ:false)
         {
             get { return (bool)GetValue(MethodParameterPropertyO); }

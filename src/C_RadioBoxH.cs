@@ -27,12 +27,8 @@ namespace LH_WelviNor_Main
             set { SetValue(MethodParameterPropertyT2, value); }
         }//ラジオボタン第二のテキスト
         //--------
-        public static readonly DependencyProperty MethodParameterPropertyO1 = DependencyProperty.Register("onoff_1", typeof(object), typeof(C_RadioBoxH), new PropertyMetadata(0));
-        /// <summary>
-        /// Both flags default to the int 0, so onoff_1 and onoff_2 cannot be read until Set_Check
-        /// or a bool assignment has run.
-        /// </summary>
-        public static readonly DependencyProperty MethodParameterPropertyO2 = DependencyProperty.Register("onoff_2", typeof(object), typeof(C_RadioBoxH), new PropertyMetadata(0));
+        public static readonly DependencyProperty MethodParameterPropertyO1 = DependencyProperty.Register("onoff_1", typeof(object), typeof(C_RadioBoxH), new PropertyMetadata(false));
+        public static readonly DependencyProperty MethodParameterPropertyO2 = DependencyProperty.Register("onoff_2", typeof(object), typeof(C_RadioBoxH), new PropertyMetadata(false));
         public bool onoff_1//ユーザーコントロールのラジオボタンオン(true)orオフ(false) ※第一
         {
             get { return (bool)GetValue(MethodParameterPropertyO1); }

@@ -72,14 +72,10 @@ namespace LH_WelviNor_Main
             set { SetValue(MethodParameterPropertyT42, value); }
         }//ラジオボタン第四のテキスト
          //--------
-        public static readonly DependencyProperty MethodParameterPropertyO1 = DependencyProperty.Register("onoff_1", typeof(object), typeof(C_RadioBoxV), new PropertyMetadata(0));
-        /// <summary>
-        /// All four flags default to the int 0, so the getters fail their cast until Set_Check has
-        /// run once.
-        /// </summary>
-        public static readonly DependencyProperty MethodParameterPropertyO2 = DependencyProperty.Register("onoff_2", typeof(object), typeof(C_RadioBoxV), new PropertyMetadata(0));
-        public static readonly DependencyProperty MethodParameterPropertyO3 = DependencyProperty.Register("onoff_3", typeof(object), typeof(C_RadioBoxV), new PropertyMetadata(0));
-        public static readonly DependencyProperty MethodParameterPropertyO4 = DependencyProperty.Register("onoff_4", typeof(object), typeof(C_RadioBoxV), new PropertyMetadata(0));
+        public static readonly DependencyProperty MethodParameterPropertyO1 = DependencyProperty.Register("onoff_1", typeof(object), typeof(C_RadioBoxV), new PropertyMetadata(false));
+        public static readonly DependencyProperty MethodParameterPropertyO2 = DependencyProperty.Register("onoff_2", typeof(object), typeof(C_RadioBoxV), new PropertyMetadata(false));
+        public static readonly DependencyProperty MethodParameterPropertyO3 = DependencyProperty.Register("onoff_3", typeof(object), typeof(C_RadioBoxV), new PropertyMetadata(false));
+        public static readonly DependencyProperty MethodParameterPropertyO4 = DependencyProperty.Register("onoff_4", typeof(object), typeof(C_RadioBoxV), new PropertyMetadata(false));
         //--------
         public bool onoff_1//ユーザーコントロールのラジオボタンオン(true)orオフ(false) ※第一
         {

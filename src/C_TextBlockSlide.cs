@@ -17,10 +17,7 @@ namespace LH_WelviNor_Main
             set { SetValue(MethodParameterPropertyT, value); }
         }//スイッチのテキスト
          //--------
-        public static readonly DependencyProperty MethodParameterPropertyO = DependencyProperty.Register("onoff", typeof(object), typeof(C_TextBlockSlide), new PropertyMetadata(0));
-        /// <summary>
-        /// The default is the int 0, so the bool getter fails until onoff has been assigned a bool.
-        /// </summary>
+        public static readonly DependencyProperty MethodParameterPropertyO = DependencyProperty.Register("onoff", typeof(object), typeof(C_TextBlockSlide), new PropertyMetadata(false));
         public bool onoff//ユーザーコントロールのスイッチオンorオフ(オン：true orオフ:false)
         {
             get { return (bool)GetValue(MethodParameterPropertyO); }
