@@ -131,8 +131,8 @@ namespace LH_WelviNor_Main
         private TextBox[] m_textbox =
             new TextBox[(int)ENUM_TEXTBOX.TOTAL];
 
-        private U_ButtonBoxM[] m_button =
-            new U_ButtonBoxM[(int)ENUM_BUTTON.TOTAL];
+        private U_ButtonBoxT[] m_button =
+            new U_ButtonBoxT[(int)ENUM_BUTTON.TOTAL];
 
         private TEXTBOX_PREVIEW m_preview = new TEXTBOX_PREVIEW();
         private System.Windows.Threading.DispatcherTimer m_timer = new System.Windows.Threading.DispatcherTimer();

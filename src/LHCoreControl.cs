@@ -18,7 +18,7 @@ namespace LH_WelviNor_Main
         /// slot.
         /// </summary>
         int[] TARGET = new int[] { 9 };
-        U_ButtonBoxM[] m_button = new U_ButtonBoxM[(int)ENUM_BUTTON.TOTAL];
+        U_ButtonBoxT[] m_button = new U_ButtonBoxT[(int)ENUM_BUTTON.TOTAL];
         /// <summary>
         /// Evaluated during construction. The application's main window must already be a
         /// MainWindow, or the cast throws InvalidCastException.
