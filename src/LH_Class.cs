@@ -583,12 +583,6 @@ namespace LH_WelviNor_Main
         }
     }
 
-    // Copy Helper.
-    public class CSTRING
-    {
-        public String str { get; set; }
-    }
-
     // VTF Data Class.
     // Point XY Class.
     public class POINT_XY
