@@ -6,12 +6,6 @@ using C1.WPF;
 using LHBasic;
 using LHApi;
 
-using LHApp;
-using LHConfig;
-using LHConfigIdle;
-using LHHelp;
-using LHFile;
-
 namespace LH_WelviNor_Main
 {
     /// <summary>
@@ -314,6 +308,12 @@ namespace LH_WelviNor_Main
             // The margin is computed only once, here, so a later change to the tree's FontSize
             // will not update it.
             m_tree_margin = m_tree_margin * 2.0;
+
+            // Every page's view starts with all its rows shown, so every tree starts open.
+            Scroll_App(null, SCROLL_OPEN);
+            Scroll_Config_Con(null, SCROLL_OPEN);
+            Scroll_Config_Tol(null, SCROLL_OPEN);
+            Scroll_Help(null, SCROLL_OPEN);
         }
         #endregion // ▲ Scroll
     }

@@ -1,0 +1,407 @@
+using System;
+using System.Collections.ObjectModel;
+using System.IO.Ports;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace LH_WelviNor_Main
+{
+    /// <summary>
+    /// The gauge's settings. Every row edits MainWindow.m_config_lh[EDIT]; Init_Update shows it.
+    /// </summary>
+    public partial class LHConfigControlViewCon : UserControl
+    {
+        /// <summary>
+        /// Caption rows of m_textblock_t: the labels in Init_Scroll's order (the tree's captions),
+        /// then the value and material sub-rows.
+        /// </summary>
+        private int[] TARGET = new int[] {
+            57, 58, 59, 11, 60, 61, 62,                             // main unit, date and system
+            63, 64, 65, 66, 67, 68,                                 // screen
+            69, 70, 71, 72, 73, 74, 75,                             // measurement, operation
+            76, 77, 78, 79, 80, 81,                                 // detection
+            82, 83, 84, 85, 86,                                     // temperature
+            89, 93, 90, 91, 92,                                     // auto measurement
+            94, 95, 96, 12, 13, 97,                                 // units
+            98, 99, 100,                                            // correction
+            101, 102, 109,                                          // data output, common, output items
+            118, 119, 120, 121, 122, 123, 124, 125, 126, 127, 128, 129, 130, 131, 132, 133,
+            103, 15, 16, 104, 105, 106, 107,                        // printer
+            108, 15, 16,                                            // digital output
+            134, 15, 16,                                            // USB memory
+            135, 136, 137, 138, 139, 140,                           // maintenance, calibration
+            87, 88                                                  // value, material
+        };
+
+        /// <summary>
+        /// Per SUMMONER_LH.COMBO: the language rows of its list, or (COMBO_STR) its fixed texts;
+        /// with neither, the list shows the plain values.
+        /// </summary>
+        private int[][] COMBO_ROW = new int[(int)SUMMONER_LH.COMBO.TOTAL][];
+        private string[][] COMBO_STR = new string[(int)SUMMONER_LH.COMBO.TOTAL][];
+
+        // The combos of this view: every COMBO before WARN_LIMIT (that one is on the tolerance page).
+        private const int COMBO_COUNT = (int)SUMMONER_LH.COMBO.WARN_LIMIT;
+
+        private ObservableCollection<COMBO_DATA>[] m_data = new ObservableCollection<COMBO_DATA>[COMBO_COUNT];
+        private ComboBox[] m_combo;
+        /// <summary>
+        /// The control whose Change reports each combo, text box, check or picker (same index).
+        /// </summary>
+        private object[] m_combo_src;
+        private object[] m_textbox_src;
+        private TextBox[] m_textbox;
+        private TextBlock[] m_textblock_t;
+        private U_TextBlockCheck[] m_check;
+        private U_TextBlockPicker[] m_picker;
+        private bool m_picker_lock = false;
+
+        /// <summary>
+        /// Taken while the fields initialise, so the main window must exist and be a MainWindow.
+        /// </summary>
+        private MainWindow m_main = (MainWindow)Application.Current.MainWindow;
+
+        public LHConfigControlViewCon()
+        {
+            InitializeComponent();
+            Init_Pre();
+        }
+
+        #region // ▼ Events
+        private void TextBlockCombo_Change(object sender, RoutedEventArgs e)
+        {
+            Combo_Condition(Array.IndexOf(m_combo_src, sender));
+        }
+
+        private void TextBlockTextBox_Change(object sender, RoutedEventArgs e)
+        {
+            Value_Condition(Array.IndexOf(m_textbox_src, sender));
+        }
+
+        private void TextBlockTextBox_Change_User(object sender, RoutedEventArgs e)
+        {
+            Get_Lh().text[(int)SUMMONER_LH.TEXT.USER] = TextBlockTextBox_View_Date_User.TextBox.Text;
+        }
+
+        private void TextBlockPass_Change(object sender, RoutedEventArgs e)
+        {
+            Get_Lh().text[(int)SUMMONER_LH.TEXT.PASS] = TextBlockPass_View_Date_Pass.PasswordBox.Password;
+        }
+
+        private void TextBlockCheck_Change(object sender, RoutedEventArgs e)
+        {
+            int bit = 1 << Array.IndexOf(m_check, sender);
+            SUMMONER_LH lh = Get_Lh();
+            lh.item_sel = ((U_TextBlockCheck)sender).CheckBox.onoff ? lh.item_sel | bit : lh.item_sel & ~bit;
+        }
+
+        private void TextBlockPicker_Change(object sender, RoutedEventArgs e)
+        {
+            if (!m_picker_lock) Date_Condition();
+        }
+        #endregion
+
+        #region // ▼ Update
+        /// <summary>
+        /// Captions, lists and every row from m_config_lh[EDIT]; also after the settings were read.
+        /// </summary>
+        public void Init_Update()
+        {
+            Init_Language();
+            Init_Value();
+        }
+
+        public void Change_Language()
+        {
+            Init_Language();
+        }
+        #endregion
+
+        #region // ▼ Conditions
+        private SUMMONER_LH Get_Lh()
+        {
+            return m_main.m_config_lh[(int)SUMMONER_LH_MODE.EDIT];
+        }
+
+        private string Get_Text(int row)
+        {
+            return m_main.m_dt[(int)DATABASE.APP].Rows[row][m_main.DB_LANG_COL[m_main.m_config_app.app.lang.app]].ToString();
+        }
+
+        private unsafe void Combo_Condition(int index)
+        {
+            // Set_Id is true when nothing changed (lists being refilled, or the same value).
+            fixed (int* p = &Get_Lh().combo[index])
+            {
+                if (new Combo().Set_Id(m_data[index], m_combo[index], p, 4)) return;
+            }
+            if (index == (int)SUMMONER_LH.COMBO.TEMP_R_M) Change_R_M();
+        }
+
+        /// <summary>
+        /// The value or the material sub-row shows, as the expansion coefficient is given.
+        /// </summary>
+        private void Change_R_M()
+        {
+            LHConfigViewConValue.view = Get_Lh().combo[(int)SUMMONER_LH.COMBO.TEMP_R_M];
+            LHConfigViewConMaterial.view = Get_Lh().combo[(int)SUMMONER_LH.COMBO.TEMP_R_M];
+        }
+
+        /// <summary>
+        /// A number within its range is stored; any other text stores nothing (the value row warns).
+        /// </summary>
+        private void Value_Condition(int index)
+        {
+            double value;
+            bool ok = double.TryParse(m_textbox[index].Text, out value) && SUMMONER_LH.Check_Value(index, value);
+            if (ok) Get_Lh().value[index] = value;
+
+            if (index == (int)SUMMONER_LH.VALUE.TEMP_RATIO)
+                LHConfigViewConValue.warn = ok ? "" : Get_Text((int)LANGUAGE_DATA_APP.LANG_NO_HANNI_DE_INPUT);
+        }
+
+        /// <summary>
+        /// The three dates are stored together once they are in order; each one out of order warns.
+        /// </summary>
+        private void Date_Condition()
+        {
+            DateTime[] date = new DateTime[m_picker.Length];
+            bool ok = true;
+            int i;
+            for (i = 0; i < date.Length; i++) date[i] = m_picker[i].Picker.DateTime.Value.Date;
+            for (i = 0; i < date.Length; i++)
+            {
+                int row = SUMMONER_LH.Check_Date(date, i);
+                m_picker[i].TextBlock_W.Text = row == 0 ? "" : Get_Text(row);
+                ok &= row == 0;
+            }
+            if (ok) date.CopyTo(Get_Lh().date, 0);
+        }
+        #endregion
+
+        #region // ▼ Init
+        private void Init_Language()
+        {
+            m_main.Text_Change_Language(m_textblock_t, TARGET);
+            Init_Combo_Add();
+            Init_Combo_Pos();
+        }
+
+        private void Init_Combo_Add()
+        {
+            Combo combo = new Combo();
+            for (int i = 0; i < COMBO_COUNT; i++)
+            {
+                int[] id = SUMMONER_LH.COMBO_ID[i];
+                string[] str = COMBO_STR[i];
+                if (COMBO_ROW[i] != null)
+                {
+                    str = new string[id.Length];
+                    m_main.Add_Change_Language(str, COMBO_ROW[i]);
+                }
+                else if (str == null)
+                {
+                    str = Array.ConvertAll(id, x => x.ToString());
+                }
+                combo.Add_Str(m_data[i], id, str);
+            }
+        }
+
+        private void Init_Combo_Pos()
+        {
+            Combo combo = new Combo();
+            for (int i = 0; i < COMBO_COUNT; i++) combo.Pos_Id(m_data[i], m_combo[i], Get_Lh().combo[i]);
+        }
+
+        /// <summary>
+        /// Every row but the combos from m_config_lh[EDIT].
+        /// </summary>
+        private void Init_Value()
+        {
+            SUMMONER_LH lh = Get_Lh();
+            int i;
+            for (i = 0; i < m_textbox.Length; i++) m_textbox[i].Text = lh.value[i].ToString();
+            LHConfigViewConValue.warn = "";
+            Change_R_M();
+
+            TextBlockPass_View_Date_Pass.PasswordBox.Password = lh.text[(int)SUMMONER_LH.TEXT.PASS];
+            TextBlockTextBox_View_Date_User.TextBox.Text = lh.text[(int)SUMMONER_LH.TEXT.USER];
+            for (i = 0; i < m_check.Length; i++) m_check[i].CheckBox.onoff = (lh.item_sel >> i & 1) == 1;
+
+            // The dates are checked once all three pickers hold theirs.
+            m_picker_lock = true;
+            for (i = 0; i < m_picker.Length; i++) m_picker[i].Picker.DateTime = lh.date[i];
+            m_picker_lock = false;
+            Date_Condition();
+        }
+
+        private void Init_Pre()
+        {
+            for (int i = 0; i < COMBO_COUNT; i++) m_data[i] = new ObservableCollection<COMBO_DATA>();
+            Init_Controls();
+            Init_Key_Limit();
+            Init_Constant();
+            for (int i = 0; i < COMBO_COUNT; i++) m_combo[i].DataContext = m_data[i];
+        }
+
+        private void Init_Controls()
+        {
+            // SUMMONER_LH.COMBO order.
+            U_TextBlockCombo[] combo =
+            {
+                TextBlockCombo_View_Date_Form, TextBlockCombo_View_Date_Lang, TextBlockCombo_View_Date_Up,
+                TextBlockCombo_View_Lcd_Brite, TextBlockCombo_View_Lcd_Off, TextBlockCombo_View_Lcd_Buzzer_Vol,
+                TextBlockCombo_View_Lcd_Click, TextBlockCombo_View_Lcd_Suspend,
+                TextBlockCombo_Meas_Active_Half, TextBlockCombo_Meas_Active_Meas_Speed, TextBlockCombo_Meas_Active_Touch,
+                TextBlockCombo_Meas_Active_Perp_Speed, TextBlockCombo_Meas_Active_Travel,
+                TextBlockCombo_Meas_Sens_Height, TextBlockCombo_Meas_Sens_Height_Time,
+                TextBlockCombo_Meas_Sens_Profile, TextBlockCombo_Meas_Sens_Profile_Time,
+                TextBlockCombo_Meas_Temp_Corr, TextBlockCombo_Meas_Temp_R_M, LHConfigViewConMaterial.TextBlockCombo,
+                TextBlockCombo_Meas_Auto_Time, TextBlockCombo_Meas_Auto_Pos, TextBlockCombo_Meas_Auto_Speed,
+                TextBlockCombo_Meas_Unit_Form, TextBlockCombo_Meas_Unit_Digit, TextBlockCombo_Meas_Unit_Angle,
+                LHConfigViewConUnit.TextBlockCombo, LHConfigViewConTemp.TextBlockCombo,
+                TextBlockCombo_Meas_Correct_Scale,
+                TextBlockCombo_Data_Printer_Out, TextBlockCombo_Data_Printer_Auto, TextBlockCombo_Data_Printer_Baud,
+                TextBlockCombo_Data_Printer_Parity, TextBlockCombo_Data_Printer_Cont, TextBlockCombo_Data_Printer_Chart,
+                TextBlockCombo_Data_Digital_Out, TextBlockCombo_Data_Digital_Auto,
+                TextBlockCombo_Data_Usbmem_Out, TextBlockCombo_Data_Usbmem_Auto,
+                TextBlockCombo_Mainte_Date_Announce,
+            };
+            m_combo = Array.ConvertAll(combo, x => x.ComboBox);
+            m_combo_src = combo;
+            // The nested rows report through their own Change.
+            m_combo_src[(int)SUMMONER_LH.COMBO.TEMP_MATERIAL] = LHConfigViewConMaterial;
+            m_combo_src[(int)SUMMONER_LH.COMBO.UNIT_LENGTH] = LHConfigViewConUnit;
+            m_combo_src[(int)SUMMONER_LH.COMBO.UNIT_TEMP] = LHConfigViewConTemp;
+
+            // SUMMONER_LH.VALUE order.
+            m_textbox_src = new object[]
+            {
+                TextBlockTextBox_Meas_Sens_Profile_Dis, TextBlockTextBox_Meas_Temp_Cond, TextBlockTextBox_Meas_Temp_Work,
+                LHConfigViewConValue, TextBlockTextBox_Meas_Meas_Auto_Dis, TextBlockTextBox_Meas_Correct_Block,
+            };
+            m_textbox = new TextBox[]
+            {
+                TextBlockTextBox_Meas_Sens_Profile_Dis.TextBox, TextBlockTextBox_Meas_Temp_Cond.TextBox,
+                TextBlockTextBox_Meas_Temp_Work.TextBox, LHConfigViewConValue.TextBlockTextBoxW.TextBox,
+                TextBlockTextBox_Meas_Meas_Auto_Dis.TextBox, TextBlockTextBox_Meas_Correct_Block.TextBox,
+            };
+
+            // Bit order of SUMMONER_LH.item_sel.
+            m_check = new U_TextBlockCheck[]
+            {
+                TextBlockCheck_Item_Digital_Sel_Height, TextBlockCheck_Item_Digital_Sel_Width,
+                TextBlockCheck_Item_Digital_Sel_Circle, TextBlockCheck_Item_Digital_Sel_Maxmin,
+                TextBlockCheck_Item_Digital_Sel_Angle_1, TextBlockCheck_Item_Digital_Sel_Perpend,
+                TextBlockCheck_Item_Digital_Sel_Dis, TextBlockCheck_Item_Digital_Sel_Calc,
+                TextBlockCheck_Item_Digital_Sel_Recall, TextBlockCheck_Item_Digital_Sel_Diff,
+                TextBlockCheck_Item_Digital_Sel_Polar, TextBlockCheck_Item_Digital_Sel_2d,
+                TextBlockCheck_Item_Digital_Sel_Angle_2, TextBlockCheck_Item_Digital_Sel_Angle_3,
+                TextBlockCheck_Item_Digital_Sel_Pitch_C, TextBlockCheck_Item_Digital_Sel_Reg,
+            };
+
+            // SUMMONER_LH.DATE order.
+            m_picker = new U_TextBlockPicker[]
+            {
+                TextBlockPicker_Mainte_Date_Previous, TextBlockPicker_Mainte_Date_Start, TextBlockPicker_Mainte_Date_Next,
+            };
+
+            // TARGET order.
+            m_textblock_t = new TextBlock[]
+            {
+                TextBlock_View, TextBlock_View_Date, TextBlockCombo_View_Date_Form.TextBlock_T,
+                TextBlockCombo_View_Date_Lang.TextBlock_T, TextBlockCombo_View_Date_Up.TextBlock_T,
+                TextBlockPass_View_Date_Pass.TextBlock_T, TextBlockTextBox_View_Date_User.TextBlock_T,
+                TextBlock_View_Lcd, TextBlockCombo_View_Lcd_Brite.TextBlock_T, TextBlockCombo_View_Lcd_Off.TextBlock_T,
+                TextBlockCombo_View_Lcd_Buzzer_Vol.TextBlock_T, TextBlockCombo_View_Lcd_Click.TextBlock_T,
+                TextBlockCombo_View_Lcd_Suspend.TextBlock_T,
+                TextBlock_Meas, TextBlock_Meas_Active, TextBlockCombo_Meas_Active_Half.TextBlock_T,
+                TextBlockCombo_Meas_Active_Meas_Speed.TextBlock_T, TextBlockCombo_Meas_Active_Touch.TextBlock_T,
+                TextBlockCombo_Meas_Active_Perp_Speed.TextBlock_T, TextBlockCombo_Meas_Active_Travel.TextBlock_T,
+                TextBlock_Meas_Sens, TextBlockCombo_Meas_Sens_Height.TextBlock_T, TextBlockCombo_Meas_Sens_Height_Time.TextBlock_T,
+                TextBlockCombo_Meas_Sens_Profile.TextBlock_T, TextBlockCombo_Meas_Sens_Profile_Time.TextBlock_T,
+                TextBlockTextBox_Meas_Sens_Profile_Dis.TextBlock_T,
+                TextBlock_Meas_Temp, TextBlockCombo_Meas_Temp_Corr.TextBlock_T, TextBlockTextBox_Meas_Temp_Cond.TextBlock_T,
+                TextBlockTextBox_Meas_Temp_Work.TextBlock_T, TextBlockCombo_Meas_Temp_R_M.TextBlock_T,
+                TextBlock_Meas_Auto, TextBlockCombo_Meas_Auto_Time.TextBlock_T, TextBlockCombo_Meas_Auto_Pos.TextBlock_T,
+                TextBlockCombo_Meas_Auto_Speed.TextBlock_T, TextBlockTextBox_Meas_Meas_Auto_Dis.TextBlock_T,
+                TextBlock_Meas_Unit, TextBlockCombo_Meas_Unit_Form.TextBlock_T, TextBlockCombo_Meas_Unit_Digit.TextBlock_T,
+                TextBlockCombo_Meas_Unit_Angle.TextBlock_T, LHConfigViewConUnit.TextBlockCombo.TextBlock_T,
+                LHConfigViewConTemp.TextBlockCombo.TextBlock_T,
+                TextBlock_Meas_Correct, TextBlockTextBox_Meas_Correct_Block.TextBlock_T,
+                TextBlockCombo_Meas_Correct_Scale.TextBlock_T,
+                TextBlock_Data, TextBlock_Data_Common, TextBlock_Data_Digital_Sel,
+                TextBlockCheck_Item_Digital_Sel_Height.TextBlock_T, TextBlockCheck_Item_Digital_Sel_Width.TextBlock_T,
+                TextBlockCheck_Item_Digital_Sel_Circle.TextBlock_T, TextBlockCheck_Item_Digital_Sel_Maxmin.TextBlock_T,
+                TextBlockCheck_Item_Digital_Sel_Angle_1.TextBlock_T, TextBlockCheck_Item_Digital_Sel_Perpend.TextBlock_T,
+                TextBlockCheck_Item_Digital_Sel_Dis.TextBlock_T, TextBlockCheck_Item_Digital_Sel_Calc.TextBlock_T,
+                TextBlockCheck_Item_Digital_Sel_Recall.TextBlock_T, TextBlockCheck_Item_Digital_Sel_Diff.TextBlock_T,
+                TextBlockCheck_Item_Digital_Sel_Polar.TextBlock_T, TextBlockCheck_Item_Digital_Sel_2d.TextBlock_T,
+                TextBlockCheck_Item_Digital_Sel_Angle_2.TextBlock_T, TextBlockCheck_Item_Digital_Sel_Angle_3.TextBlock_T,
+                TextBlockCheck_Item_Digital_Sel_Pitch_C.TextBlock_T, TextBlockCheck_Item_Digital_Sel_Reg.TextBlock_T,
+                TextBlock_Data_Printer, TextBlockCombo_Data_Printer_Out.TextBlock_T, TextBlockCombo_Data_Printer_Auto.TextBlock_T,
+                TextBlockCombo_Data_Printer_Baud.TextBlock_T, TextBlockCombo_Data_Printer_Parity.TextBlock_T,
+                TextBlockCombo_Data_Printer_Cont.TextBlock_T, TextBlockCombo_Data_Printer_Chart.TextBlock_T,
+                TextBlock_Data_Digital, TextBlockCombo_Data_Digital_Out.TextBlock_T, TextBlockCombo_Data_Digital_Auto.TextBlock_T,
+                TextBlock_Data_Usbmem, TextBlockCombo_Data_Usbmem_Out.TextBlock_T, TextBlockCombo_Data_Usbmem_Auto.TextBlock_T,
+                TextBlock_Mainte, TextBlock_Mainte_Calib, TextBlockCombo_Mainte_Date_Announce.TextBlock_T,
+                TextBlockPicker_Mainte_Date_Previous.TextBlock_T, TextBlockPicker_Mainte_Date_Start.TextBlock_T,
+                TextBlockPicker_Mainte_Date_Next.TextBlock_T,
+                LHConfigViewConValue.TextBlockTextBoxW.TextBlock_T, LHConfigViewConMaterial.TextBlockCombo.TextBlock_T,
+            };
+        }
+
+        private void Init_Key_Limit()
+        {
+            TextBlockPass_View_Date_Pass.PasswordBox.MaxLength = SUMMONER_LH.TEXT_LEN[(int)SUMMONER_LH.TEXT.PASS];
+            TextBlockTextBox_View_Date_User.TextBox.MaxLength = SUMMONER_LH.TEXT_LEN[(int)SUMMONER_LH.TEXT.USER];
+            TextBlockTextBox_View_Date_User.m_mode = (int)TEXT_PRE_MODE.TEXT;
+            TextBlockTextBox_Meas_Sens_Profile_Dis.m_mode = (int)TEXT_PRE_MODE.DOUBLE_P;
+            TextBlockTextBox_Meas_Temp_Cond.m_mode = (int)TEXT_PRE_MODE.DOUBLE;
+            TextBlockTextBox_Meas_Temp_Work.m_mode = (int)TEXT_PRE_MODE.DOUBLE;
+            LHConfigViewConValue.TextBlockTextBoxW.m_mode = (int)TEXT_PRE_MODE.DOUBLE_P;
+            TextBlockTextBox_Meas_Meas_Auto_Dis.m_mode = (int)TEXT_PRE_MODE.DOUBLE_P;
+            TextBlockTextBox_Meas_Correct_Block.m_mode = (int)TEXT_PRE_MODE.DOUBLE_P;
+        }
+
+        /// <summary>
+        /// List texts: language rows where the table has them, else the plain values' own names.
+        /// </summary>
+        private void Init_Constant()
+        {
+            int[] YES_NO = { (int)LANGUAGE_DATA_APP.LANG_ARI, (int)LANGUAGE_DATA_APP.LANG_NON };
+            SUMMONER_LH.COMBO[] onoff =
+            {
+                SUMMONER_LH.COMBO.CLICK, SUMMONER_LH.COMBO.HALF, SUMMONER_LH.COMBO.TEMP_CORR,
+                SUMMONER_LH.COMBO.CORRECT_SCALE, SUMMONER_LH.COMBO.PRINTER_OUT, SUMMONER_LH.COMBO.PRINTER_AUTO,
+                SUMMONER_LH.COMBO.PRINTER_CONT, SUMMONER_LH.COMBO.PRINTER_CHART, SUMMONER_LH.COMBO.DIGITAL_OUT,
+                SUMMONER_LH.COMBO.DIGITAL_AUTO, SUMMONER_LH.COMBO.USBMEM_OUT, SUMMONER_LH.COMBO.USBMEM_AUTO,
+                SUMMONER_LH.COMBO.ANNOUNCE,
+            };
+            foreach (SUMMONER_LH.COMBO i in onoff) COMBO_ROW[(int)i] = YES_NO;
+
+            COMBO_ROW[(int)SUMMONER_LH.COMBO.LANG] = Init_Row((int)LANGUAGE_DATA_APP.LANG_LANG_ENG, (int)ENUM_APP.LANGUAGE_APP.TOTAL);
+            COMBO_ROW[(int)SUMMONER_LH.COMBO.START_UP] = Init_Row((int)LANGUAGE_DATA_APP.LANG_MEAS_SIMPLE, 4);
+            COMBO_ROW[(int)SUMMONER_LH.COMBO.TEMP_R_M] = Init_Row((int)LANGUAGE_DATA_APP.LANG_CON_TEMP_VALUE, 2);
+            COMBO_ROW[(int)SUMMONER_LH.COMBO.TEMP_MATERIAL] = Init_Row((int)LANGUAGE_DATA_APP.LANG_CON_CARBON_STEEL, 8);
+
+            string[] length = new string[m_main.INT_MEAS_UNIT_LENGTH.Length];
+            m_main.Get_Str_Gost(m_main.m_config_app.app.unit, length);
+            COMBO_STR[(int)SUMMONER_LH.COMBO.DATE_FORM] = new string[] { "YYYY/MM/DD", "MM/DD/YYYY", "DD/MM/YYYY" };
+            COMBO_STR[(int)SUMMONER_LH.COMBO.DIGIT_FORM] = new Locale().DIGIT_CODE;
+            COMBO_STR[(int)SUMMONER_LH.COMBO.DIGIT] = m_main.STR_MEAS_DIGIT;
+            COMBO_STR[(int)SUMMONER_LH.COMBO.UNIT_ANGLE] = m_main.STR_MEAS_UNIT_ANGLE;
+            COMBO_STR[(int)SUMMONER_LH.COMBO.UNIT_LENGTH] = length;
+            COMBO_STR[(int)SUMMONER_LH.COMBO.UNIT_TEMP] = new string[] { "°C", "°F" };
+            COMBO_STR[(int)SUMMONER_LH.COMBO.PRINTER_PARITY] = Array.ConvertAll(SUMMONER_LH.COMBO_ID[(int)SUMMONER_LH.COMBO.PRINTER_PARITY], x => ((Parity)x).ToString());
+        }
+
+        private int[] Init_Row(int first, int count)
+        {
+            int[] row = new int[count];
+            for (int i = 0; i < count; i++) row[i] = first + i;
+            return row;
+        }
+        #endregion
+    }
+}

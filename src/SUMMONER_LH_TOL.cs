@@ -1,0 +1,44 @@
+using System;
+
+namespace LH_WelviNor_Main
+{
+    /// <summary>
+    /// One tolerance of the gauge's table: judged or not, and lower tolerance, nominal and upper
+    /// tolerance (mm, or degrees for angles).
+    /// </summary>
+    public class SUMMONER_LH_TOL
+    {
+        /// <summary>
+        /// Every value lies within ±TOL_MAX.
+        /// </summary>
+        public const double TOL_MAX = 9999.999;
+
+        public bool onoff;
+        public double down;
+        public double design;
+        public double up;
+
+        #region // ▼ Check
+        /// <summary>
+        /// True when value lies within ±TOL_MAX (else row 293).
+        /// </summary>
+        public static bool Check_Range(double value)
+        {
+            return Math.Abs(value) <= TOL_MAX;
+        }
+
+        /// <summary>
+        /// True when the lower tolerance does not exceed the upper one (else row 294).
+        /// </summary>
+        public static bool Check_Comp(double down, double up)
+        {
+            return down <= up;
+        }
+
+        public bool Check_Same(SUMMONER_LH_TOL other)
+        {
+            return onoff == other.onoff && down == other.down && design == other.design && up == other.up;
+        }
+        #endregion
+    }
+}
