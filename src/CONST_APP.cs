@@ -3,6 +3,13 @@ namespace LH_WelviNor_Main
     internal class CONST_APP
     {
         /// <summary>
+        /// The two VT/F curve sets (ENUM_APP.VTF_MODE) and their count.
+        /// </summary>
+        public const int VT = (int)ENUM_APP.VTF_MODE.VT;
+        public const int F = (int)ENUM_APP.VTF_MODE.F;
+        public const int DIM = (int)ENUM_APP.VTF_MODE.TOTAL;
+
+        /// <summary>
         /// Consumers index these arrays by position. Reordering or inserting entries shifts every
         /// lookup.
         /// </summary>

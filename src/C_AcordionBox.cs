@@ -6,9 +6,9 @@ namespace LH_WelviNor_Main
 {
     /// <summary>
     /// Lookless control whose template must supply a Button part named "Button"; pressing it
-    /// toggles onoff and raises Click.
+    /// toggles onoff and raises Click. Its content (the panel) is shown while onoff is true.
     /// </summary>
-    public class C_AcordionBox : System.Windows.Controls.Control
+    public class C_AcordionBox : System.Windows.Controls.ContentControl
     {
 
         public static readonly DependencyProperty MethodParameterPropertyT;

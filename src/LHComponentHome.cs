@@ -233,7 +233,6 @@ namespace LH_WelviNor_Main
             Init_Language();         // 言語切替
             Init_Combo_Add_Lang();         // コンボのコンテンツ設定
             Init_Combo_Pos_Lang();         // 位置設定
-            // Unlike Change_Language, this also restores the stored printer selection.
             Init_Combo_Pos();              // 拡大率位置設定
         }
 
@@ -243,6 +242,8 @@ namespace LH_WelviNor_Main
             Init_Language();         // 言語切替
             Init_Combo_Add_Lang();         // コンボのコンテンツ設定
             Init_Combo_Pos_Lang();         // 位置設定
+            // The printer list was refilled too, so its stored selection is shown again.
+            Init_Combo_Pos();
         }
 
         // ポジション更新
@@ -372,6 +373,9 @@ namespace LH_WelviNor_Main
         private void Combo_Printer()
         {
             Combo combo = new Combo();
+            // Refilling the list clears the selection first; that keeps the stored printer.
+            if (m_combo[(int)ENUM_COMBO.PRINTER].SelectedIndex < 0)
+                return;
             // The stored printer is whatever Set_List returns for the current selection.
             m_main.m_rep_meas.other.printer =
                 combo.Set_List(m_data[(int)ENUM_COMBO.PRINTER], m_combo[(int)ENUM_COMBO.PRINTER]);

@@ -117,6 +117,55 @@ namespace LH_WelviNor_Main
             if (scrollViewer != null) scrollViewer.ScrollChanged += Grid_Data_ScrollChanged;
         }
 
+        /// <summary>
+        /// Stores each column's display position and width (info_0.. in column order). A column
+        /// not laid out (width 0) keeps its stored width.
+        /// </summary>
+        public unsafe void Setting_Save(STRUCT_APP.SUMMONER_APP_APP_GRID* grid)
+        {
+            STRUCT_APP.SUMMONER_APP_APP_GRID_CORE* core = &grid->info_0;
+            for (int i = 0; i < DataGrid_N.Columns.Count; i++)
+            {
+                core[i].index = DataGrid_N.Columns[i].DisplayIndex;
+                if (DataGrid_N.Columns[i].ActualWidth > 0) core[i].width = DataGrid_N.Columns[i].ActualWidth;
+            }
+        }
+
+        /// <summary>
+        /// Puts the columns in the stored display order (equal positions keep column order) and
+        /// gives them their stored widths (0: none stored).
+        /// </summary>
+        public unsafe void Setting_Load(STRUCT_APP.SUMMONER_APP_APP_GRID* grid)
+        {
+            STRUCT_APP.SUMMONER_APP_APP_GRID_CORE* core = &grid->info_0;
+            int count = DataGrid_N.Columns.Count;
+            int[] key = new int[count];
+            DataGridColumn[] column = new DataGridColumn[count];
+            for (int i = 0; i < count; i++)
+            {
+                key[i] = core[i].index * count + i;
+                column[i] = DataGrid_N.Columns[i];
+                if (core[i].width > 0) column[i].Width = new DataGridLength(core[i].width);
+            }
+            Array.Sort(key, column);
+            for (int i = 0; i < count; i++) column[i].DisplayIndex = i;
+        }
+
+        /// <summary>
+        /// True when a column's display position or laid-out width differs from the stored one.
+        /// </summary>
+        public unsafe bool Setting_Check(STRUCT_APP.SUMMONER_APP_APP_GRID* grid)
+        {
+            STRUCT_APP.SUMMONER_APP_APP_GRID_CORE* core = &grid->info_0;
+            for (int i = 0; i < DataGrid_N.Columns.Count; i++)
+            {
+                DataGridColumn column = DataGrid_N.Columns[i];
+                if (column.DisplayIndex != core[i].index) return true;
+                if (column.ActualWidth > 0 && column.ActualWidth != core[i].width) return true;
+            }
+            return false;
+        }
+
         private void Mouse_Up()
         {
             // A left-button release on the grid raises Change, not Click.

@@ -1037,15 +1037,39 @@ namespace LH_WelviNor_Main
         private unsafe void Init_Text_Head()
         {
             //-----------pre 
-            double* m_value = Get_Lang_Pos_H(0);
-            // Get_Lang_Pos_H(0) is treated as the start of ENUM_TEXTBOX_HEAD.TOTAL consecutive
-            // doubles in enum order, the same rule as for the margins.
+            // The stored widths are in another order than ENUM_TEXTBOX_HEAD, so each one is
+            // reached through Get_Lang_Pos_H.
             STRUCT_APP.SUMMONER_APP_APP_UNIT m_unit = m_main.m_config_app.app.unit;
             int m_i = m_main.Get_Locale_Dot_Index();
             //---------change
             for (int i = 0; i < (int)ENUM_TEXTBOX_HEAD.TOTAL; i++)
                 m_textbox_h[i].Text = m_main.Change_Value_Str_Con(
-                    m_unit, m_value[i], 0, m_i);
+                    m_unit, *Get_Lang_Pos_H(i), 0, m_i);
+        }
+        //--------------------------------------------------
+        private unsafe void Init_Point()
+        {
+            // The combos write the current report settings' paper direction and size.
+            fixed (int* p = &m_main.m_rep_meas.paper.dir) m_p_combo[(int)ENUM_COMBO.DIR] = p;
+            fixed (int* p = &m_main.m_rep_meas.paper.size) m_p_combo[(int)ENUM_COMBO.SIZE] = p;
+        }
+        //--------------------------------------------------
+        private unsafe double* Get_Lang_Pos_M(int index)
+        {
+            // Margins top, bottom, left follow each other as ENUM_TEXTBOX_MARGIN does.
+            fixed (double* p = &m_main.m_rep_meas.page.margin.top) return p + index;
+        }
+        //--------------------------------------------------
+        private unsafe double* Get_Lang_Pos_B(int index)
+        {
+            // Title, heights and widths follow each other as ENUM_TEXTBOX_BOX does.
+            fixed (double* p = &m_main.m_rep_meas.page.other.title) return p + index;
+        }
+        //--------------------------------------------------
+        private unsafe double* Get_Lang_Pos_H(int index)
+        {
+            // Column widths: INT_PAPER_SEL gives the stored field of each ENUM_TEXTBOX_HEAD row.
+            fixed (double* p = &m_main.m_rep_meas.page.sel.serial) return p + m_main.INT_PAPER_SEL[index];
         }
         //--------------------------------------------------
         private unsafe string Add_Value(double* pos, bool mode, bool type)

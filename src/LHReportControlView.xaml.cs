@@ -378,7 +378,7 @@ namespace LH_WelviNor_Main
 
 		public void Page_First()
 		{
-			fv.PageNumber = 0;
+			fv.PageNumber = 1;
 		}
 		public void Page_Previous()
 		{
@@ -641,8 +641,8 @@ namespace LH_WelviNor_Main
 
 					tff.Left = remark - tff.Width;
 
-					if (*head < tfr.Right)
-						*head = tfr.Right;
+					if (*head < tff.Right)
+						*head = tff.Right;
 				}
 			}
 
