@@ -650,8 +650,9 @@ namespace LH_WelviNor_Main
 
 			var hdr = _flexReport.Sections.Header;
 
-			// The 145 of padding matches the gap above the title.
-			hdr.Height = top + 145;
+			// The 145 of padding matches the gap above the title. The first subsection holds this
+			// block; the column titles follow in the next one.
+			hdr.SubSections.ElementAt(0).Height = top + 145;
 		}
 		private unsafe void Set_Layout_Parag(ObservableCollection<RESULT_REP> rep, STRUCT_APP.SUMMONER_APP_REP_PAGE* pos1, int col, double* parag)
 		{
