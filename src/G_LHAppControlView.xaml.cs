@@ -1,3 +1,4 @@
+using System;
 using System.Collections.ObjectModel;
 using System.Data;
 using System.Resources;
@@ -99,6 +100,14 @@ namespace LH_WelviNor_Main
             12, 13, 303, 304, 305 // Digit, Digit Angle, Graph Max, Graph Vt, Graph F.
         };
 
+        /// <summary>
+        /// Texts of the display item boxes (LHAppViewFilter): All, then the 13 columns in
+        /// RESULT_F_COL order, as m_check_f holds them.
+        /// </summary>
+        private int[] TARGET_F = new int[] {
+            4, 269, 281, 272, 271, 270, 273, 274, 275, 276, 277, 278, 279, 280
+        };
+
         private int[] COMBO_CONT_APP = new int[]
         {
             247, 248, 249, 250, 251, 252, 253, 254, 255, 256, 257, 258, 259, 260, 261, 262, 263,
@@ -144,6 +153,7 @@ namespace LH_WelviNor_Main
         private TextBlock[] m_textblock_t       = new TextBlock[(int)ENUM_TEXTBLOCK.TOTAL];
         private TextBlock[] m_textblock_u       = new TextBlock[(int)ENUM_TEXTBLOCK.TOTAL];
         private TextBox[] m_textbox_u           = new TextBox[(int)ENUM_TEXTBOX_UNIT.TOTAL];
+        private C_CheckBox[] m_check_f          = new C_CheckBox[14];
 
         /// <summary>
         /// This is read while fields initialise, before the constructor body runs. The view must be
@@ -165,43 +175,49 @@ namespace LH_WelviNor_Main
             // Besides the app language, this path also rebuilds the units and the report when the
             // stored report language value is 21. For other report values the report is left as it
             // is.
-            Combo_Condition_App_Lang();
+            Run_Point(Combo_Condition_App_Lang);
         }
         //--------------------------------------------------------------------------------------------------------------
         private void Changed_TextBlockCombo_Rep_Lang(object sender, RoutedEventArgs e)
         {
-            Combo_Condition_Rep_Lang();
+            Run_Point(Combo_Condition_Rep_Lang);
         }
         //--------------------------------------------------------------------------------------------------------------
         private void Changed_TextBlockCombo_Unit_A(object sender, RoutedEventArgs e)
         {
-            Combo_Condition_Unit_A();
+            Run_Point(Combo_Condition_Unit_A);
         }
         //--------------------------------------------------------------------------------------------------------------
         private void Changed_LHAppViewUnit_L(object sender, RoutedEventArgs e)
         {
-            Combo_Condition_Unit_L();
+            Run_Point(Combo_Condition_Unit_L);
         }
         //--------------------------------------------------------------------------------------------------------------
         private void Changed_TextBlockCombo_Digit_A(object sender, RoutedEventArgs e)
         {
-            Combo_Condition_Digit_A();
+            Run_Point(Combo_Condition_Digit_A);
         }
         //--------------------------------------------------------------------------------------------------------------
         private void Changed_TextBlockCombo_Digit_L(object sender, RoutedEventArgs e)
         {
-            Combo_Condition_Digit_L();
+            Run_Point(Combo_Condition_Digit_L);
         }
         //--------------------------------------------------------------------------------------------------------------
         //==== [ 설정 프로그램 보조 도구 (View) | 이벤트 처리 – 텍스트 박스 ] ================================================
         private void TextBlockTextBox_Change_Graph_Vt_Max(object sender, RoutedEventArgs e)
         {
-            Text_Condition_Graph((int)ENUM_TEXTBOX_UNIT.GRAPH_VT);
+            Run_Point(() => Text_Condition_Graph((int)ENUM_TEXTBOX_UNIT.GRAPH_VT));
         }
         //--------------------------------------------------------------------------------------------------------------
         private void TextBlockTextBox_Change_Graph_F_Max(object sender, RoutedEventArgs e)
         {
-            Text_Condition_Graph((int)ENUM_TEXTBOX_UNIT.GRAPH_F);
+            Run_Point(() => Text_Condition_Graph((int)ENUM_TEXTBOX_UNIT.GRAPH_F));
+        }
+        //--------------------------------------------------------------------------------------------------------------
+        //==== [ 설정 프로그램 보조 도구 (View) | 이벤트 처리 – 표시 항목 ] ================================================
+        private void Changed_LHAppViewFilter(object sender, RoutedEventArgs e)
+        {
+            Filter_Condition();
         }
         //--------------------------------------------------------------------------------------------------------------
         //==== [ 설정 프로그램 보조 도구 (View) | 업데이트 ] ==================================================================
@@ -209,50 +225,68 @@ namespace LH_WelviNor_Main
         public void Init_Update()
         {
             // 컴포넌트 초기화.
-            Init_Point(); // 가리키기 초기화.
-            // This runs after Init_Point, because from here on the combo positions, graph boxes
-            // and Change_Angle read settings through the m_p_ pointers and LEN_ sizes.
-            Init_Language_Title(); // 제목 초기화.
-            Init_TextBlock_Unit(); // 단위 표시 초기화.
-            Init_Combo_Add_All(); // 콤보 추가 초기화.
-            // Lists are filled before positioning, since Pos_Id selects from the list contents.
-            Init_Combo_Pos_All(); // 콤보 위치 초기화.
-            Init_TextBox_Unit(); // 텍스트 상자 - 단위 초기화.
-            Init_Locale(); // 로컬 초기화.
+            // Run_Point calls Init_Point (가리키기 초기화) first, because from here on the combo
+            // positions, graph boxes and Change_Angle read settings through the m_p_ pointers and
+            // LEN_ sizes.
+            Run_Point(() =>
+            {
+                Init_Language_Title(); // 제목 초기화.
+                Init_TextBlock_Unit(); // 단위 표시 초기화.
+                Init_Combo_Add_All(); // 콤보 추가 초기화.
+                // Lists are filled before positioning, since Pos_Id selects from the list contents.
+                Init_Combo_Pos_All(); // 콤보 위치 초기화.
+                Init_TextBox_Unit(); // 텍스트 상자 - 단위 초기화.
+                Change_Filter(); // 표시 항목 초기화.
+                Init_Locale(); // 로컬 초기화.
 
-            // This stays last so the angle digit combo's enable state reflects the angle unit just
-            // positioned.
-            Change_Angle(); // 내부 각도 변환 확인.
+                // This stays last so the angle digit combo's enable state reflects the angle unit
+                // just positioned.
+                Change_Angle(); // 내부 각도 변환 확인.
+            });
         }
         //--------------------------------------------------------------------------------------------------------------
         // 언어 업데이트.
         public void Change_Language()
         {
-            Init_Language_Title(); // 제목 초기화.
-            
-            // The lists are refilled with the new language before Pos_Id picks the stored entry
-            // from them.
-            Init_Combo_Add_All(); // 콤보 추가 초기화.
-            Init_Combo_Pos_All(); // 콤보 위치 초기화.
-            
-            Init_TextBlock_Unit(); // 단위 표시 초기화.
+            Run_Point(() =>
+            {
+                Init_Language_Title(); // 제목 초기화.
+
+                // The lists are refilled with the new language before Pos_Id picks the stored
+                // entry from them.
+                Init_Combo_Add_All(); // 콤보 추가 초기화.
+                Init_Combo_Pos_All(); // 콤보 위치 초기화.
+
+                Init_TextBlock_Unit(); // 단위 표시 초기화.
+            });
         }
         //--------------------------------------------------------------------------------------------------------------
         // 단위 업데이트.
         public void Change_Unit()
         {
-            Init_TextBlock_Unit(); // 단위 표시 초기화.
-            
-            // Only the measurement lists are refilled, because their digit entries are padded
-            // according to the unit settings.
-            Init_Combo_Add_Data(); // 콤보 추가 초기화.
-            Init_Combo_Pos_Data(); // 콤보 위치 초기화.
-            
-            Init_TextBox_Unit(); // 텍스트 상자 - 단위 초기화.
+            Run_Point(() =>
+            {
+                Init_TextBlock_Unit(); // 단위 표시 초기화.
 
-            // This runs after the data combos are positioned, so the enable state follows the
-            // current angle unit.
-            Change_Angle(); // 내부 각도 변환 확인.
+                // Only the measurement lists are refilled, because their digit entries are padded
+                // according to the unit settings.
+                Init_Combo_Add_Data(); // 콤보 추가 초기화.
+                Init_Combo_Pos_Data(); // 콤보 위치 초기화.
+
+                Init_TextBox_Unit(); // 텍스트 상자 - 단위 초기화.
+
+                // This runs after the data combos are positioned, so the enable state follows the
+                // current angle unit.
+                Change_Angle(); // 내부 각도 변환 확인.
+            });
+        }
+        //--------------------------------------------------------------------------------------------------------------
+        // 표시 항목 업데이트.
+        public void Change_Filter()
+        {
+            // The boxes show the result grid's columns, filter.col.res (RESULT_F_COL bits).
+            LHAppViewFilter.m_col = m_main.m_config_app.filter.col.res;
+            LHAppViewFilter.Init_Update();
         }
         //--------------------------------------------------------------------------------------------------------------
         //==== [ 설정 프로그램 보조 도구 (View) | 초기화 – 콤보 박스 ] ========================================================
@@ -465,6 +499,7 @@ namespace LH_WelviNor_Main
         private void Init_Language_Title()
         {
             m_main.Text_Change_Language(m_textblock_t, TARGET);
+            m_main.Check_Change_Language(m_check_f, TARGET_F);
         }
         //--------------------------------------------------------------------------------------------------------------
         // 로컬 초기화.
@@ -590,6 +625,14 @@ namespace LH_WelviNor_Main
             Update_Rep();
         }
         //--------------------------------------------------------------------------------------------------------------
+        // 판단_표시 항목.
+        private void Filter_Condition()
+        {
+            // The items ticked are the columns the result grid shows, as its column filter sets them.
+            m_main.m_config_app.filter.col.res = LHAppViewFilter.m_col;
+            m_main.Change_Grid_Report_All(4, 0, (1 << 0));
+        }
+        //--------------------------------------------------------------------------------------------------------------
         // 단위 업데이트.
         private void Update_Rep_Unit()
         {
@@ -613,6 +656,45 @@ namespace LH_WelviNor_Main
             // Every report refresh from this panel goes through here with the same fixed
             // arguments.
             m_main.Change_Grid_Report_All(2, 31, 3);
+        }
+        //--------------------------------------------------------------------------------------------------------------
+        //==== [ 설정 프로그램 보조 도구 (View) | 가리키기 ] =================================================================
+        /// <summary>
+        /// The m_p_ arrays point into m_main.m_config_app, a field of a managed object the GC may
+        /// move. So they are pointed again and used only inside this: it pins the settings for as
+        /// long as job runs.
+        /// </summary>
+        private unsafe void Run_Point(Action job)
+        {
+            fixed (SUMMONER_APP_APP* app = &m_main.m_config_app.app)
+            {
+                Init_Point(app); // 가리키기 초기화.
+                job();
+            }
+        }
+        //--------------------------------------------------------------------------------------------------------------
+        // 가리키기 초기화.
+        private unsafe void Init_Point(SUMMONER_APP_APP* app)
+        {
+            m_p_combo_l[(int)ENUM_COMBO_LANG.APP] = &app->lang.app;
+            m_p_combo_l[(int)ENUM_COMBO_LANG.REP] = &app->lang.rep;
+            m_p_combo_g[(int)ENUM_COMBO_GOST.U_LENGTH] = &app->unit.length;
+            m_p_combo_d[(int)ENUM_COMBO_DATA.U_ANGLE] = &app->unit.angle;
+            m_p_combo_d[(int)ENUM_COMBO_DATA.D_LENGTH] = &app->digit.length;
+            m_p_combo_d[(int)ENUM_COMBO_DATA.D_ANGLE] = &app->digit.angle;
+            m_p_textbox_u[(int)ENUM_TEXTBOX_UNIT.GRAPH_VT] = &app->graph.vt_max;
+            m_p_textbox_u[(int)ENUM_TEXTBOX_UNIT.GRAPH_F] = &app->graph.f_max;
+
+            // Every combo setting is an int.
+            for (int i = 0; i < (int)ENUM_COMBO_LANG.TOTAL; i++) LEN_COMBO_L[i] = sizeof(int);
+            for (int i = 0; i < (int)ENUM_COMBO_GOST.TOTAL; i++) LEN_COMBO_G[i] = sizeof(int);
+            for (int i = 0; i < (int)ENUM_COMBO_DATA.TOTAL; i++) LEN_COMBO_D[i] = sizeof(int);
+            // A graph maximum is any positive length.
+            for (int i = 0; i < (int)ENUM_TEXTBOX_UNIT.TOTAL; i++)
+            {
+                LEN_TEXTBOX_U_S[i, 0] = 0;
+                LEN_TEXTBOX_U_S[i, 1] = 1e308;
+            }
         }
         //--------------------------------------------------------------------------------------------------------------
         //==== [ 설정 프로그램 보조 도구 (View) | 초기화 – 사전 ] ============================================================
@@ -683,6 +765,21 @@ namespace LH_WelviNor_Main
             // 그래프 – F.
             m_textbox_u[(int) ENUM_TEXTBOX_UNIT.GRAPH_VT] = TextBlockText_Graph_Vt_Max.TextBox; // 그래프 – Vt.
             m_textbox_u[(int) ENUM_TEXTBOX_UNIT.GRAPH_F] = TextBlockText_Graph_F_Max.TextBox; // 그래프 – F.
+
+            m_check_f[0] = LHAppViewFilter.CheckBox_All; // 표시 항목 – 전체.
+            m_check_f[1] = LHAppViewFilter.CheckBox_List;
+            m_check_f[2] = LHAppViewFilter.CheckBox_Date;
+            m_check_f[3] = LHAppViewFilter.CheckBox_Type;
+            m_check_f[4] = LHAppViewFilter.CheckBox_Label;
+            m_check_f[5] = LHAppViewFilter.CheckBox_Abs;
+            m_check_f[6] = LHAppViewFilter.CheckBox_Item;
+            m_check_f[7] = LHAppViewFilter.CheckBox_Value;
+            m_check_f[8] = LHAppViewFilter.CheckBox_Unit;
+            m_check_f[9] = LHAppViewFilter.CheckBox_Judge;
+            m_check_f[10] = LHAppViewFilter.CheckBox_Design;
+            m_check_f[11] = LHAppViewFilter.CheckBox_Tol;
+            m_check_f[12] = LHAppViewFilter.CheckBox_Diff;
+            m_check_f[13] = LHAppViewFilter.CheckBox_Limit;
         }
         //--------------------------------------------------------------------------------------------------------------
         // 키 제어.

@@ -36,35 +36,46 @@ namespace LH_WelviNor_Main
             Init_Pre();
         }
         
+        /// <summary>
+        /// The refill clears the list, so the stored port is selected again after it.
+        /// </summary>
         private void ComboBox_Init_Port(object sender, RoutedEventArgs e)
         {
-            Search_Add_Port();
+            Search_Add_Port_All();
         }
 
         private void ComboBox_Change_Port(object sender, RoutedEventArgs e)
         {
-            Combo_Condition((int)ENUM_COMBO.PORT);
+            Run_Point(() => Combo_Condition((int)ENUM_COMBO.PORT));
         }
 
 
         public void Init_Update()
         {
-            Init_Point();
-
-            Init_Combo_Add_Lang();
-            Init_Combo_Pos_Lang();
+            // Run_Point calls Init_Point first.
+            Run_Point(() =>
+            {
+                Init_Combo_Add_Lang();
+                Init_Combo_Pos_Lang();
+            });
         }
         public void Change_Language()
         {
-            Init_Combo_Add_Lang();
-            Init_Combo_Pos_Lang();
+            Run_Point(() =>
+            {
+                Init_Combo_Add_Lang();
+                Init_Combo_Pos_Lang();
+            });
         }
 
 
         public void Search_Add_Port_All()
         {
-            Search_Add_Port();
-            Init_Combo_Pos_Lang();
+            Run_Point(() =>
+            {
+                Search_Add_Port();
+                Init_Combo_Pos_Lang();
+            });
         }
         /// <summary>
         /// Returns true when the configured port is not among the attached devices, and false when
@@ -145,6 +156,24 @@ namespace LH_WelviNor_Main
                 }
             }
             return true;
+        }
+
+        /// <summary>
+        /// m_p_combo points into m_main.m_config_app, a field of a managed object the GC may move.
+        /// So it is pointed again and used only inside this: it pins the settings for as long as
+        /// job runs.
+        /// </summary>
+        private unsafe void Run_Point(Action job)
+        {
+            fixed (STRUCT_APP.SUMMONER_APP_APP* app = &m_main.m_config_app.app)
+            {
+                Init_Point(app);
+                job();
+            }
+        }
+        private unsafe void Init_Point(STRUCT_APP.SUMMONER_APP_APP* app)
+        {
+            m_p_combo[(int)ENUM_COMBO.PORT] = &app->comm.port;
         }
 
         private void Init_Pre()
