@@ -5,8 +5,8 @@ namespace LH_WelviNor_Main
 {
     /// <summary>
     /// MainWindow: the application settings' languages, units and digits, and the conversions of the
-    /// values the screens show. Values are stored in millimetres and degrees and shown in the chosen
-    /// unit and digits with the locale's decimal mark.
+    /// settings values the screens show (graph maxima, paper sizes): stored in millimetres, shown in
+    /// the chosen unit with the locale's decimal mark.
     /// </summary>
     public partial class MainWindow
     {
