@@ -26,7 +26,8 @@ namespace LH_WelviNor_Main
         public int m_rep_index;
 
         /// <summary>
-        /// Zoom combo ids, ENUM_APP.PAPER_VIEW (PAGEWIDTH .. FREE); each is also its slot of rep.ratio.
+        /// Zoom combo ids, ENUM_APP.PAPER_VIEW (PAGEWIDTH .. FREE); each is also its slot of
+        /// rep.ratio.
         /// </summary>
         public int[] INT_PAPER_VIEW = { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11 };
 
@@ -185,7 +186,8 @@ namespace LH_WelviNor_Main
         /// </summary>
         private double Get_Patarn(int col, PATARN_DATA_PRINT row)
         {
-            return double.Parse(m_dt[(int)DATABASE.PRINT].Rows[(int)row][DB_PATARN_COL[col]].ToString(), CultureInfo.InvariantCulture);
+            string value = m_dt[(int)DATABASE.PRINT].Rows[(int)row][DB_PATARN_COL[col]].ToString();
+            return double.Parse(value, CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -403,13 +405,19 @@ namespace LH_WelviNor_Main
 
             line.r_label = data.r_label;
             line.r_abs = app.STRING_COORDNATE[data.r_abs];
-            string[] member = { "r_serial", "r_no", "r_date", "r_time", "r_item", "r_value", "r_unit", "r_judge", "r_design", "r_tol_up", "r_tol_down", "r_diff", "r_limit_up", "r_limit_down" };
+            string[] member =
+            {
+                "r_serial", "r_no", "r_date", "r_time", "r_item", "r_value", "r_unit", "r_judge",
+                "r_design", "r_tol_up", "r_tol_down", "r_diff", "r_limit_up", "r_limit_down",
+            };
             string[] text =
             {
-                serial.ToString(), data.r_no.ToString(), data.r_date_time.ToString(date.str), data.r_date_time.ToString(time.str),
-                app.STRING_ITEM[data.r_item], data.r_value.ToString(digit), app.STRING_UNIT[data.r_unit, 0], app.STRING_JUDGE[data.r_judge, 0],
-                data.r_design.ToString(digit), data.r_tol_up.ToString(digit), data.r_tol_down.ToString(digit), data.r_diff.ToString(digit),
-                data.r_limit_up.ToString(digit), data.r_limit_down.ToString(digit),
+                serial.ToString(), data.r_no.ToString(),
+                data.r_date_time.ToString(date.str), data.r_date_time.ToString(time.str),
+                app.STRING_ITEM[data.r_item], data.r_value.ToString(digit),
+                app.STRING_UNIT[data.r_unit, 0], app.STRING_JUDGE[data.r_judge, 0],
+                data.r_design.ToString(digit), data.r_tol_up.ToString(digit), data.r_tol_down.ToString(digit),
+                data.r_diff.ToString(digit), data.r_limit_up.ToString(digit), data.r_limit_down.ToString(digit),
             };
             for (int i = 0; i < member.Length; i++)
                 typeof(RESULT_REP).GetProperty(member[i] + "_" + k).SetValue(line, text[i], null);

@@ -17,15 +17,27 @@ namespace LH_WelviNor_Main.Tests
             "LabelCtl_R_Judge", "LabelCtl_R_ResOkNg", "LabelCtl_R_PageNo_Bottom", "LineCtl_R_DataType",
             "FieldCtl_R_DataType", "LabelCtl_R_DataLabel", "LabelCtl_R_DataAbs", "Field_Chart_VT", "Field_Chart_F",
         };
-        private static readonly string[] TOP = { "ResNo", "ResMake", "ResWork", "ResSerial", "ResMan", "ResMachine", "ResMSerial", "ResVersion", "ResRemark" };
-        private static readonly string[] TITLE = { "Serial", "No", "Date", "Type", "Label", "Abs", "Item", "Value", "Unit", "Judge", "Design", "TolUp", "TolDown", "Diff", "LimitUp", "LimitDown" };
-        private static readonly string[] TRIPLE = { "Serial", "No", "DateDate", "DateTime", "Item", "Value", "Unit", "Judge", "Design", "TolUp", "TolDown", "Diff", "LimitUp", "LimitDown" };
+        private static readonly string[] TOP =
+        {
+            "ResNo", "ResMake", "ResWork", "ResSerial", "ResMan", "ResMachine", "ResMSerial", "ResVersion", "ResRemark",
+        };
+        private static readonly string[] TITLE =
+        {
+            "Serial", "No", "Date", "Type", "Label", "Abs", "Item", "Value", "Unit", "Judge", "Design",
+            "TolUp", "TolDown", "Diff", "LimitUp", "LimitDown",
+        };
+        private static readonly string[] TRIPLE =
+        {
+            "Serial", "No", "DateDate", "DateTime", "Item", "Value", "Unit", "Judge", "Design",
+            "TolUp", "TolDown", "Diff", "LimitUp", "LimitDown",
+        };
 
         [Fact]
         public void Report_definition_holds_every_field_the_viewer_reads()
         {
             XDocument doc;
-            using (Stream stream = typeof(STRUCT_APP).Assembly.GetManifestResourceStream("LH_WelviNor.Resources.Result_Layout.flxr"))
+            string name = "LH_WelviNor.Resources.Result_Layout.flxr";
+            using (Stream stream = typeof(STRUCT_APP).Assembly.GetManifestResourceStream(name))
                 doc = XDocument.Load(stream);
 
             XElement report = doc.Root.Elements("Report").ElementAt((int)LH_WelviNor_Constant.CONST_REPORT.REP_RESULT);
