@@ -378,7 +378,7 @@ namespace LH_WelviNor_Main
 
 		public void Page_First()
 		{
-			fv.PageNumber = 0;
+			fv.PageNumber = 1;
 		}
 		public void Page_Previous()
 		{
@@ -641,8 +641,8 @@ namespace LH_WelviNor_Main
 
 					tff.Left = remark - tff.Width;
 
-					if (*head < tfr.Right)
-						*head = tfr.Right;
+					if (*head < tff.Right)
+						*head = tff.Right;
 				}
 			}
 
@@ -650,8 +650,9 @@ namespace LH_WelviNor_Main
 
 			var hdr = _flexReport.Sections.Header;
 
-			// The 145 of padding matches the gap above the title.
-			hdr.Height = top + 145;
+			// The 145 of padding matches the gap above the title. The first subsection holds this
+			// block; the column titles follow in the next one.
+			hdr.SubSections.ElementAt(0).Height = top + 145;
 		}
 		private unsafe void Set_Layout_Parag(ObservableCollection<RESULT_REP> rep, STRUCT_APP.SUMMONER_APP_REP_PAGE* pos1, int col, double* parag)
 		{
