@@ -1,0 +1,93 @@
+using System;
+using System.IO;
+using LH_WelviNor_Main;
+using Xunit;
+
+namespace LH_WelviNor_Main.Tests
+{
+    public class SummonerLhTests
+    {
+        [Fact]
+        public void Value_must_lie_within_its_range()
+        {
+            int temp = (int)SUMMONER_LH.VALUE.TEMP_COND;
+            Assert.True(SUMMONER_LH.Check_Value(temp, -10.0));
+            Assert.True(SUMMONER_LH.Check_Value(temp, 50.0));
+            Assert.False(SUMMONER_LH.Check_Value(temp, 50.1));
+            Assert.False(SUMMONER_LH.Check_Value((int)SUMMONER_LH.VALUE.SENS_PRO_DIS, -0.1));
+        }
+
+        [Fact]
+        public void Calibration_dates_out_of_order_give_their_warning_rows()
+        {
+            DateTime day = new DateTime(2024, 5, 1);
+            DateTime[] date = { day, day, day.AddDays(30) };
+            Assert.Equal(0, SUMMONER_LH.Check_Date(date, 0));
+            Assert.Equal(0, SUMMONER_LH.Check_Date(date, 2));
+
+            date[0] = day.AddDays(1);
+            Assert.Equal(295, SUMMONER_LH.Check_Date(date, 0));
+            Assert.Equal(296, SUMMONER_LH.Check_Date(date, 1));
+            Assert.Equal(0, SUMMONER_LH.Check_Date(date, 2));
+
+            date[0] = day;
+            date[2] = day.AddDays(-1);
+            Assert.Equal(297, SUMMONER_LH.Check_Date(date, 2));
+        }
+
+        [Fact]
+        public void Tolerance_values_within_range_and_lower_not_above_upper()
+        {
+            Assert.True(SUMMONER_LH_TOL.Check_Range(-9999.999));
+            Assert.False(SUMMONER_LH_TOL.Check_Range(10000.0));
+            Assert.True(SUMMONER_LH_TOL.Check_Comp(-0.05, -0.05));
+            Assert.False(SUMMONER_LH_TOL.Check_Comp(0.06, 0.05));
+        }
+
+        [Fact]
+        public void An_edit_makes_the_settings_differ_from_the_gauge()
+        {
+            SUMMONER_LH gauge = new SUMMONER_LH();
+            SUMMONER_LH edit = new SUMMONER_LH();
+            Assert.True(edit.Check_Same(gauge));
+
+            edit.tol[3].up = 0.1;
+            Assert.False(edit.Check_Same(gauge));
+            edit.tol[3].up = 0.0;
+            edit.item_sel = 1;
+            Assert.False(edit.Check_Same(gauge));
+        }
+
+        [Fact]
+        public void Save_writes_every_setting_and_tolerance()
+        {
+            SUMMONER_LH lh = new SUMMONER_LH();
+            lh.combo[(int)SUMMONER_LH.COMBO.PRINTER_BAUD] = 9600;
+            lh.value[(int)SUMMONER_LH.VALUE.TEMP_RATIO] = 16.5;
+            lh.text[(int)SUMMONER_LH.TEXT.USER] = "QC";
+            lh.date[(int)SUMMONER_LH.DATE.NEXT] = new DateTime(2025, 1, 31);
+            lh.tol[0].onoff = true;
+            lh.tol[0].down = -0.05;
+            lh.tol[0].design = 12.5;
+            lh.tol[0].up = 0.05;
+
+            string path = Path.GetTempFileName();
+            try
+            {
+                lh.Save(path);
+                string[] line = File.ReadAllLines(path);
+                Assert.Equal((int)SUMMONER_LH.COMBO.TOTAL + (int)SUMMONER_LH.VALUE.TOTAL + (int)SUMMONER_LH.TEXT.TOTAL
+                    + (int)SUMMONER_LH.DATE.TOTAL + 1 + lh.tol.Length, line.Length);
+                Assert.Contains("PRINTER_BAUD\t9600", line);
+                Assert.Contains("TEMP_RATIO\t16.5", line);
+                Assert.Contains("USER\tQC", line);
+                Assert.Contains("NEXT\t2025-01-31", line);
+                Assert.Contains("TOL\t0\t1\t-0.05\t12.5\t0.05", line);
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+    }
+}
