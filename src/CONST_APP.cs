@@ -3,7 +3,7 @@ namespace LH_WelviNor_Main
     internal class CONST_APP
     {
         /// <summary>
-        /// Slots of VTF_DATA.data (VT and F curves) and their count.
+        /// The two VT/F curve sets (ENUM_APP.VTF_MODE) and their count.
         /// </summary>
         public const int VT = (int)ENUM_APP.VTF_MODE.VT;
         public const int F = (int)ENUM_APP.VTF_MODE.F;

@@ -103,7 +103,8 @@ namespace LH_WelviNor_Main
 
         private unsafe void Text_Condition(int index)
         {
-            int list = m_config.list[index];
+            // Text that is no number (an empty box too) leaves the bound unset.
+            int list = (int) ENUM_LIST.NULL;
 
             Conv conv = new Conv();
             conv.Set_Ptr_Int( m_textbox[index], (void*) ( &list ), -int.MaxValue, int.MaxValue, 4 );

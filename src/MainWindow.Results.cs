@@ -53,9 +53,6 @@ namespace LH_WelviNor_Main
         public int[] m_filter_row_list = new int[(int)ENUM_APP.FILTER_ROW_ELEM_LIST.TOTAL];
 
         public USER_CONTROL m_user_control = new USER_CONTROL();
-
-        // Mode whose report settings m_rep_meas holds; -1 before the first Change_Meas_Cond.
-        private int m_rep_meas_index = -1;
         #endregion
 
         #region // ▼ Enums
@@ -73,8 +70,8 @@ namespace LH_WelviNor_Main
 
         #region // ▼ Start
         /// <summary>
-        /// Empty result data, the row filter ranges and report settings from m_config_app, then
-        /// the result screen's first update.
+        /// Empty result data and the row filter ranges from m_config_app, then the result screen's
+        /// first update.
         /// </summary>
         private void Init_Result()
         {
@@ -98,19 +95,18 @@ namespace LH_WelviNor_Main
                 m_data_base_view[i] = new List<RESULT_VIEW>();
             }
 
-            Change_Meas_Cond();
-            // Written back before the settings are saved (MainWindow.xaml.cs adds its save later).
+            // Registered before the constructor's Save_Config, so it runs first on exit.
             Application.Current.Exit += (sender, e) => Exit_Result();
 
             Init_Update_Result();
         }
 
         /// <summary>
-        /// Puts what the result screen keeps outside m_config_app back into it.
+        /// The row filter ranges go back into m_config_app (the filter dialog keeps them in
+        /// m_filter_row_date / _list).
         /// </summary>
         private void Exit_Result()
         {
-            Set_Rep_Meas(m_rep_meas_index, m_rep_meas);
             m_config_app.filter.row.datee.start = m_filter_row_date[(int)ENUM_APP.FILTER_ROW_ELEM_DATE.START];
             m_config_app.filter.row.datee.endd = m_filter_row_date[(int)ENUM_APP.FILTER_ROW_ELEM_DATE.END];
             m_config_app.filter.row.listt.start = m_filter_row_list[(int)ENUM_APP.FILTER_ROW_ELEM_LIST.S];
@@ -244,10 +240,9 @@ namespace LH_WelviNor_Main
         public void Change_Meas_Cond()
         {
             int index = Get_Meas_Index();
-            if (index == m_rep_meas_index) return;
-            Set_Rep_Meas(m_rep_meas_index, m_rep_meas);
-            m_rep_meas = Get_Rep_Meas(index);
-            m_rep_meas_index = index;
+            if (index == m_rep_index) return;
+            Save_Rep_Meas(m_rep_index);
+            Load_Rep_Meas(index);
         }
 
         /// <summary>
@@ -255,36 +250,7 @@ namespace LH_WelviNor_Main
         /// </summary>
         public void Change_Pos()
         {
-            LHReportControl report = VHReport.LHReport;
-            report.Change_Pos();
-            report.LHReportTree.Change_Pos();
-            report.LHReportTree.LHReportTreePaper.Change_Pos();
-            report.LHReportTree.LHReportTreeHead.Change_Pos();
-            report.LHReportTree.LHReportTreeList.Change_Pos();
-        }
-
-        private STRUCT_APP.SUMMONER_APP_REP_MEAS Get_Rep_Meas(int index)
-        {
-            switch ((ENUM_APP.MEASURE_MODE)index)
-            {
-                case ENUM_APP.MEASURE_MODE.SIM: return m_config_app.rep.simp;
-                case ENUM_APP.MEASURE_MODE.ADV: return m_config_app.rep.adv;
-                case ENUM_APP.MEASURE_MODE.D: return m_config_app.rep.d;
-                case ENUM_APP.MEASURE_MODE.PRO: return m_config_app.rep.prog;
-                default: return m_config_app.rep.file;
-            }
-        }
-
-        private void Set_Rep_Meas(int index, STRUCT_APP.SUMMONER_APP_REP_MEAS rep)
-        {
-            switch ((ENUM_APP.MEASURE_MODE)index)
-            {
-                case ENUM_APP.MEASURE_MODE.SIM: m_config_app.rep.simp = rep; break;
-                case ENUM_APP.MEASURE_MODE.ADV: m_config_app.rep.adv = rep; break;
-                case ENUM_APP.MEASURE_MODE.D: m_config_app.rep.d = rep; break;
-                case ENUM_APP.MEASURE_MODE.PRO: m_config_app.rep.prog = rep; break;
-                case ENUM_APP.MEASURE_MODE.FILE: m_config_app.rep.file = rep; break;
-            }
+            Change_Pos_Report();
         }
         #endregion
 
