@@ -123,7 +123,7 @@ namespace LH_WelviNor_Main
             LHResult.VHResultSel.LHResultSel.Init_Update();
             LHResult.VHResultInfo.LHResultInfo.LHGridInfo.Init_Update();
             LHResult.VHGridMain.LHGridMain.Init_Update();
-            LHResult.VHGridMain.LHGridMain.Setting_Load_All();
+            Setting_Load();
             LHResult.LHCore.Init_Update();
             LHResult.LHCore.LHCoreTop.Init_Update();
             LHResult.LHCore.LHCoreTol.Init_Update();
