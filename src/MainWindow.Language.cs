@@ -120,6 +120,7 @@ namespace LH_WelviNor_Main
         /// </summary>
         public void Change_Language_App_All()
         {
+            ConfigOff.Change_Language();
         }
         #endregion
     }

@@ -103,6 +103,7 @@ namespace LH_WelviNor_Main
         /// </summary>
         private void Init_Update()
         {
+            ConfigOff.Init_Update();
         }
         #endregion
     }
