@@ -14,6 +14,12 @@ namespace LHApi
         private const string SECTION_HEAD = "HEAD";
         private const string SECTION_SETTINGS = "SETTINGS";
         private const string SECTION_TOLERANCE = "TOLERANCE";
+        private const string SECTION_PROGRAM = "PROGRAM ";
+
+        /// <summary>
+        /// Sections of the stored results of the simple, advanced and 2D modes, in that order.
+        /// </summary>
+        private static readonly string[] SECTION_RESULT = { "RESULT SIMPLE", "RESULT ADVANCE", "RESULT 2D" };
 
         private readonly LHPort m_port;
 
@@ -71,6 +77,44 @@ namespace LHApi
         public bool Write_Tol(List<string> lines)
         {
             return Write_Lines(SECTION_TOLERANCE, lines);
+        }
+        #endregion
+
+        #region // ▼ Stored results
+        /// <summary>
+        /// Reads the stored results of mode (0 simple, 1 advanced, 2 2D) as the gauge keeps them,
+        /// one line of its result block a line; a mode with nothing stored reads empty.
+        /// </summary>
+        public bool Read_Result(int mode, List<string> lines)
+        {
+            return Read_Lines(SECTION_RESULT[mode], lines);
+        }
+
+        /// <summary>
+        /// Reads the names of the stored programs ([PROGRAM name] sections), in stored order.
+        /// </summary>
+        public bool Read_Program_List(List<string> names)
+        {
+            names.Clear();
+            LHMemory memory = m_port.Read();
+            if (memory == null) return true;
+
+            foreach (string name in memory.Get_Names(SECTION_PROGRAM)) names.Add(name.Substring(SECTION_PROGRAM.Length).Trim());
+            return false;
+        }
+
+        /// <summary>
+        /// Reads the stored results of program index (Read_Program_List order), as Read_Result.
+        /// </summary>
+        public bool Read_Program(int index, List<string> lines)
+        {
+            lines.Clear();
+            LHMemory memory = m_port.Read();
+            if (memory == null) return true;
+
+            List<string> names = memory.Get_Names(SECTION_PROGRAM);
+            if (index < names.Count) lines.AddRange(memory.Get(names[index]));
+            return false;
         }
         #endregion
 
