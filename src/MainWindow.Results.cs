@@ -227,11 +227,12 @@ namespace LH_WelviNor_Main
         }
 
         /// <summary>
-        /// First look at the results: shows what is read. The gauge's first read (MainWindow.Gauge.cs)
-        /// comes before this refresh when the gauge side is shown.
+        /// First look at the results: shows what is read. When the gauge side is shown, the gauge's
+        /// first read after a connect (Shot_Lh, MainWindow.Gauge.cs) reads and refreshes instead.
         /// </summary>
         public void Shot_Grid_Report()
         {
+            if (Shot_Lh()) return;
             Change_Grid_Report_All((int)ENUM_REPORT.APP, 0, TARGET_GRID | TARGET_REPORT);
         }
         #endregion
