@@ -8,6 +8,9 @@ namespace LH_WelviNor_Main
     /// </summary>
     public partial class MainWindow
     {
+        // The curves of the row in the detail view as read (mm); m_vtf_view is made from them.
+        private VTF_DATA m_vtf_read;
+
         #region // ▼ Detail view
         /// <summary>
         /// Shows the grid row selected (Load_Grid_V_Select): label, each value with its unit,
@@ -46,9 +49,9 @@ namespace LH_WelviNor_Main
                 ud[k].unit_up.Text = unit;
             }
 
-            VTF_DATA vtf = Get_Result_Data(index).vtf.Find(v => v.index == view[first].r_no);
-            m_vtf_view = (vtf == null) ? null : Vtf_View(vtf);
-            core.LHCoreChart.Visibility = Show(m_vtf_view != null);
+            Delete_Vtf();
+            m_vtf_read = Get_Result_Data(index).vtf.Find(v => v.index == view[first].r_no);
+            core.LHCoreChart.Visibility = Show(m_vtf_read != null);
             Set_Chart();
 
             Visibility_Res((int)ENUM_APP.MODE_RES.DATA);
@@ -58,15 +61,19 @@ namespace LH_WelviNor_Main
 
         public void Delete_Vtf()
         {
+            m_vtf_read = null;
             m_vtf_view = null;
         }
 
         /// <summary>
-        /// Draws the detail view's chart (again, e.g. after the graph maximum changed).
+        /// Draws the detail view's chart (again after the VT/F choice, the unit, the digits or the
+        /// graph maximum changed).
         /// </summary>
         public void Set_Chart()
         {
-            if (m_vtf_view != null) LHResult.LHCore.LHCoreChart.New_Data(m_vtf_view);
+            if (m_vtf_read == null) return;
+            m_vtf_view = Vtf_View(m_vtf_read);
+            LHResult.LHCore.LHCoreChart.New_Data(m_vtf_view);
         }
 
         /// <summary>
@@ -122,8 +129,7 @@ namespace LH_WelviNor_Main
             string unit = " (" + Get_Str_Meas_Unit_Con(m_config_app.app.unit, (int)CONV_CHANGE_MODE.LENGTH) + ")";
             title_x.str = new CONST_APP().STRING_ITEM[(int)ENUM_APP.MEASURE_ITEM_OUT.Z] + unit;
             title_y.str = Get_Text((int)LANGUAGE_DATA_APP.LANG_GRAPH_VT + index) + unit;
-            // Decimals of the length digit setting (MEAS_DIGIT F1 .. F4).
-            format_y.str = "F" + (m_config_app.app.digit.length + 1);
+            format_y.str = STR_MEAS_DIGIT[m_config_app.app.digit.length];
         }
 
         /// <summary>

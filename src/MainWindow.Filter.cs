@@ -23,12 +23,12 @@ namespace LH_WelviNor_Main
         }
 
         /// <summary>
-        /// After the result columns (filter.col.res) changed: the report settings show the columns
-        /// again, since the report may take the result's.
+        /// After the result columns (filter.col.res) changed: the report's columns follow them when
+        /// its list is "same as the application" (Get_Filter_Condition_All).
         /// </summary>
         public void Change_App_Filter()
         {
-            VHReport.LHReport.LHReportTree.LHReportTreePaper.Update_Filter_All();
+            Report_Filter();
         }
         #endregion
     }

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Globalization;
@@ -47,7 +48,6 @@ namespace LH_WelviNor_Main
             if (level <= 2 && (mode & (1 << index)) != 0) Make_Base_View(index);
             if (level == 0) LHResult.VHResultSel.LHResultSel.Update_Data();
             if (level <= 1 || level == 3) Make_Info_View();
-            Count_Judge(index);
 
             if ((target & TARGET_GRID) != 0)
             {
@@ -94,15 +94,6 @@ namespace LH_WelviNor_Main
                 }
             }
             m_data_base_view[mode] = view;
-        }
-
-        /// <summary>
-        /// GO and NG counts of the rows shown (for the report).
-        /// </summary>
-        private void Count_Judge(int index)
-        {
-            m_meas.go = m_data_base_view[index].FindAll(v => v.r_judge == (int)ENUM_APP.MEASURE_JUDGE.GO).Count;
-            m_meas.ng = m_data_base_view[index].FindAll(v => v.r_judge == (int)ENUM_APP.MEASURE_JUDGE.NG_P || v.r_judge == (int)ENUM_APP.MEASURE_JUDGE.NG_M).Count;
         }
 
         /// <summary>
@@ -163,21 +154,53 @@ namespace LH_WelviNor_Main
 
         #region // ▼ Values in the units shown
         /// <summary>
-        /// Lengths and angles in the units and digits of the application settings; a value with
-        /// no unit with its own digits.
+        /// A value read in mm or degrees, in the unit and digits of the application settings
+        /// (inch with DIGIT_PAD more digits); a value with no unit with its own digits.
         /// </summary>
         private string Value_Str(double value, int unit, int digit)
         {
-            int mode = Unit_Mode(unit);
-            if (mode != (int)CONV_CHANGE_MODE.NON) return Change_Value_Str_Con(m_config_app.app.unit, value, mode, Get_Locale_Dot_Index());
+            STRUCT_APP.SUMMONER_APP_APP_UNIT app = m_config_app.app.unit;
+            switch (Unit_Mode(unit))
+            {
+                case (int)CONV_CHANGE_MODE.LENGTH:
+                    if (app.length != (int)ENUM_APP.MEAS_UNIT_LENGTH.INCH) return Digit_Str(value, STR_MEAS_DIGIT[m_config_app.app.digit.length]);
+                    return Digit_Str(Change_Length_MmToInch(value), STR_MEAS_DIGIT[m_config_app.app.digit.length] + new string('0', DIGIT_PAD));
+                case (int)CONV_CHANGE_MODE.ANGLE:
+                    return Angle_Str(value);
+                default:
+                    return Digit_Str(value, (digit > 0) ? "0." + new string('0', digit) : "0");
+            }
+        }
 
-            return value.ToString("F" + digit, CultureInfo.InvariantCulture).Replace(".", new Locale().DIGIT_CODE[Get_Locale_Dot_Index()]);
+        private string Angle_Str(double deg)
+        {
+            string format = STR_MEAS_DIGIT[m_config_app.app.digit.angle];
+            switch ((ENUM_APP.MEAS_UNIT_ANGLE)m_config_app.app.unit.angle)
+            {
+                case ENUM_APP.MEAS_UNIT_ANGLE.RAD:
+                    return Digit_Str(deg * Math.PI / 180, format);
+                case ENUM_APP.MEAS_UNIT_ANGLE.DMS:
+                    // Degrees, minutes and whole seconds.
+                    long sec = (long)Math.Round(Math.Abs(deg) * 3600);
+                    return ((deg < 0) ? "-" : "") + (sec / 3600) + "\u00B0" + (sec / 60 % 60).ToString("00") + "'" + (sec % 60).ToString("00") + "\"";
+                default:
+                    return Digit_Str(deg, format);
+            }
+        }
+
+        private string Digit_Str(double value, string format)
+        {
+            return new Conv().Change_DotToCal(value.ToString(format, CultureInfo.InvariantCulture), Get_Locale_Dot_Index());
         }
 
         private string Unit_Str(int unit)
         {
-            int mode = Unit_Mode(unit);
-            return (mode == (int)CONV_CHANGE_MODE.NON) ? "" : Get_Str_Meas_Unit_Con(m_config_app.app.unit, mode);
+            switch (Unit_Mode(unit))
+            {
+                case (int)CONV_CHANGE_MODE.LENGTH: return Get_Str_Meas_Unit_Con(m_config_app.app.unit, (int)CONV_CHANGE_MODE.LENGTH);
+                case (int)CONV_CHANGE_MODE.ANGLE: return STR_MEAS_UNIT_ANGLE[m_config_app.app.unit.angle];
+                default: return "";
+            }
         }
 
         /// <summary>
