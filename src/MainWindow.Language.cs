@@ -120,7 +120,21 @@ namespace LH_WelviNor_Main
         /// </summary>
         public void Change_Language_App_All()
         {
+            MenuIdle.Change_Language();
             ConfigOff.Change_Language();
+            ConfigOn.Change_Language();
+            LHHome.LHHomeIdle.Change_Language();
+            LHHome.LHHomeIdle.LHHomeIdleConnect.Change_Language();
+            LHConfig.LHConfigIdle.Change_Language();
+            Change_Language_Result();
+            Change_Language_Report();
+            LHApp.Change_Language();
+            LHApp.LHAppTree.Change_Language();
+            LHApp.LHAppView.Change_Language();
+            LHApp.LHAppView.LHAppViewPort.Change_Language();
+            LHHelp.Change_Language();
+            LHHelp.LHHelpTree.Change_Language();
+            LHHelp.LHHelpView.Change_Language();
         }
         #endregion
     }

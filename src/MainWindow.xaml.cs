@@ -106,7 +106,23 @@ namespace LH_WelviNor_Main
         /// </summary>
         private void Init_Update()
         {
+            MenuIdle.Init_Update();
             ConfigOff.Init_Update();
+            LHHome.LHHomeIdle.Init_Update();
+            LHHome.LHHomeIdle.LHHomeIdleConnect.Init_Update();
+            LHConfig.LHConfigIdle.Init_Update();
+            Init_Result();
+            Init_Update_Report();
+            LHApp.Init_Update();
+            LHApp.LHAppTree.Init_Update();
+            LHApp.LHAppView.Init_Update();
+            LHApp.LHAppView.LHAppViewPort.Init_Update();
+            LHHelp.Init_Update();
+            LHHelp.LHHelpTree.Init_Update();
+            LHHelp.LHHelpView.Init_Update();
+            // The scroll tables pair the labels and tree items of the screens above.
+            Init_Scroll();
+            Visibility_Top((int)ENUM_TOP_MENU.HOME_PRE_HOME);
         }
         #endregion
     }

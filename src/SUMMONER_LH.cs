@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Text;
@@ -104,6 +105,10 @@ namespace LH_WelviNor_Main
 
         public static readonly int[] TEXT_LEN = { 8, 16 };
 
+        public const string TOL = "TOL";
+        public const string ITEM_SEL = "ITEM_SEL";
+        private const string DATE_FORM = "yyyy-MM-dd";
+
         public int[] combo = new int[(int)COMBO.TOTAL];
         public double[] value = new double[(int)VALUE.TOTAL];
         public string[] text = new string[(int)TEXT.TOTAL];
@@ -171,27 +176,116 @@ namespace LH_WelviNor_Main
         #endregion
 
         /// <summary>
-        /// Writes the settings as text, one "NAME&lt;tab&gt;value" line each (names as in COMBO, VALUE,
+        /// The settings as text, one "NAME&lt;tab&gt;value" line each (names as in COMBO, VALUE,
         /// TEXT, DATE, then ITEM_SEL), then one "TOL&lt;tab&gt;index&lt;tab&gt;on&lt;tab&gt;down&lt;tab&gt;design&lt;tab&gt;up"
-        /// line per tolerance; numbers with '.', dates as yyyy-MM-dd, on as 1 or 0.
+        /// line per tolerance; numbers with '.', dates as yyyy-MM-dd, on as 1 or 0. The gauge keeps
+        /// the same lines, and a file written from the screen holds them.
+        /// </summary>
+        public List<string> Make_Lines()
+        {
+            CultureInfo inv = CultureInfo.InvariantCulture;
+            List<string> lines = new List<string>();
+            int i;
+            for (i = 0; i < combo.Length; i++) lines.Add((COMBO)i + "\t" + combo[i]);
+            for (i = 0; i < value.Length; i++) lines.Add((VALUE)i + "\t" + value[i].ToString(inv));
+            for (i = 0; i < text.Length; i++) lines.Add((TEXT)i + "\t" + text[i]);
+            for (i = 0; i < date.Length; i++) lines.Add((DATE)i + "\t" + date[i].ToString(DATE_FORM, inv));
+            lines.Add(ITEM_SEL + "\t" + item_sel);
+            for (i = 0; i < tol.Length; i++)
+            {
+                lines.Add(TOL + "\t" + i + "\t" + (tol[i].onoff ? 1 : 0) + "\t" + tol[i].down.ToString(inv)
+                    + "\t" + tol[i].design.ToString(inv) + "\t" + tol[i].up.ToString(inv));
+            }
+            return lines;
+        }
+
+        /// <summary>
+        /// Takes the values of lines as Make_Lines writes them; a setting with no line keeps its
+        /// value. Returns true, taking nothing, when a line names no setting or holds a value the
+        /// setting can't take.
+        /// </summary>
+        public bool Read_Lines(List<string> lines)
+        {
+            SUMMONER_LH read = new SUMMONER_LH();
+            CultureInfo inv = CultureInfo.InvariantCulture;
+            read.Set(this);
+            foreach (string line in lines)
+            {
+                string[] f = line.Split('\t');
+                int index;
+                double number;
+                DateTime day;
+                if (f[0] == TOL)
+                {
+                    double down, design, up;
+                    if (f.Length != 6 || !int.TryParse(f[1], out index) || index < 0 || index >= tol.Length
+                        || (f[2] != "0" && f[2] != "1")
+                        || !double.TryParse(f[3], NumberStyles.Float, inv, out down) || !SUMMONER_LH_TOL.Check_Range(down)
+                        || !double.TryParse(f[4], NumberStyles.Float, inv, out design) || !SUMMONER_LH_TOL.Check_Range(design)
+                        || !double.TryParse(f[5], NumberStyles.Float, inv, out up) || !SUMMONER_LH_TOL.Check_Range(up)
+                        || !SUMMONER_LH_TOL.Check_Comp(down, up)) return true;
+                    read.tol[index] = new SUMMONER_LH_TOL { onoff = f[2] == "1", down = down, design = design, up = up };
+                }
+                else if (f.Length != 2) return true;
+                else if (f[0] == ITEM_SEL)
+                {
+                    if (!int.TryParse(f[1], out read.item_sel)) return true;
+                }
+                else if ((index = Array.IndexOf(Enum.GetNames(typeof(COMBO)), f[0])) >= 0 && index < combo.Length)
+                {
+                    if (!int.TryParse(f[1], out read.combo[index]) || Array.IndexOf(COMBO_ID[index], read.combo[index]) < 0) return true;
+                }
+                else if ((index = Array.IndexOf(Enum.GetNames(typeof(VALUE)), f[0])) >= 0 && index < value.Length)
+                {
+                    if (!double.TryParse(f[1], NumberStyles.Float, inv, out number) || !Check_Value(index, number)) return true;
+                    read.value[index] = number;
+                }
+                else if ((index = Array.IndexOf(Enum.GetNames(typeof(TEXT)), f[0])) >= 0 && index < text.Length)
+                {
+                    if (f[1].Length > TEXT_LEN[index]) return true;
+                    read.text[index] = f[1];
+                }
+                else if ((index = Array.IndexOf(Enum.GetNames(typeof(DATE)), f[0])) >= 0 && index < date.Length)
+                {
+                    if (!DateTime.TryParseExact(f[1], DATE_FORM, inv, DateTimeStyles.None, out day)) return true;
+                    read.date[index] = day;
+                }
+                else return true;
+            }
+            Set(read);
+            return false;
+        }
+
+        /// <summary>
+        /// A copy holding the same values.
+        /// </summary>
+        public SUMMONER_LH Copy()
+        {
+            SUMMONER_LH copy = new SUMMONER_LH();
+            copy.Set(this);
+            return copy;
+        }
+
+        private void Set(SUMMONER_LH other)
+        {
+            Array.Copy(other.combo, combo, combo.Length);
+            Array.Copy(other.value, value, value.Length);
+            Array.Copy(other.text, text, text.Length);
+            Array.Copy(other.date, date, date.Length);
+            item_sel = other.item_sel;
+            for (int i = 0; i < tol.Length; i++)
+            {
+                SUMMONER_LH_TOL t = other.tol[i];
+                tol[i] = new SUMMONER_LH_TOL { onoff = t.onoff, down = t.down, design = t.design, up = t.up };
+            }
+        }
+
+        /// <summary>
+        /// Writes the settings to a text file, in the lines of Make_Lines.
         /// </summary>
         public void Save(string path)
         {
-            CultureInfo inv = CultureInfo.InvariantCulture;
-            using (StreamWriter writer = new StreamWriter(path, false, new UTF8Encoding(false)))
-            {
-                int i;
-                for (i = 0; i < combo.Length; i++) writer.WriteLine((COMBO)i + "\t" + combo[i]);
-                for (i = 0; i < value.Length; i++) writer.WriteLine((VALUE)i + "\t" + value[i].ToString(inv));
-                for (i = 0; i < text.Length; i++) writer.WriteLine((TEXT)i + "\t" + text[i]);
-                for (i = 0; i < date.Length; i++) writer.WriteLine((DATE)i + "\t" + date[i].ToString("yyyy-MM-dd", inv));
-                writer.WriteLine("ITEM_SEL\t" + item_sel);
-                for (i = 0; i < tol.Length; i++)
-                {
-                    writer.WriteLine("TOL\t" + i + "\t" + (tol[i].onoff ? 1 : 0) + "\t" + tol[i].down.ToString(inv)
-                        + "\t" + tol[i].design.ToString(inv) + "\t" + tol[i].up.ToString(inv));
-                }
-            }
+            File.WriteAllLines(path, Make_Lines(), new UTF8Encoding(false));
         }
     }
 }
