@@ -262,6 +262,8 @@ namespace LH_WelviNor_Main
         public void Visibility_Mac(int mac)
         {
             m_user_control.v_mac = mac;
+            // The report that follows is laid out with the report settings of the results shown.
+            Change_Meas_Cond();
             Visibility_List();
         }
 
