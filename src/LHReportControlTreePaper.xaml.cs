@@ -860,6 +860,7 @@ namespace LH_WelviNor_Main
             // on the items just added.
             Combo m_combo_m = new Combo();
             Conv m_conv_m = new Conv();
+            Init_Point();
             //---------update
             for (int i = 0; i < (int)ENUM_COMBO.TOTAL; i++)
                 m_combo_m.Pos_Id(
@@ -874,6 +875,7 @@ namespace LH_WelviNor_Main
             // refresh. Otherwise every box is reloaded from the stored values before the report is
             // redrawn.
             Combo m_combo_m = new Combo();
+            Init_Point();
             //---------change
             if (m_combo_m.Set_Id(
                 m_data[index],
@@ -958,6 +960,7 @@ namespace LH_WelviNor_Main
             }
             // The report refresh is skipped when the converted value equals the stored one. This
             // also covers rejected input, which was just reset to the stored value.
+            m_value = Get_Lang_Pos_M(index);
             if (*m_value == m_temp) return;
             *m_value = m_temp;
             //---------update
@@ -980,6 +983,7 @@ namespace LH_WelviNor_Main
                 m_main.Change_Unit_Inv_Con(m_main.m_config_app.app.unit, m_textbox_b[index].Text, &m_temp, -1e308, 1e308, 0);
             }
             // No refresh happens when nothing changed, as in Text_Condition_M.
+            m_value = Get_Lang_Pos_B(index);
             if (*m_value == m_temp) return;
             *m_value = m_temp;
             //---------update
@@ -1001,6 +1005,7 @@ namespace LH_WelviNor_Main
                 m_main.Change_Unit_Inv_Con(m_main.m_config_app.app.unit, m_textbox_h[index].Text, &m_temp, -1e308, 1e308, 0);
             }
             // No refresh happens when nothing changed, as in Text_Condition_M.
+            m_value = Get_Lang_Pos_H(index);
             if (*m_value == m_temp) return;
             *m_value = m_temp;
             //---------update
@@ -1049,7 +1054,9 @@ namespace LH_WelviNor_Main
         //--------------------------------------------------
         private unsafe void Init_Point()
         {
-            // The combos write the current report settings' paper direction and size.
+            // The combos write the current report settings' paper direction and size. The main
+            // window may move once unpinned, so the pointers are taken again right before each
+            // use (as Get_Lang_Pos_* are, and again after any call that allocates).
             fixed (int* p = &m_main.m_rep_meas.paper.dir) m_p_combo[(int)ENUM_COMBO.DIR] = p;
             fixed (int* p = &m_main.m_rep_meas.paper.size) m_p_combo[(int)ENUM_COMBO.SIZE] = p;
         }
