@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
+using System.Threading;
 using LH_WelviNor_Main;
 using Xunit;
 
@@ -87,6 +90,37 @@ namespace LH_WelviNor_Main.Tests
             finally
             {
                 File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void Lines_written_read_back_the_same_and_a_refused_line_takes_nothing()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                // A decimal comma in the user's culture must not reach the lines.
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                SUMMONER_LH lh = new SUMMONER_LH();
+                lh.combo[(int)SUMMONER_LH.COMBO.WARN_LIMIT] = 80;
+                lh.combo[(int)SUMMONER_LH.COMBO.CLICK] = 0;
+                lh.value[(int)SUMMONER_LH.VALUE.TEMP_COND] = -2.5;
+                lh.text[(int)SUMMONER_LH.TEXT.PASS] = "";
+                lh.date[(int)SUMMONER_LH.DATE.START] = new DateTime(2024, 2, 29);
+                lh.item_sel = 0x8001;
+                lh.tol[32] = new SUMMONER_LH_TOL { onoff = true, down = -0.125, design = 45.5, up = 0.5 };
+
+                SUMMONER_LH read = new SUMMONER_LH();
+                Assert.False(read.Read_Lines(lh.Make_Lines()));
+                Assert.True(read.Check_Same(lh));
+
+                // A value no combo offers: nothing is taken, not even the good line before it.
+                Assert.True(read.Read_Lines(new List<string> { "TEMP_COND\t-3", "WARN_LIMIT\t55" }));
+                Assert.True(read.Check_Same(lh));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
             }
         }
     }
