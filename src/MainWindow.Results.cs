@@ -257,12 +257,14 @@ namespace LH_WelviNor_Main
 
         #region // ▼ Visibility
         /// <summary>
-        /// Results of the gauge (ENUM_APP.MODE_MAC.LH) or of the file (FILE); shows the list.
+        /// Results of the gauge (ENUM_APP.MODE_MAC.LH) or of the file (FILE); shows the list and
+        /// the info list of that source.
         /// </summary>
         public void Visibility_Mac(int mac)
         {
             m_user_control.v_mac = mac;
             Visibility_List();
+            Make_Info_View();
         }
 
         /// <summary>
