@@ -114,10 +114,11 @@ namespace
 
             string meas_under = (top == 3 || top == 4) ? dt.Rows[21][p].ToString() : "";
 
+            // Cleared first: a set not read shows no entries.
+            m_data[top].Clear();
             if (m_main.m_data_info[top] == null)
                 return;
             ObservableCollection<RESULT_INFO> buf = m_main.m_data_info[top][m_main.m_meas.lh_sel_p[top]];
-            m_data[top].Clear();
             for (ppp = 0, ppp_max = buf.Count; ppp < ppp_max; ppp++)
                 m_data[top].Add(new RESULT_INFO
                 {
