@@ -74,6 +74,8 @@ namespace LH_WelviNor_Main
             // Results: every column shown, no list-number bound set.
             config.filter.col.res = ENUM_APP.RESULT_F_COL_FULL;
             config.filter.row.listt.start = config.filter.row.listt.endd = (int)ENUM_LIST.NULL;
+            // Date range as the date filter's Clear sets it (DateTime's default would show year 1).
+            config.filter.row.datee.start = config.filter.row.datee.endd = DateTime.Now;
             m_config_app = (STRUCT_APP.SUMMONER_APP)new Archive().Load_Manage(Get_Config_Path(), config, typeof(STRUCT_APP.SUMMONER_APP));
         }
 
