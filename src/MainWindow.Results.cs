@@ -103,10 +103,11 @@ namespace LH_WelviNor_Main
 
         /// <summary>
         /// The row filter ranges go back into m_config_app (the filter dialog keeps them in
-        /// m_filter_row_date / _list).
+        /// m_filter_row_date / _list), and so does the result grid's column layout.
         /// </summary>
         private void Exit_Result()
         {
+            LHResult.VHGridMain.LHGridMain.Setting_Save_All();
             m_config_app.filter.row.datee.start = m_filter_row_date[(int)ENUM_APP.FILTER_ROW_ELEM_DATE.START];
             m_config_app.filter.row.datee.endd = m_filter_row_date[(int)ENUM_APP.FILTER_ROW_ELEM_DATE.END];
             m_config_app.filter.row.listt.start = m_filter_row_list[(int)ENUM_APP.FILTER_ROW_ELEM_LIST.S];
