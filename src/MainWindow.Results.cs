@@ -103,10 +103,11 @@ namespace LH_WelviNor_Main
 
         /// <summary>
         /// The row filter ranges go back into m_config_app (the filter dialog keeps them in
-        /// m_filter_row_date / _list).
+        /// m_filter_row_date / _list), and so does the result grid's column layout.
         /// </summary>
         private void Exit_Result()
         {
+            LHResult.VHGridMain.LHGridMain.Setting_Save_All();
             m_config_app.filter.row.datee.start = m_filter_row_date[(int)ENUM_APP.FILTER_ROW_ELEM_DATE.START];
             m_config_app.filter.row.datee.endd = m_filter_row_date[(int)ENUM_APP.FILTER_ROW_ELEM_DATE.END];
             m_config_app.filter.row.listt.start = m_filter_row_list[(int)ENUM_APP.FILTER_ROW_ELEM_LIST.S];
@@ -257,7 +258,8 @@ namespace LH_WelviNor_Main
 
         #region // ▼ Visibility
         /// <summary>
-        /// Results of the gauge (ENUM_APP.MODE_MAC.LH) or of the file (FILE); shows the list.
+        /// Results of the gauge (ENUM_APP.MODE_MAC.LH) or of the file (FILE); shows the list and
+        /// the info list of that source.
         /// </summary>
         public void Visibility_Mac(int mac)
         {
@@ -265,6 +267,7 @@ namespace LH_WelviNor_Main
             // The report that follows is laid out with the report settings of the results shown.
             Change_Meas_Cond();
             Visibility_List();
+            Make_Info_View();
         }
 
         /// <summary>
