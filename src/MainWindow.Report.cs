@@ -392,7 +392,8 @@ namespace LH_WelviNor_Main
         }
 
         /// <summary>
-        /// Block k (_0 top, _1, _2) of a report row from one result; label and coordinate are the
+        /// Block k (_0 top, _1, _2) of a report row from one result, in the units and digits the grid
+        /// shows; label and coordinate are the
         /// row's. Counts GO / NG for the report's judgement.
         /// </summary>
         private void Set_Report_Block(RESULT_REP line, int k, RESULT_VIEW data, int serial)
@@ -401,7 +402,6 @@ namespace LH_WelviNor_Main
             CSTRING date = new CSTRING();
             CSTRING time = new CSTRING();
             new Locale().Get_Locale_PrintPattern(date, time);
-            string digit = "F" + data.r_digit;
 
             line.r_label = data.r_label;
             line.r_abs = app.STRING_COORDNATE[data.r_abs];
@@ -414,10 +414,11 @@ namespace LH_WelviNor_Main
             {
                 serial.ToString(), data.r_no.ToString(),
                 data.r_date_time.ToString(date.str), data.r_date_time.ToString(time.str),
-                app.STRING_ITEM[data.r_item], data.r_value.ToString(digit),
-                app.STRING_UNIT[data.r_unit, 0], app.STRING_JUDGE[data.r_judge, 0],
-                data.r_design.ToString(digit), data.r_tol_up.ToString(digit), data.r_tol_down.ToString(digit),
-                data.r_diff.ToString(digit), data.r_limit_up.ToString(digit), data.r_limit_down.ToString(digit),
+                app.STRING_ITEM[data.r_item], Value_Str(data.r_value, data.r_unit, data.r_digit),
+                Unit_Str(data.r_unit), app.STRING_JUDGE[data.r_judge, 0],
+                Value_Str(data.r_design, data.r_unit, data.r_digit), Value_Str(data.r_tol_up, data.r_unit, data.r_digit),
+                Value_Str(data.r_tol_down, data.r_unit, data.r_digit), Value_Str(data.r_diff, data.r_unit, data.r_digit),
+                Value_Str(data.r_limit_up, data.r_unit, data.r_digit), Value_Str(data.r_limit_down, data.r_unit, data.r_digit),
             };
             for (int i = 0; i < member.Length; i++)
                 typeof(RESULT_REP).GetProperty(member[i] + "_" + k).SetValue(line, text[i], null);
