@@ -393,8 +393,7 @@ namespace LH_WelviNor_Main
 
         /// <summary>
         /// Block k (_0 top, _1, _2) of a report row from one result, in the units and digits the grid
-        /// shows; label and coordinate are the
-        /// row's. Counts GO / NG for the report's judgement.
+        /// shows; label and coordinate are the row's. Counts GO / NG for the report's judgement.
         /// </summary>
         private void Set_Report_Block(RESULT_REP line, int k, RESULT_VIEW data, int serial)
         {
