@@ -125,11 +125,12 @@ namespace LH_WelviNor_Main
 
         /// <summary>
         /// on is false in a locale that may not offer inch (ja-JP, ko-KR): the length unit choice is
-        /// hidden there.
+        /// hidden there. The combo inside its row is hidden, not the row: expanding the tree shows
+        /// the view's rows again (Scroll_Rows).
         /// </summary>
         public void Visibility_Locale(bool on)
         {
-            LHApp.LHAppView.LHAppViewUnit_L.Visibility = Show(on);
+            LHApp.LHAppView.LHAppViewUnit_L.TextBlockCombo.Visibility = Show(on);
             LHApp.LHAppTree.TreeItem_Unit_L.Visibility = Show(on);
         }
 
