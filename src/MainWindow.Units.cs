@@ -145,11 +145,13 @@ namespace LH_WelviNor_Main
 
         /// <summary>
         /// After the unit or the digits changed, before the grid and report are made again
-        /// (Change_Grid_Report_All): the VT/F chart of the detail view takes the new unit and digits.
+        /// (Change_Grid_Report_All): the detail view, when shown, takes the new unit and digits
+        /// (its values and its VT/F chart).
         /// </summary>
         public void Rebuild()
         {
-            Set_Chart();
+            if (m_user_control.v_res == (int)ENUM_APP.MODE_RES.DATA) View_Core_All();
+            else Set_Chart();
         }
 
         /// <summary>
