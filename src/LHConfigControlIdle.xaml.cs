@@ -114,11 +114,6 @@ namespace LH_WelviNor_Main
             m_main.TopText_Change_Language(TextBlock_Config, HEAD, TARGET);
         }
 
-        private string Get_Text(int row)
-        {
-            return m_main.m_dt[(int)DATABASE.APP].Rows[row][m_main.DB_LANG_COL[m_main.m_config_app.app.lang.app]].ToString();
-        }
-
         /// <summary>
         /// True when the settings shown differ from the gauge's (m_config_lh EDIT and BASE) and the
         /// user keeps them (row 298 answered with Cancel).
@@ -132,7 +127,7 @@ namespace LH_WelviNor_Main
             box.Top = m_main.Top;
             box.m_lang = m_main.DB_LANG_COL[m_main.m_config_app.app.lang.app];
             box.m_dt = m_main.m_dt;
-            box.Set_Data(Get_Text((int)LANGUAGE_DATA_APP.LANG_CHANGE_CONFIRM), Get_Text((int)LANGUAGE_DATA_APP.LANG_CONFIRM),
+            box.Set_Data(m_main.Get_Text((int)LANGUAGE_DATA_APP.LANG_CHANGE_CONFIRM), m_main.Get_Text((int)LANGUAGE_DATA_APP.LANG_CONFIRM),
                 true, (int)ICON_TYPE.QUESTION);
             return box.ShowDialog() != true;
         }
@@ -142,8 +137,8 @@ namespace LH_WelviNor_Main
         /// </summary>
         private void Write_File()
         {
-            string filter = "TXT " + Get_Text((int)LANGUAGE_DATA_APP.LANG_FILE) + " |*.txt|"
-                          + Get_Text((int)LANGUAGE_DATA_APP.LANG_FILE_ALL) + " |*.*";
+            string filter = "TXT " + m_main.Get_Text((int)LANGUAGE_DATA_APP.LANG_FILE) + " |*.txt|"
+                          + m_main.Get_Text((int)LANGUAGE_DATA_APP.LANG_FILE_ALL) + " |*.*";
             CSTRING path = new CSTRING();
             path.str = "";
 

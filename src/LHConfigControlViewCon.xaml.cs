@@ -123,11 +123,6 @@ namespace LH_WelviNor_Main
             return m_main.m_config_lh[(int)SUMMONER_LH_MODE.EDIT];
         }
 
-        private string Get_Text(int row)
-        {
-            return m_main.m_dt[(int)DATABASE.APP].Rows[row][m_main.DB_LANG_COL[m_main.m_config_app.app.lang.app]].ToString();
-        }
-
         private unsafe void Combo_Condition(int index)
         {
             // Set_Id is true when nothing changed (lists being refilled, or the same value).
@@ -157,7 +152,7 @@ namespace LH_WelviNor_Main
             if (ok) Get_Lh().value[index] = value;
 
             if (index == (int)SUMMONER_LH.VALUE.TEMP_RATIO)
-                LHConfigViewConValue.warn = ok ? "" : Get_Text((int)LANGUAGE_DATA_APP.LANG_NO_HANNI_DE_INPUT);
+                LHConfigViewConValue.warn = ok ? "" : m_main.Get_Text((int)LANGUAGE_DATA_APP.LANG_NO_HANNI_DE_INPUT);
         }
 
         /// <summary>
@@ -172,7 +167,7 @@ namespace LH_WelviNor_Main
             for (i = 0; i < date.Length; i++)
             {
                 int row = SUMMONER_LH.Check_Date(date, i);
-                m_picker[i].TextBlock_W.Text = row == 0 ? "" : Get_Text(row);
+                m_picker[i].TextBlock_W.Text = row == 0 ? "" : m_main.Get_Text(row);
                 ok &= row == 0;
             }
             if (ok) date.CopyTo(Get_Lh().date, 0);

@@ -97,7 +97,7 @@ namespace LH_WelviNor_Main
         private void Set_Warn(TextBlock warn, int row)
         {
             warn.Visibility = row == 0 ? Visibility.Collapsed : Visibility.Visible;
-            warn.Text = row == 0 ? "" : m_main.m_dt[(int)DATABASE.APP].Rows[row][m_main.DB_LANG_COL[m_main.m_config_app.app.lang.app]].ToString();
+            warn.Text = row == 0 ? "" : m_main.Get_Text(row);
         }
 
         /// <summary>

@@ -14,7 +14,10 @@ namespace LH_WelviNor_Main
         public enum ENUM_DT { LANG = (int)DATABASE.APP };
 
         #region // ▼ Language
-        private string Get_Text(int row)
+        /// <summary>
+        /// Text of an APP table row in the application language.
+        /// </summary>
+        public string Get_Text(int row)
         {
             return Get_Text(row, (int)ENUM_DT.LANG);
         }

@@ -206,9 +206,8 @@ namespace LH_WelviNor_Main
         /// </summary>
         public bool Read_Lines(List<string> lines)
         {
-            SUMMONER_LH read = new SUMMONER_LH();
+            SUMMONER_LH read = Copy();
             CultureInfo inv = CultureInfo.InvariantCulture;
-            read.Set(this);
             foreach (string line in lines)
             {
                 string[] f = line.Split('\t');
