@@ -369,6 +369,10 @@ namespace LH_WelviNor_Main
                 int index = 0;
                 int serial = 0;
                 m_meas.go = m_meas.ng = 0;
+                CONST_APP app = new CONST_APP();
+                CSTRING date = new CSTRING();
+                CSTRING time = new CSTRING();
+                new Locale().Get_Locale_PrintPattern(date, time);
                 foreach (RESULT_GRID row in grid)
                 {
                     bool[] cell = { row.v_grid_0, row.v_grid_1, row.v_grid_2 };
@@ -382,7 +386,7 @@ namespace LH_WelviNor_Main
                             continue;
                         if (line == null)
                             rep.Add(line = new RESULT_REP());
-                        Set_Report_Block(line, k, data, ++serial);
+                        Set_Report_Block(line, k, data, ++serial, app, date.str, time.str);
                     }
                 }
             }
@@ -393,14 +397,11 @@ namespace LH_WelviNor_Main
 
         /// <summary>
         /// Block k (_0 top, _1, _2) of a report row from one result, in the units and digits the grid
-        /// shows; label and coordinate are the row's. Counts GO / NG for the report's judgement.
+        /// shows, with the locale's date and time patterns; label and coordinate are the row's.
+        /// Counts GO / NG for the report's judgement.
         /// </summary>
-        private void Set_Report_Block(RESULT_REP line, int k, RESULT_VIEW data, int serial)
+        private void Set_Report_Block(RESULT_REP line, int k, RESULT_VIEW data, int serial, CONST_APP app, string date, string time)
         {
-            CONST_APP app = new CONST_APP();
-            CSTRING date = new CSTRING();
-            CSTRING time = new CSTRING();
-            new Locale().Get_Locale_PrintPattern(date, time);
 
             line.r_label = data.r_label;
             line.r_abs = app.STRING_COORDNATE[data.r_abs];
@@ -412,7 +413,7 @@ namespace LH_WelviNor_Main
             string[] text =
             {
                 serial.ToString(), data.r_no.ToString(),
-                data.r_date_time.ToString(date.str), data.r_date_time.ToString(time.str),
+                data.r_date_time.ToString(date), data.r_date_time.ToString(time),
                 app.STRING_ITEM[data.r_item], Value_Str(data.r_value, data.r_unit, data.r_digit),
                 Unit_Str(data.r_unit), app.STRING_JUDGE[data.r_judge, 0],
                 Value_Str(data.r_design, data.r_unit, data.r_digit), Value_Str(data.r_tol_up, data.r_unit, data.r_digit),

@@ -158,7 +158,7 @@ namespace LH_WelviNor_Main
 
             int first = panel.Children.IndexOf(Get_Row(panel, text[index])) + 1;
             int last = end < text.Length ? panel.Children.IndexOf(Get_Row(panel, text[end])) : panel.Children.Count;
-            for (int i = first; i < last; i++) panel.Children[i].Visibility = show ? Visibility.Visible : Visibility.Collapsed;
+            for (int i = first; i < last; i++) panel.Children[i].Visibility = Show(show);
 
             if (!show) return;
             for (int i = index + 1; i < end; i++)
