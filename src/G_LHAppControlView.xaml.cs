@@ -630,6 +630,7 @@ namespace LH_WelviNor_Main
         {
             // The items ticked are the columns the result grid shows, as its column filter sets them.
             m_main.m_config_app.filter.col.res = LHAppViewFilter.m_col;
+            m_main.Change_App_Filter();
             m_main.Change_Grid_Report_All(4, 0, (1 << 0));
         }
         //--------------------------------------------------------------------------------------------------------------

@@ -21,7 +21,7 @@ namespace LH_WelviNor_Main
             ( (int) FILE_COLUMN.ALL_SELECT ) + 1
         };
 
-        private int[] TARGET_CT = new int[(int) ENUM_TYPE.TOTAL]
+        public static int[] TARGET_CT = new int[(int) ENUM_TYPE.TOTAL]
         {
             ( (int) FILE_COLUMN.HEIGHT_UP ) + 1,
             ( (int) FILE_COLUMN.HEIGHT_DW ) + 1,

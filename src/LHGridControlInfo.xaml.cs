@@ -92,6 +92,7 @@ namespace
             if (m_main.Load_Info_Select() == ppp)
                 return;
             m_main.Save_Info_Select(ppp);
+            m_main.Visibility_List();
             if (m_main.m_data_lh[top][m_main.m_meas.lh_sel_p[top]][ppp] == null)
             {
                 switch (top)

@@ -129,6 +129,7 @@ namespace LH_WelviNor_Main {
 
             //メインクリアに登録
             m_main.m_meas.lh_sel_p[index] = i_temp;
+            m_main.Visibility_List();
 
             //表示データのチェック
             if (m_main.m_data_info[index][i_temp] == null) m_main.Sel_Info_Data_Load_Pro(true);

@@ -22,7 +22,13 @@ namespace LH_WelviNor_Main
             List<RESULT_VIEW> view = m_data_base_view[index];
             int pos = Load_Grid_V_Select();
             int first = 0;
-            for (int row = 0; row < pos; row++) first += Group_Count(view, first);
+            for (int row = 0; row < pos && first < view.Count; row++) first += Group_Count(view, first);
+            // The saved row is gone (another entry or fewer rows): back to the list.
+            if (first >= view.Count)
+            {
+                Visibility_List();
+                return;
+            }
             int count = Group_Count(view, first);
 
             CONST_APP cst = new CONST_APP();

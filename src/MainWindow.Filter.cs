@@ -1,3 +1,5 @@
+using System;
+
 namespace LH_WelviNor_Main
 {
     /// <summary>
@@ -23,12 +25,15 @@ namespace LH_WelviNor_Main
         }
 
         /// <summary>
-        /// After the result columns (filter.col.res) changed: the report's columns follow them when
-        /// its list is "same as the application" (Get_Filter_Condition_All).
+        /// After the result columns (filter.col.res) changed: the app page's boxes show them, and the
+        /// report is laid out again when its list is "same as the application" (Get_Filter_Condition_All).
         /// </summary>
         public void Change_App_Filter()
         {
             Report_Filter();
+            LHApp.LHAppView.Change_Filter();
+            if (Is_Rep_Custom() && Convert.ToBoolean(m_rep_meas.listt.slide & (1 << (int)ENUM_APP.REPORT_LIST_F.APP)))
+                Change_Report_Data();
         }
         #endregion
     }

@@ -26,9 +26,9 @@ namespace LH_WelviNor_Main
         private LHPort m_lh_port = new LHPort();
 
         /// <summary>
-        /// Per ENUM_SHOT: true once that screen has read the gauge; Shot_Clear resets them.
+        /// Per ENUM_SHOT: true once that screen has read the gauge; only a connect (Shot_Clear) arms them.
         /// </summary>
-        public bool[] m_shot = new bool[(int)ENUM_SHOT.TOTAL];
+        public bool[] m_shot = new bool[(int)ENUM_SHOT.TOTAL] { true, true };
         #endregion
 
         #region // ▼ Connect

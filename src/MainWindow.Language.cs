@@ -66,7 +66,7 @@ namespace LH_WelviNor_Main
             for (int i = 0; i < slot.Length; i++)
             {
                 string text = head[i] < 0 ? "" : Get_Text(head[i]);
-                if (target[i] >= 0) text += Get_Text(target[i]);
+                if (target[i] >= 0) text += (text.Length > 0 ? " > " : "") + Get_Text(target[i]);
                 slot[i].Text = text;
             }
         }

@@ -55,10 +55,10 @@ namespace LH_WelviNor_Main
         };
 
         /// <summary>
-        /// Zoom factor of each ratio slot on a first start: fitted by the viewer for page width and
-        /// whole page, then the combo's steps 25 % .. 800 %, and 100 % for a free zoom.
+        /// Zoom factor of each ratio slot on a first start: page width and whole page 1 until the viewer
+        /// fits them and stores the real factor, then the combo's steps 25 % .. 800 %, and 100 % for a free zoom.
         /// </summary>
-        private double[] RATIO_DEFAULT = { 0, 0, 0.25, 0.5, 0.75, 1, 1.25, 1.5, 2, 4, 8, 1 };
+        private double[] RATIO_DEFAULT = { 1, 1, 0.25, 0.5, 0.75, 1, 1.25, 1.5, 2, 4, 8, 1 };
 
         /// <summary>
         /// The page values Get_Sel_Pos_All hands to the viewer. Unmanaged, so the pointer stays valid.

@@ -133,6 +133,7 @@ namespace LH_WelviNor_Main
             Visibility_Rep((int)ENUM_APP.MODE_REP.RES);
             Visibility_Result();
             Visibility_Vtr(false);
+            Visibility_Title();
         }
 
         /// <summary>
@@ -153,6 +154,8 @@ namespace LH_WelviNor_Main
             LHResult.LHCore.LHCoreTol.Change_Language();
             LHResult.LHCore.LHCoreTol.LHTolTitle.Change_Language();
             Init_Language_Chart();
+            // The grid's type names are in the application language.
+            Change_Grid_Report(4, 0, TARGET_GRID);
         }
 
         private void Init_Language_Chart()
@@ -264,10 +267,23 @@ namespace LH_WelviNor_Main
         public void Visibility_Mac(int mac)
         {
             m_user_control.v_mac = mac;
+            Visibility_Title();
             // The report that follows is laid out with the report settings of the results shown.
             Change_Meas_Cond();
             Visibility_List();
             Make_Info_View();
+        }
+
+        /// <summary>
+        /// The title bars of the results and the report show only the slot of the source shown: 0 the gauge, 1 the file.
+        /// </summary>
+        private void Visibility_Title()
+        {
+            foreach (U_TopBoxB top in new[] { LHResult.TopBoxB_Top, VHReport.LHReport.TopBoxB_Top })
+            {
+                top.TextBlock_0.Visibility = Show(m_user_control.v_mac == (int)ENUM_APP.MODE_MAC.LH);
+                top.TextBlock_1.Visibility = Show(m_user_control.v_mac == (int)ENUM_APP.MODE_MAC.FILE);
+            }
         }
 
         /// <summary>
@@ -313,7 +329,7 @@ namespace LH_WelviNor_Main
             LHResult.LHCore.LHCoreChart.LHCoreChartSel.Visibility = Show(on);
         }
 
-        private void Visibility_List()
+        public void Visibility_List()
         {
             Delete_Vtf();
             Visibility_Res((int)ENUM_APP.MODE_RES.LIST);

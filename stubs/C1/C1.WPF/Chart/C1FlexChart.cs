@@ -69,6 +69,8 @@ namespace C1.WPF.Chart
     {
         private const double PAD = 40;
         private const int GRID_MAX = 200;
+        private const double DEFAULT_WIDTH = 400;
+        private const double DEFAULT_HEIGHT = 300;
 
         private IEnumerable m_items;
         private ChartStyle m_plot;
@@ -120,6 +122,14 @@ namespace C1.WPF.Chart
             if (m_update > 0)
                 m_update--;
             Redraw();
+        }
+
+        /// <summary>
+        /// Given unlimited room (as in a StackPanel), the chart asks for a default size; else for what it is given.
+        /// </summary>
+        protected override Size MeasureOverride(Size constraint)
+        {
+            return new Size(double.IsInfinity(constraint.Width) ? DEFAULT_WIDTH : 0, double.IsInfinity(constraint.Height) ? DEFAULT_HEIGHT : 0);
         }
 
         private void Redraw()
