@@ -155,7 +155,7 @@ namespace LH_WelviNor_Main
         #region // ▼ Values in the units shown
         /// <summary>
         /// A value read in mm or degrees, in the unit and digits of the application settings
-        /// (inch with DIGIT_PAD more digits); a value with no unit with its own digits.
+        /// (inch and radians with DIGIT_PAD more digits); a value with no unit with its own digits.
         /// </summary>
         private string Value_Str(double value, int unit, int digit)
         {
@@ -178,7 +178,8 @@ namespace LH_WelviNor_Main
             switch ((ENUM_APP.MEAS_UNIT_ANGLE)m_config_app.app.unit.angle)
             {
                 case ENUM_APP.MEAS_UNIT_ANGLE.RAD:
-                    return Digit_Str(deg * Math.PI / 180, format);
+                    // Radians with DIGIT_PAD more digits, as the settings page offers them.
+                    return Digit_Str(deg * Math.PI / 180, format + new string('0', DIGIT_PAD));
                 case ENUM_APP.MEAS_UNIT_ANGLE.DMS:
                     // Degrees, minutes and whole seconds.
                     long sec = (long)Math.Round(Math.Abs(deg) * 3600);
