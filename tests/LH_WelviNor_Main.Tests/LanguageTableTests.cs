@@ -40,6 +40,16 @@ namespace LH_WelviNor_Main.Tests
         }
 
         [Fact]
+        public void Every_language_column_holds_its_own_texts()
+        {
+            // A column that repeats English leaves that language's screens and reports in English.
+            DataSet ds = Load();
+            foreach (DataTable t in new[] { ds.Tables[(int)DATABASE.APP], ds.Tables[(int)DATABASE.REP] })
+                foreach (string lang in Names(typeof(ENUM_APP.LANGUAGE_APP)).Skip(1))
+                    Assert.True(t.Rows.Cast<DataRow>().Count(r => (string)r[lang] != (string)r["ENG"]) > t.Rows.Count * 3 / 4, t.TableName + " " + lang);
+        }
+
+        [Fact]
         public void Every_cell_is_a_string_without_a_bar()
         {
             // '|' would split the file-dialog filters the texts are put into
