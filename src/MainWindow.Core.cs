@@ -135,9 +135,7 @@ namespace LH_WelviNor_Main
             string unit = " (" + Get_Str_Meas_Unit_Con(m_config_app.app.unit, (int)CONV_CHANGE_MODE.LENGTH) + ")";
             title_x.str = new CONST_APP().STRING_ITEM[(int)ENUM_APP.MEASURE_ITEM_OUT.Z] + unit;
             title_y.str = Get_Text((int)LANGUAGE_DATA_APP.LANG_GRAPH_VT + index) + unit;
-            // Inch takes DIGIT_PAD more digits, as the values do.
-            format_y.str = STR_MEAS_DIGIT[m_config_app.app.digit.length]
-                + ((m_config_app.app.unit.length == (int)ENUM_APP.MEAS_UNIT_LENGTH.INCH) ? new string('0', DIGIT_PAD) : "");
+            format_y.str = Length_Format();
         }
 
         /// <summary>

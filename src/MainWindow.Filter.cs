@@ -1,5 +1,3 @@
-using System;
-
 namespace LH_WelviNor_Main
 {
     /// <summary>
@@ -32,7 +30,7 @@ namespace LH_WelviNor_Main
         {
             Report_Filter();
             LHApp.LHAppView.Change_Filter();
-            if (Is_Rep_Custom() && Convert.ToBoolean(m_rep_meas.listt.slide & (1 << (int)ENUM_APP.REPORT_LIST_F.APP)))
+            if (Is_Rep_Same_App())
                 Change_Report_Data();
         }
         #endregion

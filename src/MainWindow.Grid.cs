@@ -159,17 +159,24 @@ namespace LH_WelviNor_Main
         /// </summary>
         private string Value_Str(double value, int unit, int digit)
         {
-            STRUCT_APP.SUMMONER_APP_APP_UNIT app = m_config_app.app.unit;
             switch (Unit_Mode(unit))
             {
                 case (int)CONV_CHANGE_MODE.LENGTH:
-                    if (app.length != (int)ENUM_APP.MEAS_UNIT_LENGTH.INCH) return Digit_Str(value, STR_MEAS_DIGIT[m_config_app.app.digit.length]);
-                    return Digit_Str(Change_Length_MmToInch(value), STR_MEAS_DIGIT[m_config_app.app.digit.length] + new string('0', DIGIT_PAD));
+                    return Digit_Str(To_Length(value), Length_Format());
                 case (int)CONV_CHANGE_MODE.ANGLE:
                     return Angle_Str(value);
                 default:
                     return Digit_Str(value, (digit > 0) ? "0." + new string('0', digit) : "0");
             }
+        }
+
+        /// <summary>
+        /// Digit pattern of lengths in the unit shown: inch with DIGIT_PAD more digits.
+        /// </summary>
+        private string Length_Format()
+        {
+            return STR_MEAS_DIGIT[m_config_app.app.digit.length]
+                + ((m_config_app.app.unit.length == (int)ENUM_APP.MEAS_UNIT_LENGTH.INCH) ? new string('0', DIGIT_PAD) : "");
         }
 
         private string Angle_Str(double deg)

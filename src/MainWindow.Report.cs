@@ -214,6 +214,14 @@ namespace LH_WelviNor_Main
         }
 
         /// <summary>
+        /// The custom report's list is "same as the application": it prints the result grid's columns.
+        /// </summary>
+        private bool Is_Rep_Same_App()
+        {
+            return Is_Rep_Custom() && Convert.ToBoolean(m_rep_meas.listt.slide & (1 << (int)ENUM_APP.REPORT_LIST_F.APP));
+        }
+
+        /// <summary>
         /// Page values (mm) the report is laid out with: the custom ones, or the chosen pattern's.
         /// </summary>
         public unsafe STRUCT_APP.SUMMONER_APP_REP_PAGE* Get_Sel_Pos_All()
@@ -249,7 +257,7 @@ namespace LH_WelviNor_Main
         {
             if (!Is_Rep_Custom())
                 return (int)Get_Patarn(m_rep_meas.other.patarn, PATARN_DATA_PRINT.SEL_FILTER);
-            if (Convert.ToBoolean(m_rep_meas.listt.slide & (1 << (int)ENUM_APP.REPORT_LIST_F.APP)))
+            if (Is_Rep_Same_App())
                 return m_config_app.filter.col.res << 1;
             return m_rep_meas.other.filter;
         }

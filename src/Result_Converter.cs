@@ -12,6 +12,7 @@ namespace LH_WelviNor_Main
     public class Result_Converter : IValueConverter
     {
         private CONST_APP m_const = new CONST_APP();
+        private MainWindow m_main = (MainWindow)Application.Current.MainWindow;
 
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
@@ -19,7 +20,7 @@ namespace LH_WelviNor_Main
             if ((string)parameter != "TYPE") return m_const.STRING_JUDGE[v, (int)ENUM_COLUMN.TEXT];
             // ABS and INC have no language row; the type filter names them so.
             int row = LHFilterControlRType.TARGET_CT[v];
-            return row < 0 ? ((ENUM_APP.MEASURE_TYPE_RES)v).ToString() : ((MainWindow)Application.Current.MainWindow).Get_Text(row);
+            return row < 0 ? ((ENUM_APP.MEASURE_TYPE_RES)v).ToString() : m_main.Get_Text(row);
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
