@@ -25,9 +25,15 @@ namespace LH_WelviNor_Main
             // that length.
             int size = Marshal.SizeOf(structt);
             IntPtr buff = Marshal.AllocHGlobal(size);
-            Marshal.StructureToPtr(structt, buff, false);
-            Save(path, buff, size);
-            Marshal.FreeHGlobal(buff);
+            try
+            {
+                Marshal.StructureToPtr(structt, buff, false);
+                Save(path, buff, size);
+            }
+            finally
+            {
+                Marshal.FreeHGlobal(buff);
+            }
         }
         public object Load_Manage(string path, object structt, Type type)
         {
@@ -58,9 +64,11 @@ namespace LH_WelviNor_Main
         {
             byte[] tsave = new byte[size];
             Marshal.Copy(buff, tsave, 0, size);
-            FileStream fs = new FileStream(path, FileMode.Create, FileAccess.Write);
-            fs.Write(tsave, 0, size);
-            fs.Close();
+            using (FileStream fs = new FileStream(path, FileMode.Create, FileAccess.Write))
+            {
+                fs.Write(tsave, 0, size);
+                fs.Close();
+            }
         }
 
         /// <summary>
@@ -72,17 +80,19 @@ namespace LH_WelviNor_Main
             bool fal = false;
             try
             {
-                FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read);
-                while (true)
+                using (FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read))
                 {
-                    fal = fs.Length != size ? true : false;
-                    if (fal == true) break;
-                    byte[] tload = new byte[fs.Length];
-                    fs.Read(tload, 0, tload.Length);
-                    Marshal.Copy(tload, 0, buff, size < (int)fs.Length ? size : (int)fs.Length);
-                    break;
+                    while (true)
+                    {
+                        fal = fs.Length != size ? true : false;
+                        if (fal == true) break;
+                        byte[] tload = new byte[fs.Length];
+                        fs.Read(tload, 0, tload.Length);
+                        Marshal.Copy(tload, 0, buff, size < (int)fs.Length ? size : (int)fs.Length);
+                        break;
+                    }
+                    fs.Close();
                 }
-                fs.Close();
             }
             catch
             {

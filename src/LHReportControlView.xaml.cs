@@ -350,22 +350,25 @@ namespace LH_WelviNor_Main
 			bool dlg = false;
 			C1PrintOptions po = new C1PrintOptions();
 			po.PrintJobName = "LH_WelviNor";
-			LocalPrintServer server = new LocalPrintServer();
-			try
+			using (LocalPrintServer server = new LocalPrintServer())
 			{
-				// If the configured printer cannot be opened for any reason, printing falls back
-				// to the dialog.
-				po.PrintQueue = server.GetPrintQueue(m_main.m_rep_meas.other.printer);
-			}
-			catch
-			{
-				dlg = true;
-			}
+				try
+				{
+					// If the configured printer cannot be opened for any reason, printing falls back
+					// to the dialog.
+					po.PrintQueue = server.GetPrintQueue(m_main.m_rep_meas.other.printer);
+				}
+				catch
+				{
+					dlg = true;
+				}
 
-			if (dlg == true)
-				Report_Print_Dlg();
-			else
-				Report_Print_Flex(po);
+				if (dlg == true)
+					Report_Print_Dlg();
+				else
+					using (po.PrintQueue)
+						Report_Print_Flex(po);
+			}
 		}
 		public void Report_Pdf(string path)
 		{
@@ -484,8 +487,8 @@ namespace LH_WelviNor_Main
 		private unsafe void LoadReportList(STRUCT_APP.SUMMONER_APP_REP_PAGE* pos)
 		{
 			Assembly myAssembly = Assembly.GetExecutingAssembly();
-			Stream myStream = myAssembly.GetManifestResourceStream(FLXR);
-			_flexReport.Load(myStream, m_reports);
+			using (Stream myStream = myAssembly.GetManifestResourceStream(FLXR))
+				_flexReport.Load(myStream, m_reports);
 
 			Set_Paper_Condition(pos);
 
@@ -1146,9 +1149,11 @@ namespace LH_WelviNor_Main
 				else
 				{
 					Assembly myAssembly = Assembly.GetExecutingAssembly();
-					Stream myStream = myAssembly.GetManifestResourceStream("LH_WelviNor.Images.Other_Mivorio_O.png");
-					BinaryReader br = new BinaryReader(myStream);
-					iff.Picture = br.ReadBytes((int)myStream.Length);
+					using (Stream myStream = myAssembly.GetManifestResourceStream("LH_WelviNor.Images.Other_Mivorio_O.png"))
+					{
+						BinaryReader br = new BinaryReader(myStream);
+						iff.Picture = br.ReadBytes((int)myStream.Length);
+					}
 				}
 			}
 			if (Convert.ToBoolean(slide & (int)LH_WelviNor_Constant.CONST_SLIDE_CHECK.S_HEAD_NAME))
@@ -1268,8 +1273,9 @@ namespace LH_WelviNor_Main
 		private void InitReportList()
 		{
 			Assembly myAssembly = Assembly.GetExecutingAssembly();
-			Stream myStream = myAssembly.GetManifestResourceStream(FLXR);
-			string[] report = C1FlexReport.GetReportList(myStream);
+			string[] report;
+			using (Stream myStream = myAssembly.GetManifestResourceStream(FLXR))
+				report = C1FlexReport.GetReportList(myStream);
 			// Picks the report definition by its position in the .flxr list. LoadReportList later
 			// loads it by this name.
 			m_reports = report[(int)LH_WelviNor_Constant.CONST_REPORT.REP_RESULT];

@@ -9,6 +9,6 @@ namespace LH_WelviNor_Main
         public const int GWL_STYLE      = -16;
         public const int WS_MINIMIZEBOX = 131072;
         public const int WS_MAXIMIZEBOX = 65536;
-        public const int WS_CLOSE       = 458752;
+        public const int WS_CLOSE       = 524288;
     }
 }

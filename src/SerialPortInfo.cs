@@ -43,29 +43,31 @@ namespace LH_WelviNor_Main
             // Serial Device (COM12)".
             var comRegex = new Regex("(COM[1-9][0-9]?[0-9]?)");
             var vidRegex = new Regex("VID_0FE7");
-            var managementClass = new ManagementClass("Win32_PnPEntity");
-            var instances = managementClass.GetInstances();
-            var usb_devices = new List<VCPDevice>();
-
-            foreach (var managementBaseObject in instances)
+            using (var managementClass = new ManagementClass("Win32_PnPEntity"))
+            using (var instances = managementClass.GetInstances())
             {
-                var nameValue = managementBaseObject.GetPropertyValue("Name");
-                if (nameValue == null) continue;
-                var idValue = managementBaseObject.GetPropertyValue("PNPDeviceID");
-                if (idValue == null) continue;
-                var name = nameValue.ToString();
-                var pnpDeviceId = idValue.ToString();
-                // Both properties must be present and must match. Every other PnP entry is
-                // skipped.
-                if (!comRegex.IsMatch(name) || !vidRegex.IsMatch(pnpDeviceId)) continue;
-                VCPDevice vcpDevice;
-                vcpDevice = default(VCPDevice);
-                vcpDevice.Name = (string)managementBaseObject.GetPropertyValue("Name");
-                vcpDevice.PnpDeviceID = (string)managementBaseObject.GetPropertyValue("PNPDeviceID");
-                usb_devices.Add(vcpDevice);
+                var usb_devices = new List<VCPDevice>();
+
+                foreach (var managementBaseObject in instances)
+                using (managementBaseObject)
+                {
+                    var nameValue = managementBaseObject.GetPropertyValue("Name");
+                    if (nameValue == null) continue;
+                    var idValue = managementBaseObject.GetPropertyValue("PNPDeviceID");
+                    if (idValue == null) continue;
+                    var name = nameValue.ToString();
+                    var pnpDeviceId = idValue.ToString();
+                    // Both properties must be present and must match. Every other PnP entry is
+                    // skipped.
+                    if (!comRegex.IsMatch(name) || !vidRegex.IsMatch(pnpDeviceId)) continue;
+                    VCPDevice vcpDevice;
+                    vcpDevice = default(VCPDevice);
+                    vcpDevice.Name = (string)managementBaseObject.GetPropertyValue("Name");
+                    vcpDevice.PnpDeviceID = (string)managementBaseObject.GetPropertyValue("PNPDeviceID");
+                    usb_devices.Add(vcpDevice);
+                }
+                return usb_devices;
             }
-            instances.Dispose();
-            return usb_devices;
         }
 
         /// <summary>
