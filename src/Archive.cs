@@ -67,7 +67,6 @@ namespace LH_WelviNor_Main
             using (FileStream fs = new FileStream(path, FileMode.Create, FileAccess.Write))
             {
                 fs.Write(tsave, 0, size);
-                fs.Close();
             }
         }
 
@@ -91,7 +90,6 @@ namespace LH_WelviNor_Main
                         Marshal.Copy(tload, 0, buff, size < (int)fs.Length ? size : (int)fs.Length);
                         break;
                     }
-                    fs.Close();
                 }
             }
             catch
