@@ -257,7 +257,7 @@ namespace LH_WelviNor_Main
     /// </summary>
     public enum OTHER_DATA_DEFAULT { CATEGORY_1, TOTAL };       // ０オリジン補正済み
 
-    public enum SUMMONER_LH_MODE { BASE, EDIT, TOTAL };
+    public enum CONFIG_LH_MODE { BASE, EDIT, TOTAL };
 
     /// <summary>
     /// Measure modes of the gauge's result screen, the values of m_user_control.v_meas

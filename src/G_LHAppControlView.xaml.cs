@@ -438,7 +438,7 @@ namespace LH_WelviNor_Main
         // 단위 표시.
         private void Check_TextBlock_Unit(int index)
         {
-            SUMMONER_APP_APP_UNIT unit = m_main.m_config_app.app.unit;
+            CONFIG_APP_APP_UNIT unit = m_main.m_config_app.app.unit;
             DataTable dt = m_main.m_dt[0];
             string col = m_main.DB_LANG_COL[m_main.m_config_app.app.lang.app];
             string str = "";
@@ -463,7 +463,7 @@ namespace LH_WelviNor_Main
         {
             Conv conv = new Conv();
             // 원본.
-            SUMMONER_APP_APP_UNIT unit = m_main.m_config_app.app.unit;
+            CONFIG_APP_APP_UNIT unit = m_main.m_config_app.app.unit;
             // The decimal mark comes from the locale setting, the same as in Text_Condition_Graph
             // when it restores rejected text.
             int dot_index = m_main.Get_Locale_Dot_Index();
@@ -602,7 +602,7 @@ namespace LH_WelviNor_Main
             double l_tempStandard;
 
             // 원본
-            SUMMONER_APP_APP_UNIT unit = m_main.m_config_app.app.unit;
+            CONFIG_APP_APP_UNIT unit = m_main.m_config_app.app.unit;
             int dot_index = m_main.Get_Locale_Dot_Index();
 
             double temp;
@@ -667,7 +667,7 @@ namespace LH_WelviNor_Main
         /// </summary>
         private unsafe void Run_Point(Action job)
         {
-            fixed (SUMMONER_APP_APP* app = &m_main.m_config_app.app)
+            fixed (CONFIG_APP_APP* app = &m_main.m_config_app.app)
             {
                 Init_Point(app); // 가리키기 초기화.
                 job();
@@ -675,7 +675,7 @@ namespace LH_WelviNor_Main
         }
         //--------------------------------------------------------------------------------------------------------------
         // 가리키기 초기화.
-        private unsafe void Init_Point(SUMMONER_APP_APP* app)
+        private unsafe void Init_Point(CONFIG_APP_APP* app)
         {
             m_p_combo_l[(int)ENUM_COMBO_LANG.APP] = &app->lang.app;
             m_p_combo_l[(int)ENUM_COMBO_LANG.REP] = &app->lang.rep;

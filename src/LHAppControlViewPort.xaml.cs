@@ -165,13 +165,13 @@ namespace LH_WelviNor_Main
         /// </summary>
         private unsafe void Run_Point(Action job)
         {
-            fixed (STRUCT_APP.SUMMONER_APP_APP* app = &m_main.m_config_app.app)
+            fixed (STRUCT_APP.CONFIG_APP_APP* app = &m_main.m_config_app.app)
             {
                 Init_Point(app);
                 job();
             }
         }
-        private unsafe void Init_Point(STRUCT_APP.SUMMONER_APP_APP* app)
+        private unsafe void Init_Point(STRUCT_APP.CONFIG_APP_APP* app)
         {
             m_p_combo[(int)ENUM_COMBO.PORT] = &app->comm.port;
         }

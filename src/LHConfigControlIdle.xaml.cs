@@ -120,7 +120,7 @@ namespace LH_WelviNor_Main
         /// </summary>
         private bool Check_Change()
         {
-            if (m_main.m_config_lh[(int)SUMMONER_LH_MODE.EDIT].Check_Same(m_main.m_config_lh[(int)SUMMONER_LH_MODE.BASE])) return false;
+            if (m_main.m_config_lh[(int)CONFIG_LH_MODE.EDIT].Check_Same(m_main.m_config_lh[(int)CONFIG_LH_MODE.BASE])) return false;
 
             LHMessageBox box = new LHMessageBox();
             box.Left = m_main.Left;
@@ -145,7 +145,7 @@ namespace LH_WelviNor_Main
             // A true result means the dialog was cancelled.
             if (Convert.ToBoolean(m_main.Save_FileDialog(path, filter))) return;
 
-            m_main.m_config_lh[(int)SUMMONER_LH_MODE.EDIT].Save(path.str);
+            m_main.m_config_lh[(int)CONFIG_LH_MODE.EDIT].Save(path.str);
         }
         #endregion
     }

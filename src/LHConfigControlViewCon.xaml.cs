@@ -34,14 +34,14 @@ namespace LH_WelviNor_Main
         };
 
         /// <summary>
-        /// Per SUMMONER_LH.COMBO: the language rows of its list, or (COMBO_STR) its fixed texts;
+        /// Per CONFIG_LH.COMBO: the language rows of its list, or (COMBO_STR) its fixed texts;
         /// with neither, the list shows the plain values.
         /// </summary>
-        private int[][] COMBO_ROW = new int[(int)SUMMONER_LH.COMBO.TOTAL][];
-        private string[][] COMBO_STR = new string[(int)SUMMONER_LH.COMBO.TOTAL][];
+        private int[][] COMBO_ROW = new int[(int)CONFIG_LH.COMBO.TOTAL][];
+        private string[][] COMBO_STR = new string[(int)CONFIG_LH.COMBO.TOTAL][];
 
         // The combos of this view: every COMBO before WARN_LIMIT (that one is on the tolerance page).
-        private const int COMBO_COUNT = (int)SUMMONER_LH.COMBO.WARN_LIMIT;
+        private const int COMBO_COUNT = (int)CONFIG_LH.COMBO.WARN_LIMIT;
 
         private ObservableCollection<COMBO_DATA>[] m_data = new ObservableCollection<COMBO_DATA>[COMBO_COUNT];
         private ComboBox[] m_combo;
@@ -80,18 +80,18 @@ namespace LH_WelviNor_Main
 
         private void TextBlockTextBox_Change_User(object sender, RoutedEventArgs e)
         {
-            Get_Lh().text[(int)SUMMONER_LH.TEXT.USER] = TextBlockTextBox_View_Date_User.TextBox.Text;
+            Get_Lh().text[(int)CONFIG_LH.TEXT.USER] = TextBlockTextBox_View_Date_User.TextBox.Text;
         }
 
         private void TextBlockPass_Change(object sender, RoutedEventArgs e)
         {
-            Get_Lh().text[(int)SUMMONER_LH.TEXT.PASS] = TextBlockPass_View_Date_Pass.PasswordBox.Password;
+            Get_Lh().text[(int)CONFIG_LH.TEXT.PASS] = TextBlockPass_View_Date_Pass.PasswordBox.Password;
         }
 
         private void TextBlockCheck_Change(object sender, RoutedEventArgs e)
         {
             int bit = 1 << Array.IndexOf(m_check, sender);
-            SUMMONER_LH lh = Get_Lh();
+            CONFIG_LH lh = Get_Lh();
             lh.item_sel = ((U_TextBlockCheck)sender).CheckBox.onoff ? lh.item_sel | bit : lh.item_sel & ~bit;
         }
 
@@ -118,9 +118,9 @@ namespace LH_WelviNor_Main
         #endregion
 
         #region // ▼ Conditions
-        private SUMMONER_LH Get_Lh()
+        private CONFIG_LH Get_Lh()
         {
-            return m_main.m_config_lh[(int)SUMMONER_LH_MODE.EDIT];
+            return m_main.m_config_lh[(int)CONFIG_LH_MODE.EDIT];
         }
 
         private unsafe void Combo_Condition(int index)
@@ -130,7 +130,7 @@ namespace LH_WelviNor_Main
             {
                 if (new Combo().Set_Id(m_data[index], m_combo[index], p, 4)) return;
             }
-            if (index == (int)SUMMONER_LH.COMBO.TEMP_R_M) Change_R_M();
+            if (index == (int)CONFIG_LH.COMBO.TEMP_R_M) Change_R_M();
         }
 
         /// <summary>
@@ -138,8 +138,8 @@ namespace LH_WelviNor_Main
         /// </summary>
         private void Change_R_M()
         {
-            LHConfigViewConValue.view = Get_Lh().combo[(int)SUMMONER_LH.COMBO.TEMP_R_M];
-            LHConfigViewConMaterial.view = Get_Lh().combo[(int)SUMMONER_LH.COMBO.TEMP_R_M];
+            LHConfigViewConValue.view = Get_Lh().combo[(int)CONFIG_LH.COMBO.TEMP_R_M];
+            LHConfigViewConMaterial.view = Get_Lh().combo[(int)CONFIG_LH.COMBO.TEMP_R_M];
         }
 
         /// <summary>
@@ -148,10 +148,10 @@ namespace LH_WelviNor_Main
         private void Value_Condition(int index)
         {
             double value;
-            bool ok = double.TryParse(m_textbox[index].Text, out value) && SUMMONER_LH.Check_Value(index, value);
+            bool ok = double.TryParse(m_textbox[index].Text, out value) && CONFIG_LH.Check_Value(index, value);
             if (ok) Get_Lh().value[index] = value;
 
-            if (index == (int)SUMMONER_LH.VALUE.TEMP_RATIO)
+            if (index == (int)CONFIG_LH.VALUE.TEMP_RATIO)
                 LHConfigViewConValue.warn = ok ? "" : m_main.Get_Text((int)LANGUAGE_DATA_APP.LANG_NO_HANNI_DE_INPUT);
         }
 
@@ -166,7 +166,7 @@ namespace LH_WelviNor_Main
             for (i = 0; i < date.Length; i++) date[i] = m_picker[i].Picker.DateTime.Value.Date;
             for (i = 0; i < date.Length; i++)
             {
-                int row = SUMMONER_LH.Check_Date(date, i);
+                int row = CONFIG_LH.Check_Date(date, i);
                 m_picker[i].TextBlock_W.Text = row == 0 ? "" : m_main.Get_Text(row);
                 ok &= row == 0;
             }
@@ -187,7 +187,7 @@ namespace LH_WelviNor_Main
             Combo combo = new Combo();
             for (int i = 0; i < COMBO_COUNT; i++)
             {
-                int[] id = SUMMONER_LH.COMBO_ID[i];
+                int[] id = CONFIG_LH.COMBO_ID[i];
                 string[] str = COMBO_STR[i];
                 if (COMBO_ROW[i] != null)
                 {
@@ -213,14 +213,14 @@ namespace LH_WelviNor_Main
         /// </summary>
         private void Init_Value()
         {
-            SUMMONER_LH lh = Get_Lh();
+            CONFIG_LH lh = Get_Lh();
             int i;
             for (i = 0; i < m_textbox.Length; i++) m_textbox[i].Text = lh.value[i].ToString();
             LHConfigViewConValue.warn = "";
             Change_R_M();
 
-            TextBlockPass_View_Date_Pass.PasswordBox.Password = lh.text[(int)SUMMONER_LH.TEXT.PASS];
-            TextBlockTextBox_View_Date_User.TextBox.Text = lh.text[(int)SUMMONER_LH.TEXT.USER];
+            TextBlockPass_View_Date_Pass.PasswordBox.Password = lh.text[(int)CONFIG_LH.TEXT.PASS];
+            TextBlockTextBox_View_Date_User.TextBox.Text = lh.text[(int)CONFIG_LH.TEXT.USER];
             for (i = 0; i < m_check.Length; i++) m_check[i].CheckBox.onoff = (lh.item_sel >> i & 1) == 1;
 
             // The dates are checked once all three pickers hold theirs.
@@ -241,7 +241,7 @@ namespace LH_WelviNor_Main
 
         private void Init_Controls()
         {
-            // SUMMONER_LH.COMBO order.
+            // CONFIG_LH.COMBO order.
             U_TextBlockCombo[] combo =
             {
                 TextBlockCombo_View_Date_Form, TextBlockCombo_View_Date_Lang, TextBlockCombo_View_Date_Up,
@@ -265,11 +265,11 @@ namespace LH_WelviNor_Main
             m_combo = Array.ConvertAll(combo, x => x.ComboBox);
             m_combo_src = combo;
             // The nested rows report through their own Change.
-            m_combo_src[(int)SUMMONER_LH.COMBO.TEMP_MATERIAL] = LHConfigViewConMaterial;
-            m_combo_src[(int)SUMMONER_LH.COMBO.UNIT_LENGTH] = LHConfigViewConUnit;
-            m_combo_src[(int)SUMMONER_LH.COMBO.UNIT_TEMP] = LHConfigViewConTemp;
+            m_combo_src[(int)CONFIG_LH.COMBO.TEMP_MATERIAL] = LHConfigViewConMaterial;
+            m_combo_src[(int)CONFIG_LH.COMBO.UNIT_LENGTH] = LHConfigViewConUnit;
+            m_combo_src[(int)CONFIG_LH.COMBO.UNIT_TEMP] = LHConfigViewConTemp;
 
-            // SUMMONER_LH.VALUE order.
+            // CONFIG_LH.VALUE order.
             m_textbox_src = new object[]
             {
                 TextBlockTextBox_Meas_Sens_Profile_Dis, TextBlockTextBox_Meas_Temp_Cond, TextBlockTextBox_Meas_Temp_Work,
@@ -282,7 +282,7 @@ namespace LH_WelviNor_Main
                 TextBlockTextBox_Meas_Meas_Auto_Dis.TextBox, TextBlockTextBox_Meas_Correct_Block.TextBox,
             };
 
-            // Bit order of SUMMONER_LH.item_sel.
+            // Bit order of CONFIG_LH.item_sel.
             m_check = new U_TextBlockCheck[]
             {
                 TextBlockCheck_Item_Digital_Sel_Height, TextBlockCheck_Item_Digital_Sel_Width,
@@ -295,7 +295,7 @@ namespace LH_WelviNor_Main
                 TextBlockCheck_Item_Digital_Sel_Pitch_C, TextBlockCheck_Item_Digital_Sel_Reg,
             };
 
-            // SUMMONER_LH.DATE order.
+            // CONFIG_LH.DATE order.
             m_picker = new U_TextBlockPicker[]
             {
                 TextBlockPicker_Mainte_Date_Previous, TextBlockPicker_Mainte_Date_Start, TextBlockPicker_Mainte_Date_Next,
@@ -348,8 +348,8 @@ namespace LH_WelviNor_Main
 
         private void Init_Key_Limit()
         {
-            TextBlockPass_View_Date_Pass.PasswordBox.MaxLength = SUMMONER_LH.TEXT_LEN[(int)SUMMONER_LH.TEXT.PASS];
-            TextBlockTextBox_View_Date_User.TextBox.MaxLength = SUMMONER_LH.TEXT_LEN[(int)SUMMONER_LH.TEXT.USER];
+            TextBlockPass_View_Date_Pass.PasswordBox.MaxLength = CONFIG_LH.TEXT_LEN[(int)CONFIG_LH.TEXT.PASS];
+            TextBlockTextBox_View_Date_User.TextBox.MaxLength = CONFIG_LH.TEXT_LEN[(int)CONFIG_LH.TEXT.USER];
             TextBlockTextBox_View_Date_User.m_mode = (int)TEXT_PRE_MODE.TEXT;
             TextBlockTextBox_Meas_Sens_Profile_Dis.m_mode = (int)TEXT_PRE_MODE.DOUBLE_P;
             TextBlockTextBox_Meas_Temp_Cond.m_mode = (int)TEXT_PRE_MODE.DOUBLE;
@@ -365,30 +365,30 @@ namespace LH_WelviNor_Main
         private void Init_Constant()
         {
             int[] YES_NO = { (int)LANGUAGE_DATA_APP.LANG_ARI, (int)LANGUAGE_DATA_APP.LANG_NON };
-            SUMMONER_LH.COMBO[] onoff =
+            CONFIG_LH.COMBO[] onoff =
             {
-                SUMMONER_LH.COMBO.CLICK, SUMMONER_LH.COMBO.HALF, SUMMONER_LH.COMBO.TEMP_CORR,
-                SUMMONER_LH.COMBO.CORRECT_SCALE, SUMMONER_LH.COMBO.PRINTER_OUT, SUMMONER_LH.COMBO.PRINTER_AUTO,
-                SUMMONER_LH.COMBO.PRINTER_CONT, SUMMONER_LH.COMBO.PRINTER_CHART, SUMMONER_LH.COMBO.DIGITAL_OUT,
-                SUMMONER_LH.COMBO.DIGITAL_AUTO, SUMMONER_LH.COMBO.USBMEM_OUT, SUMMONER_LH.COMBO.USBMEM_AUTO,
-                SUMMONER_LH.COMBO.ANNOUNCE,
+                CONFIG_LH.COMBO.CLICK, CONFIG_LH.COMBO.HALF, CONFIG_LH.COMBO.TEMP_CORR,
+                CONFIG_LH.COMBO.CORRECT_SCALE, CONFIG_LH.COMBO.PRINTER_OUT, CONFIG_LH.COMBO.PRINTER_AUTO,
+                CONFIG_LH.COMBO.PRINTER_CONT, CONFIG_LH.COMBO.PRINTER_CHART, CONFIG_LH.COMBO.DIGITAL_OUT,
+                CONFIG_LH.COMBO.DIGITAL_AUTO, CONFIG_LH.COMBO.USBMEM_OUT, CONFIG_LH.COMBO.USBMEM_AUTO,
+                CONFIG_LH.COMBO.ANNOUNCE,
             };
-            foreach (SUMMONER_LH.COMBO i in onoff) COMBO_ROW[(int)i] = YES_NO;
+            foreach (CONFIG_LH.COMBO i in onoff) COMBO_ROW[(int)i] = YES_NO;
 
-            COMBO_ROW[(int)SUMMONER_LH.COMBO.LANG] = Init_Row((int)LANGUAGE_DATA_APP.LANG_LANG_ENG, (int)ENUM_APP.LANGUAGE_APP.TOTAL);
-            COMBO_ROW[(int)SUMMONER_LH.COMBO.START_UP] = Init_Row((int)LANGUAGE_DATA_APP.LANG_MEAS_SIMPLE, 4);
-            COMBO_ROW[(int)SUMMONER_LH.COMBO.TEMP_R_M] = Init_Row((int)LANGUAGE_DATA_APP.LANG_CON_TEMP_VALUE, 2);
-            COMBO_ROW[(int)SUMMONER_LH.COMBO.TEMP_MATERIAL] = Init_Row((int)LANGUAGE_DATA_APP.LANG_CON_CARBON_STEEL, 8);
+            COMBO_ROW[(int)CONFIG_LH.COMBO.LANG] = Init_Row((int)LANGUAGE_DATA_APP.LANG_LANG_ENG, (int)ENUM_APP.LANGUAGE_APP.TOTAL);
+            COMBO_ROW[(int)CONFIG_LH.COMBO.START_UP] = Init_Row((int)LANGUAGE_DATA_APP.LANG_MEAS_SIMPLE, 4);
+            COMBO_ROW[(int)CONFIG_LH.COMBO.TEMP_R_M] = Init_Row((int)LANGUAGE_DATA_APP.LANG_CON_TEMP_VALUE, 2);
+            COMBO_ROW[(int)CONFIG_LH.COMBO.TEMP_MATERIAL] = Init_Row((int)LANGUAGE_DATA_APP.LANG_CON_CARBON_STEEL, 8);
 
             string[] length = new string[m_main.INT_MEAS_UNIT_LENGTH.Length];
             m_main.Get_Str_Gost(m_main.m_config_app.app.unit, length);
-            COMBO_STR[(int)SUMMONER_LH.COMBO.DATE_FORM] = new string[] { "YYYY/MM/DD", "MM/DD/YYYY", "DD/MM/YYYY" };
-            COMBO_STR[(int)SUMMONER_LH.COMBO.DIGIT_FORM] = new Locale().DIGIT_CODE;
-            COMBO_STR[(int)SUMMONER_LH.COMBO.DIGIT] = m_main.STR_MEAS_DIGIT;
-            COMBO_STR[(int)SUMMONER_LH.COMBO.UNIT_ANGLE] = m_main.STR_MEAS_UNIT_ANGLE;
-            COMBO_STR[(int)SUMMONER_LH.COMBO.UNIT_LENGTH] = length;
-            COMBO_STR[(int)SUMMONER_LH.COMBO.UNIT_TEMP] = new string[] { "°C", "°F" };
-            COMBO_STR[(int)SUMMONER_LH.COMBO.PRINTER_PARITY] = Array.ConvertAll(SUMMONER_LH.COMBO_ID[(int)SUMMONER_LH.COMBO.PRINTER_PARITY], x => ((Parity)x).ToString());
+            COMBO_STR[(int)CONFIG_LH.COMBO.DATE_FORM] = new string[] { "YYYY/MM/DD", "MM/DD/YYYY", "DD/MM/YYYY" };
+            COMBO_STR[(int)CONFIG_LH.COMBO.DIGIT_FORM] = new Locale().DIGIT_CODE;
+            COMBO_STR[(int)CONFIG_LH.COMBO.DIGIT] = m_main.STR_MEAS_DIGIT;
+            COMBO_STR[(int)CONFIG_LH.COMBO.UNIT_ANGLE] = m_main.STR_MEAS_UNIT_ANGLE;
+            COMBO_STR[(int)CONFIG_LH.COMBO.UNIT_LENGTH] = length;
+            COMBO_STR[(int)CONFIG_LH.COMBO.UNIT_TEMP] = new string[] { "°C", "°F" };
+            COMBO_STR[(int)CONFIG_LH.COMBO.PRINTER_PARITY] = Array.ConvertAll(CONFIG_LH.COMBO_ID[(int)CONFIG_LH.COMBO.PRINTER_PARITY], x => ((Parity)x).ToString());
         }
 
         private int[] Init_Row(int first, int count)

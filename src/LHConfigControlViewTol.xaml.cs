@@ -48,7 +48,7 @@ namespace LH_WelviNor_Main
         #region // ▼ Events
         private unsafe void TextBlockCombo_Change_Warn_Limit(object sender, RoutedEventArgs e)
         {
-            fixed (int* p = &Get_Lh().combo[(int)SUMMONER_LH.COMBO.WARN_LIMIT])
+            fixed (int* p = &Get_Lh().combo[(int)CONFIG_LH.COMBO.WARN_LIMIT])
             {
                 new Combo().Set_Id(m_data, TextBlockCombo_Warn_Limit.ComboBox, p, 4);
             }
@@ -86,9 +86,9 @@ namespace LH_WelviNor_Main
         #endregion
 
         #region // ▼ Conditions
-        private SUMMONER_LH Get_Lh()
+        private CONFIG_LH Get_Lh()
         {
-            return m_main.m_config_lh[(int)SUMMONER_LH_MODE.EDIT];
+            return m_main.m_config_lh[(int)CONFIG_LH_MODE.EDIT];
         }
 
         /// <summary>
@@ -113,15 +113,15 @@ namespace LH_WelviNor_Main
             bool ok = true;
             for (int i = 0; i < box.Length; i++)
             {
-                bool range = double.TryParse(box[i].Text, out value[i]) && SUMMONER_LH_TOL.Check_Range(value[i]);
+                bool range = double.TryParse(box[i].Text, out value[i]) && CONFIG_LH_TOL.Check_Range(value[i]);
                 Set_Warn(warn[i], range ? 0 : (int)LANGUAGE_DATA_APP.LANG_NO_HANNI_DE_INPUT);
                 ok &= range;
             }
-            bool comp = !ok || SUMMONER_LH_TOL.Check_Comp(value[0], value[2]);
+            bool comp = !ok || CONFIG_LH_TOL.Check_Comp(value[0], value[2]);
             Set_Warn(tol.TextBlock_W_Comp, comp ? 0 : (int)LANGUAGE_DATA_APP.LANG_NO_HANNI_DE_COMP);
             if (!ok || !comp) return;
 
-            SUMMONER_LH_TOL lh = Get_Lh().tol[index];
+            CONFIG_LH_TOL lh = Get_Lh().tol[index];
             lh.down = value[0];
             lh.design = value[1];
             lh.up = value[2];
@@ -142,8 +142,8 @@ namespace LH_WelviNor_Main
 
         private void Init_Value()
         {
-            SUMMONER_LH lh = Get_Lh();
-            new Combo().Pos_Id(m_data, TextBlockCombo_Warn_Limit.ComboBox, lh.combo[(int)SUMMONER_LH.COMBO.WARN_LIMIT]);
+            CONFIG_LH lh = Get_Lh();
+            new Combo().Pos_Id(m_data, TextBlockCombo_Warn_Limit.ComboBox, lh.combo[(int)CONFIG_LH.COMBO.WARN_LIMIT]);
             for (int i = 0; i < m_tol.Length; i++)
             {
                 LHConfigControlTol tol = m_tol[i];
@@ -161,7 +161,7 @@ namespace LH_WelviNor_Main
             Init_Controls();
 
             // The warning limit's list shows its plain values.
-            int[] id = SUMMONER_LH.COMBO_ID[(int)SUMMONER_LH.COMBO.WARN_LIMIT];
+            int[] id = CONFIG_LH.COMBO_ID[(int)CONFIG_LH.COMBO.WARN_LIMIT];
             new Combo().Add_Str(m_data, id, Array.ConvertAll(id, x => x.ToString()));
             TextBlockCombo_Warn_Limit.ComboBox.DataContext = m_data;
         }

@@ -289,7 +289,7 @@ namespace
 
         private unsafe void Setting_Save()
         {
-            fixed (STRUCT_APP.SUMMONER_APP_APP_GRID* f = &m_main.m_config_app.res.grid)
+            fixed (STRUCT_APP.CONFIG_APP_APP_GRID* f = &m_main.m_config_app.res.grid)
             {
                 LHGridSub.Setting_Save(f);
             }
@@ -297,7 +297,7 @@ namespace
 
         private unsafe void Setting_Load()
         {
-            fixed (STRUCT_APP.SUMMONER_APP_APP_GRID* f = &m_main.m_config_app.res.grid)
+            fixed (STRUCT_APP.CONFIG_APP_APP_GRID* f = &m_main.m_config_app.res.grid)
             {
                 LHGridSub.Setting_Load(f);
             }
@@ -305,7 +305,7 @@ namespace
 
         private unsafe bool Setting_Check()
         {
-            fixed (STRUCT_APP.SUMMONER_APP_APP_GRID* f = &m_main.m_config_app.res.grid)
+            fixed (STRUCT_APP.CONFIG_APP_APP_GRID* f = &m_main.m_config_app.res.grid)
             {
                 return LHGridSub.Setting_Check(f);
             }

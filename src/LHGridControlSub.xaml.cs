@@ -121,9 +121,9 @@ namespace LH_WelviNor_Main
         /// Stores each column's display position and width (info_0.. in column order). A column
         /// not laid out (width 0) keeps its stored width.
         /// </summary>
-        public unsafe void Setting_Save(STRUCT_APP.SUMMONER_APP_APP_GRID* grid)
+        public unsafe void Setting_Save(STRUCT_APP.CONFIG_APP_APP_GRID* grid)
         {
-            STRUCT_APP.SUMMONER_APP_APP_GRID_CORE* core = &grid->info_0;
+            STRUCT_APP.CONFIG_APP_APP_GRID_CORE* core = &grid->info_0;
             for (int i = 0; i < DataGrid_N.Columns.Count; i++)
             {
                 core[i].index = DataGrid_N.Columns[i].DisplayIndex;
@@ -135,9 +135,9 @@ namespace LH_WelviNor_Main
         /// Puts the columns in the stored display order (equal positions keep column order) and
         /// gives them their stored widths (0: none stored).
         /// </summary>
-        public unsafe void Setting_Load(STRUCT_APP.SUMMONER_APP_APP_GRID* grid)
+        public unsafe void Setting_Load(STRUCT_APP.CONFIG_APP_APP_GRID* grid)
         {
-            STRUCT_APP.SUMMONER_APP_APP_GRID_CORE* core = &grid->info_0;
+            STRUCT_APP.CONFIG_APP_APP_GRID_CORE* core = &grid->info_0;
             int count = DataGrid_N.Columns.Count;
             int[] key = new int[count];
             DataGridColumn[] column = new DataGridColumn[count];
@@ -154,9 +154,9 @@ namespace LH_WelviNor_Main
         /// <summary>
         /// True when a column's display position or laid-out width differs from the stored one.
         /// </summary>
-        public unsafe bool Setting_Check(STRUCT_APP.SUMMONER_APP_APP_GRID* grid)
+        public unsafe bool Setting_Check(STRUCT_APP.CONFIG_APP_APP_GRID* grid)
         {
-            STRUCT_APP.SUMMONER_APP_APP_GRID_CORE* core = &grid->info_0;
+            STRUCT_APP.CONFIG_APP_APP_GRID_CORE* core = &grid->info_0;
             for (int i = 0; i < DataGrid_N.Columns.Count; i++)
             {
                 DataGridColumn column = DataGrid_N.Columns[i];

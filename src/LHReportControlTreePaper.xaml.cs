@@ -1044,7 +1044,7 @@ namespace LH_WelviNor_Main
             //-----------pre 
             // The stored widths are in another order than ENUM_TEXTBOX_HEAD, so each one is
             // reached through Get_Lang_Pos_H.
-            STRUCT_APP.SUMMONER_APP_APP_UNIT m_unit = m_main.m_config_app.app.unit;
+            STRUCT_APP.CONFIG_APP_APP_UNIT m_unit = m_main.m_config_app.app.unit;
             int m_i = m_main.Get_Locale_Dot_Index();
             //---------change
             for (int i = 0; i < (int)ENUM_TEXTBOX_HEAD.TOTAL; i++)
@@ -1095,7 +1095,7 @@ namespace LH_WelviNor_Main
                 m_value = m_main.Change_Length_MmToInch(*pos)
                 + m_main.Change_Length_MmToInch(mode ? STEP : -STEP);
             }
-            STRUCT_APP.SUMMONER_APP_APP_UNIT m_unit = m_main.m_config_app.app.unit;
+            STRUCT_APP.CONFIG_APP_APP_UNIT m_unit = m_main.m_config_app.app.unit;
             int m_i = m_main.Get_Locale_Dot_Index();
             //--------change
             {
@@ -1176,7 +1176,7 @@ namespace LH_WelviNor_Main
         private void Init_Language_Unit()
         {
             //---------pre
-            STRUCT_APP.SUMMONER_APP_APP_UNIT m_unit = m_main.m_config_app.app.unit;
+            STRUCT_APP.CONFIG_APP_APP_UNIT m_unit = m_main.m_config_app.app.unit;
             DataTable m_dt_lang = m_main.m_dt[0];
             string m_col = m_main.DB_LANG_COL[m_main.m_config_app.app.lang.app];
             // Every unit label gets the current measurement unit in parentheses. For example, if

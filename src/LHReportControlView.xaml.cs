@@ -297,7 +297,7 @@ namespace LH_WelviNor_Main
 			int page = Get_Page_Current();
 
 			int col = m_main.Get_Filter_Condition_All();
-			STRUCT_APP.SUMMONER_APP_REP_PAGE* prep = m_main.Get_Sel_Pos_All();
+			STRUCT_APP.CONFIG_APP_REP_PAGE* prep = m_main.Get_Sel_Pos_All();
 
 			// A fresh report is built and loaded from the resource every time, so field positions
 			// and visibility from an earlier build never carry over.
@@ -484,7 +484,7 @@ namespace LH_WelviNor_Main
 
 		///////////////
 
-		private unsafe void LoadReportList(STRUCT_APP.SUMMONER_APP_REP_PAGE* pos)
+		private unsafe void LoadReportList(STRUCT_APP.CONFIG_APP_REP_PAGE* pos)
 		{
 			Assembly myAssembly = Assembly.GetExecutingAssembly();
 			using (Stream myStream = myAssembly.GetManifestResourceStream(FLXR))
@@ -494,7 +494,7 @@ namespace LH_WelviNor_Main
 
 			fv.DocumentSource = _flexReport;
 		}
-		private unsafe void Set_Paper_Condition(STRUCT_APP.SUMMONER_APP_REP_PAGE* pos)
+		private unsafe void Set_Paper_Condition(STRUCT_APP.CONFIG_APP_REP_PAGE* pos)
 		{
 			int paper;
 			int direc;
@@ -517,7 +517,7 @@ namespace LH_WelviNor_Main
 			var sec = _flexReport.Sections.PageHeader;
 			sec.SubSections.ElementAt(0).Height = size;
 		}
-		private unsafe void Set_Layout_Top(ObservableCollection<RESULT_REP> rep, STRUCT_APP.SUMMONER_APP_REP_PAGE* pos, double* head)
+		private unsafe void Set_Layout_Top(ObservableCollection<RESULT_REP> rep, STRUCT_APP.CONFIG_APP_REP_PAGE* pos, double* head)
 		{
 			TextField tff, tfr;
 			int i;
@@ -657,7 +657,7 @@ namespace LH_WelviNor_Main
 			// block; the column titles follow in the next one.
 			hdr.SubSections.ElementAt(0).Height = top + 145;
 		}
-		private unsafe void Set_Layout_Parag(ObservableCollection<RESULT_REP> rep, STRUCT_APP.SUMMONER_APP_REP_PAGE* pos1, int col, double* parag)
+		private unsafe void Set_Layout_Parag(ObservableCollection<RESULT_REP> rep, STRUCT_APP.CONFIG_APP_REP_PAGE* pos1, int col, double* parag)
 		{
 			int i, j, k;
 			string s;

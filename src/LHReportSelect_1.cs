@@ -18,7 +18,7 @@ namespace LH_WelviNor_Main
 		public string m_lang = "";
 
 		// 初期ウィンドウデータ //
-		public STRUCT_APP.SUMMONER_APP_APP_WINDOW_CORE m_window = new STRUCT_APP.SUMMONER_APP_APP_WINDOW_CORE();
+		public STRUCT_APP.CONFIG_APP_APP_WINDOW_CORE m_window = new STRUCT_APP.CONFIG_APP_APP_WINDOW_CORE();
 
 		// 品名のリストのポジション //
 		public int m_pos = 0;
@@ -27,7 +27,7 @@ namespace LH_WelviNor_Main
 		public Point m_scroll = new Point();
 
 		// グリッド設定データ //
-		public STRUCT_APP.SUMMONER_APP_APP_GRID m_grid_info = new STRUCT_APP.SUMMONER_APP_APP_GRID();
+		public STRUCT_APP.CONFIG_APP_APP_GRID m_grid_info = new STRUCT_APP.CONFIG_APP_APP_GRID();
 
 		// ボタンコントロール //
 		private Button[] m_button = new Button[(int)ENUM_BUTTON.TOTAL];
@@ -350,7 +350,7 @@ namespace LH_WelviNor_Main
 		// グリッド設定保存 //
 		private unsafe void Setting_Save()
 		{
-			fixed (STRUCT_APP.SUMMONER_APP_APP_GRID* grid_info = &m_grid_info)
+			fixed (STRUCT_APP.CONFIG_APP_APP_GRID* grid_info = &m_grid_info)
 			{
 				// m_grid_info is a field of the window, so it has to be pinned while LHGridSub
 				// works on it through the pointer.
@@ -361,7 +361,7 @@ namespace LH_WelviNor_Main
 		// グリッド設定読込 //
 		private unsafe void Setting_Load()
 		{
-			fixed (STRUCT_APP.SUMMONER_APP_APP_GRID* grid_info = &m_grid_info)
+			fixed (STRUCT_APP.CONFIG_APP_APP_GRID* grid_info = &m_grid_info)
 			{
 				LHGridSub.Setting_Load(grid_info);
 			}
@@ -370,7 +370,7 @@ namespace LH_WelviNor_Main
 		// グリッド設定比較 //
 		private unsafe bool Setting_Check()
 		{
-			fixed (STRUCT_APP.SUMMONER_APP_APP_GRID* grid_info = &m_grid_info)
+			fixed (STRUCT_APP.CONFIG_APP_APP_GRID* grid_info = &m_grid_info)
 			{
 				return(LHGridSub.Setting_Check(grid_info));
 			}

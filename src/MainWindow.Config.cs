@@ -10,10 +10,10 @@ namespace LH_WelviNor_Main
     {
         #region // ▼ Config
         /// <summary>
-        /// In SUMMONER_LH_MODE order: BASE as last read from or written to the gauge, EDIT as the
+        /// In CONFIG_LH_MODE order: BASE as last read from or written to the gauge, EDIT as the
         /// settings screen shows and edits it. They differ while changes are not yet written.
         /// </summary>
-        public SUMMONER_LH[] m_config_lh = { new SUMMONER_LH(), new SUMMONER_LH() };
+        public CONFIG_LH[] m_config_lh = { new CONFIG_LH(), new CONFIG_LH() };
 
         /// <summary>
         /// Entering the settings screen reads the gauge once per connection.
@@ -40,14 +40,14 @@ namespace LH_WelviNor_Main
                 return;
             }
             lines.AddRange(tol);
-            SUMMONER_LH config = new SUMMONER_LH();
+            CONFIG_LH config = new CONFIG_LH();
             if (config.Read_Lines(lines))
             {
                 Warning_Lh(CONSTE.WARNING_READ, LANGUAGE_DATA_APP.LANG_WARNING_CON_NON_READ);
                 return;
             }
-            m_config_lh[(int)SUMMONER_LH_MODE.BASE] = config;
-            m_config_lh[(int)SUMMONER_LH_MODE.EDIT] = config.Copy();
+            m_config_lh[(int)CONFIG_LH_MODE.BASE] = config;
+            m_config_lh[(int)CONFIG_LH_MODE.EDIT] = config.Copy();
             LHConfig.LHConfigIdle.Init_Update();
         }
 
@@ -57,17 +57,17 @@ namespace LH_WelviNor_Main
         /// </summary>
         public void Write_Config_Lh()
         {
-            SUMMONER_LH edit = m_config_lh[(int)SUMMONER_LH_MODE.EDIT];
+            CONFIG_LH edit = m_config_lh[(int)CONFIG_LH_MODE.EDIT];
             List<string> lines = edit.Make_Lines();
-            List<string> tol = lines.FindAll(line => line.StartsWith(SUMMONER_LH.TOL + "\t"));
-            lines.RemoveAll(line => line.StartsWith(SUMMONER_LH.TOL + "\t"));
+            List<string> tol = lines.FindAll(line => line.StartsWith(CONFIG_LH.TOL + "\t"));
+            lines.RemoveAll(line => line.StartsWith(CONFIG_LH.TOL + "\t"));
             LHCommand lh = Get_Lh();
             if (lh.Write_Config(lines) || lh.Write_Tol(tol))
             {
                 Lost_Lh(CONSTE.WARNING_CONNECT, LANGUAGE_DATA_APP.LANG_WARNING_CONNECT);
                 return;
             }
-            m_config_lh[(int)SUMMONER_LH_MODE.BASE] = edit.Copy();
+            m_config_lh[(int)CONFIG_LH_MODE.BASE] = edit.Copy();
         }
         #endregion
     }

@@ -18,7 +18,7 @@ namespace LH_WelviNor_Main
         /// Working copy of the current mode's report settings (m_config_app.rep.*); the report
         /// screen reads and edits only this. Load_Rep_Meas / Save_Rep_Meas swap it.
         /// </summary>
-        public STRUCT_APP.SUMMONER_APP_REP_MEAS m_rep_meas;
+        public STRUCT_APP.CONFIG_APP_REP_MEAS m_rep_meas;
 
         /// <summary>
         /// Profile (ENUM_APP.MEASURE_MODE) m_rep_meas was loaded from.
@@ -63,7 +63,7 @@ namespace LH_WelviNor_Main
         /// <summary>
         /// The page values Get_Sel_Pos_All hands to the viewer. Unmanaged, so the pointer stays valid.
         /// </summary>
-        private IntPtr m_sel_pos = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(STRUCT_APP.SUMMONER_APP_REP_PAGE)));
+        private IntPtr m_sel_pos = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(STRUCT_APP.CONFIG_APP_REP_PAGE)));
         #endregion
 
         #region // ▼ Report screen
@@ -131,7 +131,7 @@ namespace LH_WelviNor_Main
         #endregion
 
         #region // ▼ Report settings
-        private ref STRUCT_APP.SUMMONER_APP_REP_MEAS Get_Rep_Meas(int mode)
+        private ref STRUCT_APP.CONFIG_APP_REP_MEAS Get_Rep_Meas(int mode)
         {
             switch ((ENUM_APP.MEASURE_MODE)mode)
             {
@@ -164,7 +164,7 @@ namespace LH_WelviNor_Main
         /// A profile never stored yet (its 100 % zoom slot is 0) gets the zoom steps, and custom
         /// paper, page values and columns of the first print pattern.
         /// </summary>
-        private unsafe void Init_Rep_Default(ref STRUCT_APP.SUMMONER_APP_REP_MEAS rep)
+        private unsafe void Init_Rep_Default(ref STRUCT_APP.CONFIG_APP_REP_MEAS rep)
         {
             if (rep.ratio.ratio_5 != 0)
                 return;
@@ -174,7 +174,7 @@ namespace LH_WelviNor_Main
                 for (int i = 0; i < RATIO_DEFAULT.Length; i++)
                     ratio[i] = RATIO_DEFAULT[i];
             }
-            fixed (STRUCT_APP.SUMMONER_APP_REP_PAGE* page = &rep.page)
+            fixed (STRUCT_APP.CONFIG_APP_REP_PAGE* page = &rep.page)
                 Get_Patarn_Page(0, page);
             rep.paper.dir = (int)Get_Patarn(0, PATARN_DATA_PRINT.DIR);
             rep.paper.size = (int)Get_Patarn(0, PATARN_DATA_PRINT.SIZE);
@@ -193,7 +193,7 @@ namespace LH_WelviNor_Main
         /// <summary>
         /// Page values (mm) of pattern col: margins, title and box sizes, column widths.
         /// </summary>
-        private unsafe void Get_Patarn_Page(int col, STRUCT_APP.SUMMONER_APP_REP_PAGE* page)
+        private unsafe void Get_Patarn_Page(int col, STRUCT_APP.CONFIG_APP_REP_PAGE* page)
         {
             double* margin = &page->margin.top;
             for (int i = 0; i < PATARN_DATA_PRINT.OTHER_TITLE - PATARN_DATA_PRINT.MARGIN_TOP; i++)
@@ -224,9 +224,9 @@ namespace LH_WelviNor_Main
         /// <summary>
         /// Page values (mm) the report is laid out with: the custom ones, or the chosen pattern's.
         /// </summary>
-        public unsafe STRUCT_APP.SUMMONER_APP_REP_PAGE* Get_Sel_Pos_All()
+        public unsafe STRUCT_APP.CONFIG_APP_REP_PAGE* Get_Sel_Pos_All()
         {
-            STRUCT_APP.SUMMONER_APP_REP_PAGE* page = (STRUCT_APP.SUMMONER_APP_REP_PAGE*)m_sel_pos;
+            STRUCT_APP.CONFIG_APP_REP_PAGE* page = (STRUCT_APP.CONFIG_APP_REP_PAGE*)m_sel_pos;
             if (Is_Rep_Custom())
                 *page = m_rep_meas.page;
             else
@@ -284,7 +284,7 @@ namespace LH_WelviNor_Main
         /// </summary>
         public unsafe void Crear_Paper()
         {
-            fixed (STRUCT_APP.SUMMONER_APP_REP_PAGE* page = &m_rep_meas.page)
+            fixed (STRUCT_APP.CONFIG_APP_REP_PAGE* page = &m_rep_meas.page)
                 Get_Patarn_Page(0, page);
         }
 

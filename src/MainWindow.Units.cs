@@ -57,7 +57,7 @@ namespace LH_WelviNor_Main
         /// <summary>
         /// Fills str with the length unit names, one per INT_MEAS_UNIT_LENGTH id.
         /// </summary>
-        public void Get_Str_Gost(STRUCT_APP.SUMMONER_APP_APP_UNIT unit, string[] str)
+        public void Get_Str_Gost(STRUCT_APP.CONFIG_APP_APP_UNIT unit, string[] str)
         {
             for (int i = 0; i < str.Length; i++)
             {
@@ -70,7 +70,7 @@ namespace LH_WelviNor_Main
         /// Name of the unit a value of kind mode (CONV_CHANGE_MODE) is shown in. Every caller shows
         /// lengths; other kinds have no unit here. Millimetres are "MM" in a GOST (ru-RU) locale.
         /// </summary>
-        public string Get_Str_Meas_Unit_Con(STRUCT_APP.SUMMONER_APP_APP_UNIT unit, int mode)
+        public string Get_Str_Meas_Unit_Con(STRUCT_APP.CONFIG_APP_APP_UNIT unit, int mode)
         {
             ENUM_APP.MEASURE_UNIT name = ENUM_APP.MEASURE_UNIT.NON;
             if (mode == (int)CONV_CHANGE_MODE.LENGTH)
@@ -87,7 +87,7 @@ namespace LH_WelviNor_Main
         /// the boxes read their text back on every key, and the screens show it again only on a unit
         /// change.
         /// </summary>
-        public string Change_Value_Str_Con(STRUCT_APP.SUMMONER_APP_APP_UNIT unit, double value, int mode, int dot)
+        public string Change_Value_Str_Con(STRUCT_APP.CONFIG_APP_APP_UNIT unit, double value, int mode, int dot)
         {
             bool inch = Is_Inch(unit, mode);
             string digit = new string('#', (int)ENUM_APP.MEAS_DIGIT.TOTAL + (inch ? DIGIT_PAD : 0));
@@ -99,7 +99,7 @@ namespace LH_WelviNor_Main
         /// The inverse: text in the shown unit (read as the callers test it, in the current culture)
         /// becomes the stored value, kept within min..max. Always writes *value.
         /// </summary>
-        public unsafe void Change_Unit_Inv_Con(STRUCT_APP.SUMMONER_APP_APP_UNIT unit, string text, double* value, double min, double max, int mode)
+        public unsafe void Change_Unit_Inv_Con(STRUCT_APP.CONFIG_APP_APP_UNIT unit, string text, double* value, double min, double max, int mode)
         {
             double temp;
             // The callers put the stored value's text back when the entry does not parse.
@@ -108,7 +108,7 @@ namespace LH_WelviNor_Main
             *value = Math.Min(Math.Max(temp, min), max);
         }
 
-        private bool Is_Inch(STRUCT_APP.SUMMONER_APP_APP_UNIT unit, int mode)
+        private bool Is_Inch(STRUCT_APP.CONFIG_APP_APP_UNIT unit, int mode)
         {
             return mode == (int)CONV_CHANGE_MODE.LENGTH && unit.length == (int)ENUM_APP.MEAS_UNIT_LENGTH.INCH;
         }

@@ -14,7 +14,7 @@ namespace LH_WelviNor_Main
         /// <summary>
         /// Settings kept across runs (Archive.Save_Manage / Load_Manage).
         /// </summary>
-        public STRUCT_APP.SUMMONER_APP m_config_app;
+        public STRUCT_APP.CONFIG_APP m_config_app;
 
         /// <summary>
         /// Language and pattern tables in DATABASE order: APP, REP, PRINT, DEFAULT.
@@ -69,14 +69,14 @@ namespace LH_WelviNor_Main
         /// </summary>
         private void Init_Config()
         {
-            STRUCT_APP.SUMMONER_APP config = new STRUCT_APP.SUMMONER_APP();
+            STRUCT_APP.CONFIG_APP config = new STRUCT_APP.CONFIG_APP();
             config.app.lang.rep = (int)ENUM_APP.LANGUAGE_REP.APP;
             // Results: every column shown, no list-number bound set.
             config.filter.col.res = ENUM_APP.RESULT_F_COL_FULL;
             config.filter.row.listt.start = config.filter.row.listt.endd = (int)ENUM_LIST.NULL;
             // Date range as the date filter's Clear sets it (DateTime's default would show year 1).
             config.filter.row.datee.start = config.filter.row.datee.endd = DateTime.Now;
-            m_config_app = (STRUCT_APP.SUMMONER_APP)new Archive().Load_Manage(Get_Config_Path(), config, typeof(STRUCT_APP.SUMMONER_APP));
+            m_config_app = (STRUCT_APP.CONFIG_APP)new Archive().Load_Manage(Get_Config_Path(), config, typeof(STRUCT_APP.CONFIG_APP));
         }
 
         private void Save_Config()

@@ -16,9 +16,9 @@ namespace LH_WelviNor_Main
         public const int BUF_LEN_REPORT_CONTENT_REMARK                      = 640;
 
 
-        public struct SUMMONER_CONFIG
+        public struct CONFIG_FORMAT
         {
-            public SUMMONER_APP_APP_UNIT unit;
+            public CONFIG_APP_APP_UNIT unit;
             public int dot;
             public int digit;
         }
@@ -27,26 +27,26 @@ namespace LH_WelviNor_Main
         /// Root of the app settings; app.lang.app picks the language-table column used for every
         /// screen caption.
         /// </summary>
-        public struct SUMMONER_APP
+        public struct CONFIG_APP
         {
             public int ident;
-            public SUMMONER_APP_APP app;                      /* screen, unit, language, etc... */
-            public SUMMONER_APP_RES res;                      /* result                         */
-            public SUMMONER_APP_REP rep;                      /* report                         */
-            public SUMMONER_APP_FILT filter;                  /* filter                         */
+            public CONFIG_APP_APP app;                      /* screen, unit, language, etc... */
+            public CONFIG_APP_RES res;                      /* result                         */
+            public CONFIG_APP_REP rep;                      /* report                         */
+            public CONFIG_APP_FILT filter;                  /* filter                         */
         }
 
-        public struct SUMMONER_APP_APP
+        public struct CONFIG_APP_APP
         {
-            public SUMMONER_APP_APP_WINDOW window;              /* window value                             */
-            public SUMMONER_APP_APP_COMM comm;                  /* communication setting                    */
-            public SUMMONER_APP_APP_LANG lang;                  /* language                                 */
-            public SUMMONER_APP_APP_UNIT unit;                  /* unit                                     */
-            public SUMMONER_APP_APP_DIGIT digit;                /* digit                                    */
-            public SUMMONER_APP_APP_GRAPH graph;                /* graph                                    */
+            public CONFIG_APP_APP_WINDOW window;              /* window value                             */
+            public CONFIG_APP_APP_COMM comm;                  /* communication setting                    */
+            public CONFIG_APP_APP_LANG lang;                  /* language                                 */
+            public CONFIG_APP_APP_UNIT unit;                  /* unit                                     */
+            public CONFIG_APP_APP_DIGIT digit;                /* digit                                    */
+            public CONFIG_APP_APP_GRAPH graph;                /* graph                                    */
         }
 
-        public struct SUMMONER_APP_APP_WINDOW_CORE
+        public struct CONFIG_APP_APP_WINDOW_CORE
         {
             public double left;
             public double top;
@@ -54,18 +54,18 @@ namespace LH_WelviNor_Main
             public double height;
         }
 
-        public struct SUMMONER_APP_APP_WINDOW
+        public struct CONFIG_APP_APP_WINDOW
         {
-            public SUMMONER_APP_APP_WINDOW_CORE main;
-            public SUMMONER_APP_APP_WINDOW_CORE select;
+            public CONFIG_APP_APP_WINDOW_CORE main;
+            public CONFIG_APP_APP_WINDOW_CORE select;
         }
 
-        public struct SUMMONER_APP_APP_COMM
+        public struct CONFIG_APP_APP_COMM
         {
             public int port;
         }
 
-        public struct SUMMONER_APP_APP_LANG
+        public struct CONFIG_APP_APP_LANG
         {
             /// <summary>
             /// Index into the main window's language column list, so it must stay within that
@@ -75,27 +75,27 @@ namespace LH_WelviNor_Main
             public int rep;
         }
 
-        public struct SUMMONER_APP_APP_UNIT
+        public struct CONFIG_APP_APP_UNIT
         {
             public int length;
             public int angle;
             public int temp;
         }
 
-        public struct SUMMONER_APP_APP_DIGIT
+        public struct CONFIG_APP_APP_DIGIT
         {
             public int length;
             public int angle;
         }
 
-        public struct SUMMONER_APP_APP_GRAPH
+        public struct CONFIG_APP_APP_GRAPH
         {
             public double vt_max;
             public double f_max;
         }
 
 
-        public struct SUMMONER_APP_APP_GRID_CORE
+        public struct CONFIG_APP_APP_GRID_CORE
         {
             public int index;
             public double width;
@@ -104,79 +104,79 @@ namespace LH_WelviNor_Main
         /// <summary>
         /// Sixteen grid columns, each with its own index and width.
         /// </summary>
-        public struct SUMMONER_APP_APP_GRID
+        public struct CONFIG_APP_APP_GRID
         {
-            public SUMMONER_APP_APP_GRID_CORE info_0;
-            public SUMMONER_APP_APP_GRID_CORE info_1;
-            public SUMMONER_APP_APP_GRID_CORE info_2;
-            public SUMMONER_APP_APP_GRID_CORE info_3;
-            public SUMMONER_APP_APP_GRID_CORE info_4;
-            public SUMMONER_APP_APP_GRID_CORE info_5;
-            public SUMMONER_APP_APP_GRID_CORE info_6;
-            public SUMMONER_APP_APP_GRID_CORE info_7;
-            public SUMMONER_APP_APP_GRID_CORE info_8;
-            public SUMMONER_APP_APP_GRID_CORE info_9;
-            public SUMMONER_APP_APP_GRID_CORE info_10;
-            public SUMMONER_APP_APP_GRID_CORE info_11;
-            public SUMMONER_APP_APP_GRID_CORE info_12;
-            public SUMMONER_APP_APP_GRID_CORE info_13;
-            public SUMMONER_APP_APP_GRID_CORE info_14;
-            public SUMMONER_APP_APP_GRID_CORE info_15;
+            public CONFIG_APP_APP_GRID_CORE info_0;
+            public CONFIG_APP_APP_GRID_CORE info_1;
+            public CONFIG_APP_APP_GRID_CORE info_2;
+            public CONFIG_APP_APP_GRID_CORE info_3;
+            public CONFIG_APP_APP_GRID_CORE info_4;
+            public CONFIG_APP_APP_GRID_CORE info_5;
+            public CONFIG_APP_APP_GRID_CORE info_6;
+            public CONFIG_APP_APP_GRID_CORE info_7;
+            public CONFIG_APP_APP_GRID_CORE info_8;
+            public CONFIG_APP_APP_GRID_CORE info_9;
+            public CONFIG_APP_APP_GRID_CORE info_10;
+            public CONFIG_APP_APP_GRID_CORE info_11;
+            public CONFIG_APP_APP_GRID_CORE info_12;
+            public CONFIG_APP_APP_GRID_CORE info_13;
+            public CONFIG_APP_APP_GRID_CORE info_14;
+            public CONFIG_APP_APP_GRID_CORE info_15;
         }
 
         /// <summary>
         /// Sequential Unicode layout, with each path fixed at BUF_LEN_FILE_PATH characters.
         /// </summary>
         [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
-        public struct SUMMONER_APP_RES_FILE
+        public struct CONFIG_APP_RES_FILE
         {
             [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.ByValTStr, SizeConst = BUF_LEN_FILE_PATH)] public string lh;
             [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.ByValTStr, SizeConst = BUF_LEN_FILE_PATH)] public string res;
         }
 
-        public struct SUMMONER_APP_RES
+        public struct CONFIG_APP_RES
         {
-            public SUMMONER_APP_RES_FILE file;
-            public SUMMONER_APP_APP_GRID grid;
+            public CONFIG_APP_RES_FILE file;
+            public CONFIG_APP_APP_GRID grid;
         }
 
         /// <summary>
         /// Five report profiles; the instrument header is copied only into simp, adv, d and prog.
         /// </summary>
-        public struct SUMMONER_APP_REP
+        public struct CONFIG_APP_REP
         {
-            public SUMMONER_APP_REP_MEAS simp;
-            public SUMMONER_APP_REP_MEAS adv;
-            public SUMMONER_APP_REP_MEAS d;
-            public SUMMONER_APP_REP_MEAS prog;
-            public SUMMONER_APP_REP_MEAS file;
+            public CONFIG_APP_REP_MEAS simp;
+            public CONFIG_APP_REP_MEAS adv;
+            public CONFIG_APP_REP_MEAS d;
+            public CONFIG_APP_REP_MEAS prog;
+            public CONFIG_APP_REP_MEAS file;
         }
 
-        public struct SUMMONER_APP_REP_MEAS
+        public struct CONFIG_APP_REP_MEAS
         {
-            public SUMMONER_APP_REP_PAPER paper;      /* report paper size, dir */
-            public SUMMONER_APP_REP_PAGE page;        /* report page size, margin */
-            public SUMMONER_APP_REP_TOP top;          /* report content for view top */
-            public SUMMONER_APP_REP_HEAD head;        /* report content for view head */
-            public SUMMONER_APP_REP_LIST listt;       /* report content for view list */
-            public SUMMONER_APP_REP_RATIO ratio;      /* report content for view ratio */
-            public SUMMONER_APP_REP_FILE file;        /* report content for file */
-            public SUMMONER_APP_REP_OTHER other;      /* report content for other */
+            public CONFIG_APP_REP_PAPER paper;      /* report paper size, dir */
+            public CONFIG_APP_REP_PAGE page;        /* report page size, margin */
+            public CONFIG_APP_REP_TOP top;          /* report content for view top */
+            public CONFIG_APP_REP_HEAD head;        /* report content for view head */
+            public CONFIG_APP_REP_LIST listt;       /* report content for view list */
+            public CONFIG_APP_REP_RATIO ratio;      /* report content for view ratio */
+            public CONFIG_APP_REP_FILE file;        /* report content for file */
+            public CONFIG_APP_REP_OTHER other;      /* report content for other */
         }
 
-        public struct SUMMONER_APP_REP_PAPER
+        public struct CONFIG_APP_REP_PAPER
         {
             public int size;
             public int dir;
         }
 
-        public struct SUMMONER_APP_PAGE_MARGIN
+        public struct CONFIG_APP_PAGE_MARGIN
         {
             public double top;
             public double bottom;
             public double left;
         }
-        public struct SUMMONER_APP_REP_SEL_SIZE
+        public struct CONFIG_APP_REP_SEL_SIZE
         {
             public double serial;
             public double no;
@@ -193,7 +193,7 @@ namespace LH_WelviNor_Main
             public double limit;
             public double datee;
         }
-        public struct SUMMONER_APP_REP_SEL_OTHER
+        public struct CONFIG_APP_REP_SEL_OTHER
         {
             public double title;
             public double height_o;
@@ -201,11 +201,11 @@ namespace LH_WelviNor_Main
             public double width_t;
             public double width_d;
         }
-        public struct SUMMONER_APP_REP_PAGE
+        public struct CONFIG_APP_REP_PAGE
         {
-            public SUMMONER_APP_PAGE_MARGIN margin;
-            public SUMMONER_APP_REP_SEL_SIZE sel;
-            public SUMMONER_APP_REP_SEL_OTHER other;
+            public CONFIG_APP_PAGE_MARGIN margin;
+            public CONFIG_APP_REP_SEL_SIZE sel;
+            public CONFIG_APP_REP_SEL_OTHER other;
         }
 
         /// <summary>
@@ -213,7 +213,7 @@ namespace LH_WelviNor_Main
         /// of BUF_LEN_REPORT_CONTENT_OTHER characters, then the remark.
         /// </summary>
         [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
-        public struct SUMMONER_APP_REP_TOP
+        public struct CONFIG_APP_REP_TOP
         {
             public int slide;
 
@@ -239,7 +239,7 @@ namespace LH_WelviNor_Main
         /// BUF_LEN_REPORT_CONTENT_BOTTOM characters.
         /// </summary>
         [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
-        public struct SUMMONER_APP_REP_OTHER
+        public struct CONFIG_APP_REP_OTHER
         {
             public int acordion;
             public int patarn;
@@ -251,12 +251,12 @@ namespace LH_WelviNor_Main
             [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.ByValTStr, SizeConst = BUF_LEN_REPORT_CONTENT_BOTTOM)] public string foot;
         }
 
-        public struct SUMMONER_APP_REP_HEAD
+        public struct CONFIG_APP_REP_HEAD
         {
             public int slide;
         }
 
-        public struct SUMMONER_APP_REP_LIST
+        public struct CONFIG_APP_REP_LIST
         {
             public int slide;
         }
@@ -264,7 +264,7 @@ namespace LH_WelviNor_Main
         /// <summary>
         /// Twelve separate ratio values.
         /// </summary>
-        public struct SUMMONER_APP_REP_RATIO
+        public struct CONFIG_APP_REP_RATIO
         {
             public double ratio_0;
             public double ratio_1;
@@ -284,19 +284,19 @@ namespace LH_WelviNor_Main
         /// The PDF and image paths are each fixed at BUF_LEN_FILE_PATH characters.
         /// </summary>
         [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
-        public struct SUMMONER_APP_REP_FILE
+        public struct CONFIG_APP_REP_FILE
         {
             [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.ByValTStr, SizeConst = BUF_LEN_FILE_PATH)] public string pdf;
             [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.ByValTStr, SizeConst = BUF_LEN_FILE_PATH)] public string image;
         }
 
-        public struct SUMMONER_APP_FILT
+        public struct CONFIG_APP_FILT
         {
-            public SUMMONER_APP_FILT_COL col;
-            public SUMMONER_APP_FILT_ROW row;
+            public CONFIG_APP_FILT_COL col;
+            public CONFIG_APP_FILT_ROW row;
         }
 
-        public struct SUMMONER_APP_FILT_COL
+        public struct CONFIG_APP_FILT_COL
         {
             public int res;
         }
@@ -304,19 +304,19 @@ namespace LH_WelviNor_Main
         /// <summary>
         /// Row filter settings: date range, list range, judge, type and item.
         /// </summary>
-        public struct SUMMONER_APP_FILT_ROW
+        public struct CONFIG_APP_FILT_ROW
         {
             public int sel;
             public int slide;
-            public SUMMONER_APP_FILT_ROW_DATE datee;
-            public SUMMONER_APP_FILT_ROW_LIST listt;
-            public SUMMONER_APP_FILT_ROW_JUDGE judge;
-            public SUMMONER_APP_FILT_ROW_TYPE type;
-            public SUMMONER_APP_FILT_ROW_ITEM item;
+            public CONFIG_APP_FILT_ROW_DATE datee;
+            public CONFIG_APP_FILT_ROW_LIST listt;
+            public CONFIG_APP_FILT_ROW_JUDGE judge;
+            public CONFIG_APP_FILT_ROW_TYPE type;
+            public CONFIG_APP_FILT_ROW_ITEM item;
 
         }
 
-        public struct SUMMONER_APP_FILT_ROW_DATE
+        public struct CONFIG_APP_FILT_ROW_DATE
         {
             /// <summary>
             /// DateTime fields default to DateTime.MinValue when no value is set.
@@ -325,7 +325,7 @@ namespace LH_WelviNor_Main
             public System.DateTime endd;
         }
 
-        public struct SUMMONER_APP_FILT_ROW_LIST
+        public struct CONFIG_APP_FILT_ROW_LIST
         {
             /// <summary>
             /// Start and end of the list range.
@@ -334,17 +334,17 @@ namespace LH_WelviNor_Main
             public int endd;
         }
 
-        public struct SUMMONER_APP_FILT_ROW_JUDGE
+        public struct CONFIG_APP_FILT_ROW_JUDGE
         {
             public int judge;
         }
 
-        public struct SUMMONER_APP_FILT_ROW_TYPE
+        public struct CONFIG_APP_FILT_ROW_TYPE
         {
             public int type;
         }
 
-        public struct SUMMONER_APP_FILT_ROW_ITEM
+        public struct CONFIG_APP_FILT_ROW_ITEM
         {
             public int item;
         }

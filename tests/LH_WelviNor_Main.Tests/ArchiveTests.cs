@@ -15,9 +15,9 @@ namespace LH_WelviNor_Main.Tests
             if (Directory.Exists(m_dir)) Directory.Delete(m_dir, true);
         }
 
-        private static STRUCT_APP.SUMMONER_APP_REP_TOP Top(string no, int slide)
+        private static STRUCT_APP.CONFIG_APP_REP_TOP Top(string no, int slide)
         {
-            STRUCT_APP.SUMMONER_APP_REP_TOP top = new STRUCT_APP.SUMMONER_APP_REP_TOP();
+            STRUCT_APP.CONFIG_APP_REP_TOP top = new STRUCT_APP.CONFIG_APP_REP_TOP();
             top.slide = slide;
             top.no = no;
             top.remark = "remark";
@@ -32,8 +32,8 @@ namespace LH_WelviNor_Main.Tests
             string path = Path.Combine(m_dir, "top.dat");
             archive.Save_Manage(path, Top("A-12", 5));
 
-            Assert.Equal(Marshal.SizeOf(typeof(STRUCT_APP.SUMMONER_APP_REP_TOP)), new FileInfo(path).Length);
-            var back = (STRUCT_APP.SUMMONER_APP_REP_TOP)archive.Load_Manage(path, Top("default", 0), typeof(STRUCT_APP.SUMMONER_APP_REP_TOP));
+            Assert.Equal(Marshal.SizeOf(typeof(STRUCT_APP.CONFIG_APP_REP_TOP)), new FileInfo(path).Length);
+            var back = (STRUCT_APP.CONFIG_APP_REP_TOP)archive.Load_Manage(path, Top("default", 0), typeof(STRUCT_APP.CONFIG_APP_REP_TOP));
             Assert.Equal(5, back.slide);
             Assert.Equal("A-12", back.no);
             Assert.Equal("remark", back.remark);
@@ -50,7 +50,7 @@ namespace LH_WelviNor_Main.Tests
 
             foreach (string path in new[] { missing, shorter })
             {
-                var back = (STRUCT_APP.SUMMONER_APP_REP_TOP)archive.Load_Manage(path, Top("default", 7), typeof(STRUCT_APP.SUMMONER_APP_REP_TOP));
+                var back = (STRUCT_APP.CONFIG_APP_REP_TOP)archive.Load_Manage(path, Top("default", 7), typeof(STRUCT_APP.CONFIG_APP_REP_TOP));
                 Assert.Equal(7, back.slide);
                 Assert.Equal("default", back.no);
             }

@@ -6,7 +6,7 @@ namespace LH_WelviNor_Main
     /// One tolerance of the gauge's table: judged or not, and lower tolerance, nominal and upper
     /// tolerance (mm, or degrees for angles).
     /// </summary>
-    public class SUMMONER_LH_TOL
+    public class CONFIG_LH_TOL
     {
         /// <summary>
         /// Every value lies within ±TOL_MAX.
@@ -35,7 +35,7 @@ namespace LH_WelviNor_Main
             return down <= up;
         }
 
-        public bool Check_Same(SUMMONER_LH_TOL other)
+        public bool Check_Same(CONFIG_LH_TOL other)
         {
             return onoff == other.onoff && down == other.down && design == other.design && up == other.up;
         }

@@ -8,11 +8,11 @@ namespace LH_WelviNor_Main
 {
     /// <summary>
     /// The gauge's settings and tolerance table as the settings screen edits them. MainWindow keeps
-    /// two, in SUMMONER_LH_MODE order: BASE as last read from or written to the gauge, EDIT as the
+    /// two, in CONFIG_LH_MODE order: BASE as last read from or written to the gauge, EDIT as the
     /// screen shows it. Each setting's value is one of the plain values it takes (COMBO_ID) or a
     /// number within VALUE_RANGE; lengths are in mm, temperatures in °C.
     /// </summary>
-    public class SUMMONER_LH
+    public class CONFIG_LH
     {
         /// <summary>
         /// Settings chosen from a list, in screen order; combo[i] holds one of COMBO_ID[i].
@@ -120,16 +120,16 @@ namespace LH_WelviNor_Main
         /// <summary>
         /// One tolerance per measured type and item, in ENUM_APP.MEASURE_TYPE_OUT order.
         /// </summary>
-        public SUMMONER_LH_TOL[] tol = new SUMMONER_LH_TOL[(int)ENUM_APP.MEASURE_TYPE_OUT.TOTAL];
+        public CONFIG_LH_TOL[] tol = new CONFIG_LH_TOL[(int)ENUM_APP.MEASURE_TYPE_OUT.TOTAL];
 
-        public SUMMONER_LH()
+        public CONFIG_LH()
         {
             int i;
             for (i = 0; i < combo.Length; i++) combo[i] = COMBO_ID[i][0];
             for (i = 0; i < value.Length; i++) value[i] = VALUE_RANGE[i, 2];
             for (i = 0; i < text.Length; i++) text[i] = "";
             for (i = 0; i < date.Length; i++) date[i] = DateTime.Today;
-            for (i = 0; i < tol.Length; i++) tol[i] = new SUMMONER_LH_TOL();
+            for (i = 0; i < tol.Length; i++) tol[i] = new CONFIG_LH_TOL();
         }
 
         private static int[] Init_Id(int total)
@@ -163,7 +163,7 @@ namespace LH_WelviNor_Main
         /// True when other holds the same settings and tolerances; false means changes not yet
         /// written (row 298).
         /// </summary>
-        public bool Check_Same(SUMMONER_LH other)
+        public bool Check_Same(CONFIG_LH other)
         {
             int i;
             for (i = 0; i < combo.Length; i++) if (combo[i] != other.combo[i]) return false;
@@ -206,7 +206,7 @@ namespace LH_WelviNor_Main
         /// </summary>
         public bool Read_Lines(List<string> lines)
         {
-            SUMMONER_LH read = Copy();
+            CONFIG_LH read = Copy();
             CultureInfo inv = CultureInfo.InvariantCulture;
             foreach (string line in lines)
             {
@@ -219,11 +219,11 @@ namespace LH_WelviNor_Main
                     double down, design, up;
                     if (f.Length != 6 || !int.TryParse(f[1], out index) || index < 0 || index >= tol.Length
                         || (f[2] != "0" && f[2] != "1")
-                        || !double.TryParse(f[3], NumberStyles.Float, inv, out down) || !SUMMONER_LH_TOL.Check_Range(down)
-                        || !double.TryParse(f[4], NumberStyles.Float, inv, out design) || !SUMMONER_LH_TOL.Check_Range(design)
-                        || !double.TryParse(f[5], NumberStyles.Float, inv, out up) || !SUMMONER_LH_TOL.Check_Range(up)
-                        || !SUMMONER_LH_TOL.Check_Comp(down, up)) return true;
-                    read.tol[index] = new SUMMONER_LH_TOL { onoff = f[2] == "1", down = down, design = design, up = up };
+                        || !double.TryParse(f[3], NumberStyles.Float, inv, out down) || !CONFIG_LH_TOL.Check_Range(down)
+                        || !double.TryParse(f[4], NumberStyles.Float, inv, out design) || !CONFIG_LH_TOL.Check_Range(design)
+                        || !double.TryParse(f[5], NumberStyles.Float, inv, out up) || !CONFIG_LH_TOL.Check_Range(up)
+                        || !CONFIG_LH_TOL.Check_Comp(down, up)) return true;
+                    read.tol[index] = new CONFIG_LH_TOL { onoff = f[2] == "1", down = down, design = design, up = up };
                 }
                 else if (f.Length != 2) return true;
                 else if (f[0] == ITEM_SEL)
@@ -258,14 +258,14 @@ namespace LH_WelviNor_Main
         /// <summary>
         /// A copy holding the same values.
         /// </summary>
-        public SUMMONER_LH Copy()
+        public CONFIG_LH Copy()
         {
-            SUMMONER_LH copy = new SUMMONER_LH();
+            CONFIG_LH copy = new CONFIG_LH();
             copy.Set(this);
             return copy;
         }
 
-        private void Set(SUMMONER_LH other)
+        private void Set(CONFIG_LH other)
         {
             Array.Copy(other.combo, combo, combo.Length);
             Array.Copy(other.value, value, value.Length);
@@ -274,8 +274,8 @@ namespace LH_WelviNor_Main
             item_sel = other.item_sel;
             for (int i = 0; i < tol.Length; i++)
             {
-                SUMMONER_LH_TOL t = other.tol[i];
-                tol[i] = new SUMMONER_LH_TOL { onoff = t.onoff, down = t.down, design = t.design, up = t.up };
+                CONFIG_LH_TOL t = other.tol[i];
+                tol[i] = new CONFIG_LH_TOL { onoff = t.onoff, down = t.down, design = t.design, up = t.up };
             }
         }
 
