@@ -4,7 +4,7 @@ using System.Windows.Controls;
 namespace LH_WelviNor_Main
 {
     /// <summary>
-    /// U_ImageIResRes.xaml の相互作用ロジック
+    /// U_ImageResRes.xaml の相互作用ロジック
     /// </summary>
     public partial class U_ImageResRes : UserControl
     {

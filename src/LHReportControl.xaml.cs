@@ -10,17 +10,6 @@ namespace LH_WelviNor_Main
     using C1.WPF.FlexViewer;
 
     /// <summary>
-    /// LHHomeControl クラス
-    /// </summary>
-    public partial class LHHomeControl : UserControl
-    {
-        public LHHomeControl()
-        {
-            this.InitializeComponent();
-        }
-    }
-
-    /// <summary>
     /// LHReportControl クラス
     /// </summary>
     public partial class LHReportControl : UserControl
