@@ -10,7 +10,7 @@ namespace LH_WelviNor_Main
         /// runs.
         /// </summary>
         int[] TARGET = new int[(int)ENUM_TREE.TOTAL] {
-            241, 242};
+            (int)LANGUAGE_DATA_APP.LANG_HELP_INFO, (int)LANGUAGE_DATA_APP.LANG_HELP_INFO_VER};
         TreeViewItem[] m_tree = new TreeViewItem[(int)ENUM_TREE.TOTAL];
         MainWindow m_main = (MainWindow)Application.Current.MainWindow;
 
@@ -35,17 +35,17 @@ namespace LH_WelviNor_Main
 
         private void TreeItem_Selected_Info_Ver(object sender, RoutedEventArgs e)
         {
-            TreeItem_Select(e, 1);
+            TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
         }
 
         private void TreeItem_Expanded_Info(object sender, RoutedEventArgs e)
         {
-            TreeItem_Select(e, 3);
+            TreeItem_Select(e, (int)SCROLL_MODE.TREE_EXPAND);
         }
 
         private void TreeItem_Collapsed_Info(object sender, RoutedEventArgs e)
         {
-            TreeItem_Select(e, 2);
+            TreeItem_Select(e, (int)SCROLL_MODE.TREE_COLLAPS);
         }
 
 
@@ -67,12 +67,9 @@ namespace LH_WelviNor_Main
             // is selected, because the child has its own Selected handler.
             if (((TreeViewItem)TreeView_All.SelectedItem).Name != tvi.Name)
                 return;
-            m_main.Scroll_Help(tvi, 1);
+            m_main.Scroll_Help(tvi, (int)SCROLL_MODE.TREE_NODE);
         }
 
-        /// <summary>
-        /// Scroll_Help modes used here: 1 on select or click, 2 on collapse, 3 on expand.
-        /// </summary>
         private void TreeItem_Select(RoutedEventArgs e, int mode)
         {
             // OriginalSource is the item that actually expanded, collapsed or was selected.

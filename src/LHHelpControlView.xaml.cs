@@ -16,7 +16,14 @@ namespace LH_WelviNor_Main
         /// These are language text ids in ENUM_TEXTBLOCK order, so adding a label means adding an
         /// id here at the same position.
         /// </summary>
-        private int[] TARGET = { 241, 242, 243, 244, 245 };
+        private int[] TARGET =
+        {
+            (int)LANGUAGE_DATA_APP.LANG_HELP_INFO,
+            (int)LANGUAGE_DATA_APP.LANG_HELP_INFO_VER,
+            (int)LANGUAGE_DATA_APP.LANG_HELP_NAME,
+            (int)LANGUAGE_DATA_APP.LANG_HELP_VER,
+            (int)LANGUAGE_DATA_APP.LANG_HELP_COPY
+        };
         private TextBlock[] m_textblock = new TextBlock[(int)ENUM_TEXTBLOCK.TOTAL];
 
         /// <summary>

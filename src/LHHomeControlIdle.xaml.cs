@@ -9,8 +9,8 @@ namespace LH_WelviNor_Main
     public partial class LHHomeControlIdle : UserControl
     {
         /// <summary>
-        /// The order of these values must match TARGET, where 34 goes to the device settings button
-        /// and 37 to the exit button.
+        /// The order of these values must match TARGET, from the device settings button to the
+        /// exit button.
         /// </summary>
         enum ENUM_TEXTBLOCK { HOME_LH, HOME_RESULT_LH, HOME_RESULT_FILE, HOME_FIN, TOTAL };
 
@@ -18,7 +18,13 @@ namespace LH_WelviNor_Main
         /// TOTAL sizes m_textblock, so this array needs one id for each ENUM_TEXTBLOCK entry, in
         /// the same order.
         /// </summary>
-        private int[] TARGET = { 34, 35, 36, 37 };
+        private int[] TARGET =
+        {
+            (int)LANGUAGE_DATA_APP.LANG_HOME_LH,
+            (int)LANGUAGE_DATA_APP.LANG_HOME_RESULT_LH,
+            (int)LANGUAGE_DATA_APP.LANG_HOME_RESULT_FILE,
+            (int)LANGUAGE_DATA_APP.LANG_HOME_FIN
+        };
         private TextBlock[] m_textblock = new TextBlock[(int)ENUM_TEXTBLOCK.TOTAL];
 
         /// <summary>
@@ -65,7 +71,7 @@ namespace LH_WelviNor_Main
         }
         private void Set_Config()
         {
-            m_main.Visibility_Top(2);
+            m_main.Visibility_Top((int)ENUM_APP.MODE_TOP.CONFIG);
             // The top view is switched before the config screen is shown, so the screen appears on
             // the page that was just made visible.
             m_main.Shot_Config();
@@ -73,17 +79,17 @@ namespace LH_WelviNor_Main
 
         private void Set_ResultLh()
         {
-            m_main.Visibility_Top(3);
-            // Both result buttons use top view 3, and only the Visibility_Mac argument tells the
-            // device list (1) apart from the file list (2).
-            m_main.Visibility_Mac(1);
+            m_main.Visibility_Top((int)ENUM_APP.MODE_TOP.RESULT);
+            // Both result buttons show the result screen, and only the Visibility_Mac argument
+            // tells the device list apart from the file list.
+            m_main.Visibility_Mac((int)ENUM_APP.MODE_MAC.LH);
             m_main.Shot_Grid_Report();
         }
 
         private void Set_ResultFile()
         {
-            m_main.Visibility_Top(3);
-            m_main.Visibility_Mac(2);
+            m_main.Visibility_Top((int)ENUM_APP.MODE_TOP.RESULT);
+            m_main.Visibility_Mac((int)ENUM_APP.MODE_MAC.FILE);
             Result();
         }
 
@@ -96,7 +102,7 @@ namespace LH_WelviNor_Main
 
         private void Result()
         {
-            m_main.Change_Grid_Report_All(4, 0, 3);
+            m_main.Change_Grid_Report_All((int)MainWindow.ENUM_REPORT.APP, 0, MainWindow.TARGET_GRID | MainWindow.TARGET_REPORT);
         }
 
         private void Init_Pre()

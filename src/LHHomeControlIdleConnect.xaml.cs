@@ -11,7 +11,7 @@ namespace LH_WelviNor_Main
         /// <summary>
         /// A single id that pairs with HOME_CONNECT, and its length must stay equal to TOTAL.
         /// </summary>
-        private int[] TARGET = { 38 };
+        private int[] TARGET = { (int)LANGUAGE_DATA_APP.LANG_HOME_CONNECT };
         private TextBlock[] m_textblock = new TextBlock[(int)ENUM_TEXTBLOCK.TOTAL];
 
         /// <summary>

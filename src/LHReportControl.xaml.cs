@@ -62,7 +62,7 @@ namespace LH_WelviNor_Main
         // 定数
         private int[] COMBO_CONT_A =
         {
-            282, 283
+            (int)LANGUAGE_DATA_APP.LANG_PAGEWIDTH, (int)LANGUAGE_DATA_APP.LANG_WHOLEPAGE
         };
 
         private string[] COMBO_CONT_B =
@@ -81,7 +81,7 @@ namespace LH_WelviNor_Main
         /// </summary>
         private int[] TARGET_A =
         {
-             211
+             (int)LANGUAGE_DATA_APP.LANG_REP_SET
         };
 
         /// <summary>
@@ -89,18 +89,18 @@ namespace LH_WelviNor_Main
         /// </summary>
         private int[] TARGET_B =
         {
-            9, 10, 210
+            (int)LANGUAGE_DATA_APP.LANG_RETURN, (int)LANGUAGE_DATA_APP.LANG_PRINT, (int)LANGUAGE_DATA_APP.LANG_REP_PDF
         };
 
         private int[] TARGET_O =
         {
-             146, 147, 172
+             (int)LANGUAGE_DATA_APP.LANG_RES_READ_LH, (int)LANGUAGE_DATA_APP.LANG_RES_READ_FILE, (int)LANGUAGE_DATA_APP.LANG_REPORT
         };
 
         private int[] HEAD =
         {
-             145,
-             145,
+             (int)LANGUAGE_DATA_APP.LANG_RES_READ,
+             (int)LANGUAGE_DATA_APP.LANG_RES_READ,
             -1
         };
 
@@ -275,11 +275,10 @@ namespace LH_WelviNor_Main
         /// </summary>
         private void Set_Pdf()
         {
-            int page = 0;
             // The column name of the language table is picked by the application's language index.
             string lang = m_main.DB_LANG_COL[m_main.m_config_app.app.lang.app];
-            string pdf = m_main.m_dt[page].Rows[286][lang].ToString();
-            string all = m_main.m_dt[page].Rows[287][lang].ToString();
+            string pdf = m_main.m_dt[(int)DATABASE.APP].Rows[(int)LANGUAGE_DATA_APP.LANG_FILE][lang].ToString();
+            string all = m_main.m_dt[(int)DATABASE.APP].Rows[(int)LANGUAGE_DATA_APP.LANG_FILE_ALL][lang].ToString();
             // A SaveFileDialog filter is made of description|pattern pairs. This gives two
             // choices, *.pdf and *.*, labelled in the current language.
             string filter_pdf = "PDF " + pdf + " |*.pdf|" + all + " |*.*";
@@ -288,7 +287,7 @@ namespace LH_WelviNor_Main
             path.str = m_main.m_rep_meas.file.pdf;
 
             // A true result ends here, and neither the stored path nor the PDF changes.
-            if (Convert.ToBoolean(m_main.Save_FileDialog(path, filter_pdf)))
+            if (m_main.Save_FileDialog(path, filter_pdf))
                 return;
 
             m_main.m_rep_meas.file.pdf = path.str;
@@ -373,7 +372,7 @@ namespace LH_WelviNor_Main
         // 戻る
         private void Return()
         {
-            m_main.Visibility_Rep(1);
+            m_main.Visibility_Rep((int)ENUM_APP.MODE_REP.RES);
         }
 
         // 読込み
@@ -404,14 +403,13 @@ namespace LH_WelviNor_Main
             // プリント
             Combo_Add_Print();
 
-            // This loop goes over combo boxes, not report pages. It needs both slots filled by the
-            // two calls above.
-            for (int page = 0; page < (int)ENUM_COMBO.TOTAL; page++)
+            // This needs both combo slots filled by the two calls above.
+            for (int i = 0; i < (int)ENUM_COMBO.TOTAL; i++)
             {
                 combo.Add_Str(
-                    m_data[page],                   // データ 
-                    COMBO_CONT_STR_2[page],               // 行 
-                    COMBO_CONT_STR_3[page]                // 文字		
+                    m_data[i],                   // データ 
+                    COMBO_CONT_STR_2[i],               // 行 
+                    COMBO_CONT_STR_3[i]                // 文字		
                     );
             }
         }
@@ -477,7 +475,7 @@ namespace LH_WelviNor_Main
         private void Combo_Add_View()
         {
             int index = 0;
-            DataTable dt = m_main.m_dt[0];
+            DataTable dt = m_main.m_dt[(int)DATABASE.APP];
             string lang = m_main.DB_LANG_COL[m_main.m_config_app.app.lang.app];
 
             // Twelve slots hold the 2 language labels from COMBO_CONT_A plus the 10 fixed entries
@@ -581,10 +579,10 @@ namespace LH_WelviNor_Main
             int[][] tmp_1 = { m_main.INT_PAPER_VIEW, null };
             string[][] tmp_2 = new string[(int)ENUM_COMBO.TOTAL][];
 
-            for (int page = 0; page < (int)ENUM_COMBO.TOTAL; page++)
+            for (int i = 0; i < (int)ENUM_COMBO.TOTAL; i++)
             {
-                COMBO_CONT_STR_2[page] = tmp_1[page];
-                COMBO_CONT_STR_3[page] = tmp_2[page];
+                COMBO_CONT_STR_2[i] = tmp_1[i];
+                COMBO_CONT_STR_3[i] = tmp_2[i];
             }
         }
     }

@@ -18,7 +18,7 @@ namespace LH_WelviNor_Main
     public partial class LHHelpControl : UserControl
     {
         // Target Num
-        private int[] TARGET = { -1, -1, 240 };
+        private int[] TARGET = { -1, -1, (int)LANGUAGE_DATA_APP.LANG_HELP_HELP };
         // Header.
         private int[] HEAD = { -1, -1, -1 };
         /// <summary>
@@ -52,7 +52,7 @@ namespace LH_WelviNor_Main
         {
             // Runs on every ScrollChanged of Scroll_View, including layout-driven changes, so the
             // main window handles each one.
-            m_main.Scroll_Help(null, 0);
+            m_main.Scroll_Help(null, (int)SCROLL_MODE.SCROLL_BAR);
         }
 
         private void Init_Language()

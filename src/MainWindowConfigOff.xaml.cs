@@ -13,7 +13,7 @@ namespace LH_WelviNor_Main
         /// <summary>
         /// One language-table row per text block, in enum order.
         /// </summary>
-        private int[] TARGET = { 292 };
+        private int[] TARGET = { (int)LANGUAGE_DATA_APP.LANG_NON_CONNECT };
 
         private TextBlock[] m_textblock = new TextBlock[(int)ENUM_TEXTBLOCK.TOTAL];
 
@@ -41,11 +41,6 @@ namespace LH_WelviNor_Main
         }
         private void Init_Language()
         {
-            // These two values are read but not passed on; the text comes from the row in TARGET.
-            System.Data.DataTable dt = m_main.m_dt[(int)MainWindow.ENUM_DT.LANG];
-
-            string index = m_main.DB_LANG_COL[m_main.m_config_app.app.lang.app];
-
             m_main.Text_Change_Language(m_textblock, TARGET);
         }
 

@@ -51,14 +51,14 @@ namespace LH_WelviNor_Main
             string space = ": ";
 
             System.Data.DataTable dt = m_main.m_dt[(int)MainWindow.ENUM_DT.LANG];
-            string index = m_main.DB_LANG_COL[m_main.m_config_app.app.lang.app];
+            string lang = m_main.DB_LANG_COL[m_main.m_config_app.app.lang.app];
 
-            // Rows 308, 307 and 306 of the language table give the captions for code, serial and
-            // user; the column follows the current app language.
-            TextBlockBorder_CodeNo.text = dt.Rows[308][index].ToString() + space + m_ans[(int)MainWindow.ENUM_ANS_HEAD.CODE_NO];
-            TextBlockBorder_SerialNo.text = dt.Rows[307][index].ToString() + space + m_ans[(int)MainWindow.ENUM_ANS_HEAD.SERIAL];
+            // The captions for code, serial and user come from the language table; the column
+            // follows the current app language.
+            TextBlockBorder_CodeNo.text = dt.Rows[(int)LANGUAGE_DATA_APP.LANG_INFO_CODE_NO][lang].ToString() + space + m_ans[(int)MainWindow.ENUM_ANS_HEAD.CODE_NO];
+            TextBlockBorder_SerialNo.text = dt.Rows[(int)LANGUAGE_DATA_APP.LANG_INFO_SERIAL_NO][lang].ToString() + space + m_ans[(int)MainWindow.ENUM_ANS_HEAD.SERIAL];
             TextBlockBorder_Version.text = VER + space + m_ans[(int)MainWindow.ENUM_ANS_HEAD.VERSION];
-            TextBlockBorder_User.text = dt.Rows[306][index].ToString() + space + m_ans[(int)MainWindow.ENUM_ANS_HEAD.USER];
+            TextBlockBorder_User.text = dt.Rows[(int)LANGUAGE_DATA_APP.LANG_INFO_USER_CODE][lang].ToString() + space + m_ans[(int)MainWindow.ENUM_ANS_HEAD.USER];
             // The machine line has no caption, only the value.
             TextBlockBorder_Machine.text = m_ans[(int)MainWindow.ENUM_ANS_HEAD.MACHINE];
         }

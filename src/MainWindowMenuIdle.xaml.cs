@@ -13,7 +13,14 @@ namespace LH_WelviNor_Main
         /// <summary>
         /// Language-table rows for Home, Config, Result, App and Help, in enum order.
         /// </summary>
-        private int[] TARGET = { 29, 30, 31, 39, 33};
+        private int[] TARGET =
+        {
+            (int)LANGUAGE_DATA_APP.LANG_MENU_HOME,
+            (int)LANGUAGE_DATA_APP.LANG_MENU_CONFIG,
+            (int)LANGUAGE_DATA_APP.LANG_MENU_RESULT,
+            (int)LANGUAGE_DATA_APP.LANG_APP_APP_SET,
+            (int)LANGUAGE_DATA_APP.LANG_MENU_HELP
+        };
 
         private Button[] m_button = new Button[(int)ENUM_BUTTON.TOTAL];
 
