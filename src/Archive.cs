@@ -83,8 +83,8 @@ namespace LH_WelviNor_Main
                 {
                     while (true)
                     {
-                        fal = fs.Length != size ? true : false;
-                        if (fal == true) break;
+                        fal = fs.Length != size;
+                        if (fal) break;
                         byte[] tload = new byte[fs.Length];
                         fs.Read(tload, 0, tload.Length);
                         Marshal.Copy(tload, 0, buff, size < (int)fs.Length ? size : (int)fs.Length);

@@ -48,13 +48,13 @@ namespace LH_WelviNor_Main
         /// <summary>
         /// Writes the selected item's id through p and returns false only when the stored value
         /// changed. It returns true when nothing is selected or the value already matches. p must
-        /// point to an int when size is 4; any other size is treated as a single byte.
+        /// point to an int when size is ENUM_ARITH.INT; any other size is treated as a single byte.
         /// </summary>
         public unsafe bool Set_Id(ObservableCollection<COMBO_DATA> data, ComboBox combo, void* p, int size)
         {
             // When nothing is selected the target is left as is and the call reports no change.
             int idx = combo.SelectedIndex; if (idx < 0) return true;
-            if (size == 4)
+            if (size == (int)ENUM_ARITH.INT)
             {
                 // The target is left untouched when it already holds this id, so the caller can
                 // tell "no change" from "changed".

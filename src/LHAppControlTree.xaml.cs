@@ -36,17 +36,17 @@ namespace LH_WelviNor_Main
 
         /// <summary>
         /// Holds one entry per ENUM_TREE value before TOTAL, in the same order, 17 in all. Unit and
-        /// digit children repeat 12 and 13, so values need not be unique.
+        /// digit children repeat the angle and length texts, so values need not be unique.
         /// </summary>
         int[] TARGET = new int[]
         {
-            40, 41,
-            42, 11,
-            43, 44,
-            45, 46,
-            47, 12, 13,
-            96, 12, 13,
-            303, 304, 305
+            (int)LANGUAGE_DATA_APP.LANG_APP_COMM, (int)LANGUAGE_DATA_APP.LANG_APP_COMM_PORT,
+            (int)LANGUAGE_DATA_APP.LANG_APP_VIEW, (int)LANGUAGE_DATA_APP.LANG_LANG,
+            (int)LANGUAGE_DATA_APP.LANG_APP_RESULT, (int)LANGUAGE_DATA_APP.LANG_APP_ITEM,
+            (int)LANGUAGE_DATA_APP.LANG_APP_REPORT, (int)LANGUAGE_DATA_APP.LANG_APP_REPORT_LANG,
+            (int)LANGUAGE_DATA_APP.LANG_APP_UNIT, (int)LANGUAGE_DATA_APP.LANG_ANGLE, (int)LANGUAGE_DATA_APP.LANG_LENGTH,
+            (int)LANGUAGE_DATA_APP.LANG_CON_DIGIT, (int)LANGUAGE_DATA_APP.LANG_ANGLE, (int)LANGUAGE_DATA_APP.LANG_LENGTH,
+            (int)LANGUAGE_DATA_APP.LANG_GRAPH_MAX, (int)LANGUAGE_DATA_APP.LANG_GRAPH_VT, (int)LANGUAGE_DATA_APP.LANG_GRAPH_F
         };
 
         private TreeViewItem[] m_tree;
@@ -75,12 +75,9 @@ namespace LH_WelviNor_Main
         {
             TreeItem_MouseUp(TreeItem_Comm);
         }
-        /// <summary>
-        /// Scroll modes: 1 is selected, 2 is collapsed, 3 is expanded.
-        /// </summary>
         private void TreeItem_Selected_Comm_Port(object sender, RoutedEventArgs e)
         {
-            TreeItem_Select(e, 1);
+            TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
         }
 
         private void TreeItem_MouseUp_View(object sender, RoutedEventArgs e)
@@ -89,7 +86,7 @@ namespace LH_WelviNor_Main
         }
         private void TreeItem_Selected_View_Lang(object sender, RoutedEventArgs e)
         {
-            TreeItem_Select(e, 1);
+            TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
         }
 
         private void TreeItem_MouseUp_List(object sender, RoutedEventArgs e)
@@ -98,7 +95,7 @@ namespace LH_WelviNor_Main
         }
         private void TreeItem_Selected_List_Item(object sender, RoutedEventArgs e)
         {
-            TreeItem_Select(e, 1);
+            TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
         }
 
         private void TreeItem_MouseUp_Rep(object sender, RoutedEventArgs e)
@@ -107,7 +104,7 @@ namespace LH_WelviNor_Main
         }
         private void TreeItem_Selected_Rep_Rep(object sender, RoutedEventArgs e)
         {
-            TreeItem_Select(e, 1);
+            TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
         }
 
         private void TreeItem_MouseUp_Unit(object sender, RoutedEventArgs e)
@@ -116,11 +113,11 @@ namespace LH_WelviNor_Main
         }
         private void TreeItem_Selected_Unit_A(object sender, RoutedEventArgs e)
         {
-            TreeItem_Select(e, 1);
+            TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
         }
         private void TreeItem_Selected_Unit_L(object sender, RoutedEventArgs e)
         {
-            TreeItem_Select(e, 1);
+            TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
         }
 
         private void TreeItem_MouseUp_Digit(object sender, RoutedEventArgs e)
@@ -129,11 +126,11 @@ namespace LH_WelviNor_Main
         }
         private void TreeItem_Selected_Digit_A(object sender, RoutedEventArgs e)
         {
-            TreeItem_Select(e, 1);
+            TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
         }
         private void TreeItem_Selected_Digit_L(object sender, RoutedEventArgs e)
         {
-            TreeItem_Select(e, 1);
+            TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
         }
 
         private void TreeItem_MouseUp_Graph_Max(object sender, RoutedEventArgs e)
@@ -142,69 +139,69 @@ namespace LH_WelviNor_Main
         }
         private void TreeItem_Selected_Graph_Vt(object sender, RoutedEventArgs e)
         {
-            TreeItem_Select(e, 1);
+            TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
         }
         private void TreeItem_Selected_Graph_F(object sender, RoutedEventArgs e)
         {
-            TreeItem_Select(e, 1);
+            TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
         }
 
         private void TreeItem_Expanded_Comm(object sender, RoutedEventArgs e)
         {
-            TreeItem_Select(e, 3);
+            TreeItem_Select(e, (int)SCROLL_MODE.TREE_EXPAND);
         }
         private void TreeItem_Expanded_View(object sender, RoutedEventArgs e)
         {
-            TreeItem_Select(e, 3);
+            TreeItem_Select(e, (int)SCROLL_MODE.TREE_EXPAND);
         }
         private void TreeItem_Expanded_List(object sender, RoutedEventArgs e)
         {
-            TreeItem_Select(e, 3);
+            TreeItem_Select(e, (int)SCROLL_MODE.TREE_EXPAND);
         }
         private void TreeItem_Expanded_Rep(object sender, RoutedEventArgs e)
         {
-            TreeItem_Select(e, 3);
+            TreeItem_Select(e, (int)SCROLL_MODE.TREE_EXPAND);
         }
         private void TreeItem_Expanded_Unit(object sender, RoutedEventArgs e)
         {
-            TreeItem_Select(e, 3);
+            TreeItem_Select(e, (int)SCROLL_MODE.TREE_EXPAND);
         }
         private void TreeItem_Expanded_Digit(object sender, RoutedEventArgs e)
         {
-            TreeItem_Select(e, 3);
+            TreeItem_Select(e, (int)SCROLL_MODE.TREE_EXPAND);
         }
         private void TreeItem_Expanded_Graph_Max(object sender, RoutedEventArgs e)
         {
-            TreeItem_Select(e, 3);
+            TreeItem_Select(e, (int)SCROLL_MODE.TREE_EXPAND);
         }
 
         private void TreeItem_Collapsed_Comm(object sender, RoutedEventArgs e)
         {
-            TreeItem_Select(e, 2);
+            TreeItem_Select(e, (int)SCROLL_MODE.TREE_COLLAPS);
         }
         private void TreeItem_Collapsed_View(object sender, RoutedEventArgs e)
         {
-            TreeItem_Select(e, 2);
+            TreeItem_Select(e, (int)SCROLL_MODE.TREE_COLLAPS);
         }
         private void TreeItem_Collapsed_List(object sender, RoutedEventArgs e)
         {
-            TreeItem_Select(e, 2);
+            TreeItem_Select(e, (int)SCROLL_MODE.TREE_COLLAPS);
         }
         private void TreeItem_Collapsed_Rep(object sender, RoutedEventArgs e)
         {
-            TreeItem_Select(e, 2);
+            TreeItem_Select(e, (int)SCROLL_MODE.TREE_COLLAPS);
         }
         private void TreeItem_Collapsed_Unit(object sender, RoutedEventArgs e)
         {
-            TreeItem_Select(e, 2);
+            TreeItem_Select(e, (int)SCROLL_MODE.TREE_COLLAPS);
         }
         private void TreeItem_Collapsed_Digit(object sender, RoutedEventArgs e)
         {
-            TreeItem_Select(e, 2);
+            TreeItem_Select(e, (int)SCROLL_MODE.TREE_COLLAPS);
         }
         private void TreeItem_Collapsed_Graph_Max(object sender, RoutedEventArgs e)
         {
-            TreeItem_Select(e, 2);
+            TreeItem_Select(e, (int)SCROLL_MODE.TREE_COLLAPS);
         }
 
         public void Init_Update()
@@ -226,7 +223,7 @@ namespace LH_WelviNor_Main
             if (TreeView_All.SelectedItem == null) return;
             if (((TreeViewItem)TreeView_All.SelectedItem).Name != tvi.Name) return;
 
-            m_main.Scroll_App(tvi, 1);
+            m_main.Scroll_App(tvi, (int)SCROLL_MODE.TREE_NODE);
         }
         private void TreeItem_Select(RoutedEventArgs e, int mode)
         {

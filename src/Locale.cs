@@ -18,8 +18,7 @@ namespace LH_WelviNor_Main
         /// </summary>
         public bool Get_Gost()
         {
-            string str = CultureInfo.CurrentCulture.Name;
-            return str == this.LOCAL_GOST;
+            return CultureInfo.CurrentCulture.Name == this.LOCAL_GOST;
         }
 
         /// <summary>

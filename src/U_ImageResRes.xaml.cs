@@ -10,7 +10,7 @@ namespace LH_WelviNor_Main
     {
         public object item
         {
-            get { return (object)GetValue(MethodParameterPropertyI); }
+            get { return GetValue(MethodParameterPropertyI); }
             set { SetValue(MethodParameterPropertyI, value); }
         }
         /// <summary>
@@ -21,7 +21,7 @@ namespace LH_WelviNor_Main
 
         public object type
         {
-            get { return (object)GetValue(MethodParameterPropertyT); }
+            get { return GetValue(MethodParameterPropertyT); }
             set { SetValue(MethodParameterPropertyT, value); }
         }
         /// <summary>

@@ -12,7 +12,7 @@ namespace LH_WelviNor_Main
         /// The default is the boxed int 0, so warn holds an int until something sets it.
         /// </summary>
         public static readonly DependencyProperty MethodParameterProperty = DependencyProperty.Register("warn", typeof(object), typeof(U_TextBlockTextBoxWI), new PropertyMetadata(0));
-        public object warn { get { return (object)GetValue(MethodParameterProperty); } set { SetValue(MethodParameterProperty, value); } }
+        public object warn { get { return GetValue(MethodParameterProperty); } set { SetValue(MethodParameterProperty, value); } }
 
         //================================
         // CHANGE

@@ -22,11 +22,11 @@ namespace LH_WelviNor_Main
         {
             IntPtr hWnd = new WindowInteropHelper(window).Handle;
 
-            // Index -16 selects the window style word. It is read first so that only the bits in
+            // GWL_STYLE selects the window style word. It is read first so that only the bits in
             // mode change.
-            int temp_WindowStyle = GetWindowLong(hWnd, -16);
+            int temp_WindowStyle = GetWindowLong(hWnd, SYSTEM.GWL_STYLE);
             temp_WindowStyle &= ~mode;
-            SetWindowLong(hWnd, -16, temp_WindowStyle);
+            SetWindowLong(hWnd, SYSTEM.GWL_STYLE, temp_WindowStyle);
         }
     }
 }
