@@ -114,7 +114,7 @@ namespace LH_WelviNor_Main
         public string[] text = new string[(int)TEXT.TOTAL];
         public DateTime[] date = new DateTime[(int)DATE.TOTAL];
         /// <summary>
-        /// Output items, bit i = row 118 + i (height .. regression).
+        /// Output items, bit i = row LANG_CON_MEAS_HEIGHT + i (height .. regression).
         /// </summary>
         public int item_sel;
         /// <summary>
@@ -141,7 +141,7 @@ namespace LH_WelviNor_Main
 
         #region // ▼ Check
         /// <summary>
-        /// True when value lies within the range of VALUE setting index (else row 293).
+        /// True when value lies within the range of VALUE setting index (else LANG_NO_HANNI_DE_INPUT).
         /// </summary>
         public static bool Check_Value(int index, double value)
         {
@@ -150,7 +150,7 @@ namespace LH_WelviNor_Main
 
         /// <summary>
         /// 0 when date[index] keeps the order PREVIOUS &lt;= START &lt;= NEXT with its neighbours,
-        /// otherwise its warning row (295 previous, 296 start, 297 next).
+        /// otherwise its warning row (LANG_INVALID_DATE_PRE, _START, _NEXT).
         /// </summary>
         public static int Check_Date(DateTime[] date, int index)
         {
@@ -161,7 +161,7 @@ namespace LH_WelviNor_Main
 
         /// <summary>
         /// True when other holds the same settings and tolerances; false means changes not yet
-        /// written (row 298).
+        /// written (LANG_CHANGE_CONFIRM).
         /// </summary>
         public bool Check_Same(CONFIG_LH other)
         {

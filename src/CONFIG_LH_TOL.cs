@@ -20,7 +20,7 @@ namespace LH_WelviNor_Main
 
         #region // ▼ Check
         /// <summary>
-        /// True when value lies within ±TOL_MAX (else row 293).
+        /// True when value lies within ±TOL_MAX (else LANG_NO_HANNI_DE_INPUT).
         /// </summary>
         public static bool Check_Range(double value)
         {
@@ -28,7 +28,7 @@ namespace LH_WelviNor_Main
         }
 
         /// <summary>
-        /// True when the lower tolerance does not exceed the upper one (else row 294).
+        /// True when the lower tolerance does not exceed the upper one (else LANG_NO_HANNI_DE_COMP).
         /// </summary>
         public static bool Check_Comp(double down, double up)
         {

@@ -11,7 +11,7 @@ namespace LH_WelviNor_Main
     /// </summary>
     public partial class LHAppControl : UserControl
     {
-        private int[] TARGET = { -1, -1, 39 };
+        private int[] TARGET = { -1, -1, (int)LANGUAGE_DATA_APP.LANG_APP_APP_SET };
         private int[] HEAD = { -1, -1, -1 };
 
 

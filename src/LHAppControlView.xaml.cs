@@ -94,10 +94,23 @@ namespace LH_WelviNor_Main
         /// count.
         /// </summary>
         private int[] TARGET = new int[] {
-            40, 41, 42, // Comm, Comm Port, View.
-            11, 43, 44, 45, 46, 47, // Lang, Result, Item, Report, Report Lang.
-            12, 13, 96, // Unit, Unit Angle, Unit Length.
-            12, 13, 303, 304, 305 // Digit, Digit Angle, Graph Max, Graph Vt, Graph F.
+            (int)LANGUAGE_DATA_APP.LANG_APP_COMM,           // Comm.
+            (int)LANGUAGE_DATA_APP.LANG_APP_COMM_PORT,      // Comm Port.
+            (int)LANGUAGE_DATA_APP.LANG_APP_VIEW,           // View.
+            (int)LANGUAGE_DATA_APP.LANG_LANG,               // Lang.
+            (int)LANGUAGE_DATA_APP.LANG_APP_RESULT,         // Result.
+            (int)LANGUAGE_DATA_APP.LANG_APP_ITEM,           // Item.
+            (int)LANGUAGE_DATA_APP.LANG_APP_REPORT,         // Report.
+            (int)LANGUAGE_DATA_APP.LANG_APP_REPORT_LANG,    // Report Lang.
+            (int)LANGUAGE_DATA_APP.LANG_APP_UNIT,           // Unit.
+            (int)LANGUAGE_DATA_APP.LANG_ANGLE,              // Unit Angle.
+            (int)LANGUAGE_DATA_APP.LANG_LENGTH,             // Unit Length.
+            (int)LANGUAGE_DATA_APP.LANG_CON_DIGIT,          // Digit.
+            (int)LANGUAGE_DATA_APP.LANG_ANGLE,              // Digit Angle.
+            (int)LANGUAGE_DATA_APP.LANG_LENGTH,             // Digit Length.
+            (int)LANGUAGE_DATA_APP.LANG_GRAPH_MAX,          // Graph Max.
+            (int)LANGUAGE_DATA_APP.LANG_GRAPH_VT,           // Graph Vt.
+            (int)LANGUAGE_DATA_APP.LANG_GRAPH_F             // Graph F.
         };
 
         /// <summary>
@@ -105,18 +118,44 @@ namespace LH_WelviNor_Main
         /// RESULT_F_COL order, as m_check_f holds them.
         /// </summary>
         private int[] TARGET_F = new int[] {
-            4, 269, 281, 272, 271, 270, 273, 274, 275, 276, 277, 278, 279, 280
+            (int)LANGUAGE_DATA_APP.LANG_ALL_SELECT,
+            (int)LANGUAGE_DATA_APP.LANG_LHCOL_NO, (int)LANGUAGE_DATA_APP.LANG_LHCOL_DATE,
+            (int)LANGUAGE_DATA_APP.LANG_LHCOL_TYPE, (int)LANGUAGE_DATA_APP.LANG_LHCOL_LABEL,
+            (int)LANGUAGE_DATA_APP.LANG_LHCOL_ABS, (int)LANGUAGE_DATA_APP.LANG_LHCOL_ITEM,
+            (int)LANGUAGE_DATA_APP.LANG_LHCOL_VALUE, (int)LANGUAGE_DATA_APP.LANG_LHCOL_UNIT,
+            (int)LANGUAGE_DATA_APP.LANG_LHCOL_JUDGE, (int)LANGUAGE_DATA_APP.LANG_LHCOL_DESIGN,
+            (int)LANGUAGE_DATA_APP.LANG_LHCOL_TOL, (int)LANGUAGE_DATA_APP.LANG_LHCOL_DIFF,
+            (int)LANGUAGE_DATA_APP.LANG_LHCOL_LIMIT
         };
 
         private int[] COMBO_CONT_APP = new int[]
         {
-            247, 248, 249, 250, 251, 252, 253, 254, 255, 256, 257, 258, 259, 260, 261, 262, 263,
-            264, 265, 266, 267
+            (int)LANGUAGE_DATA_APP.LANG_LANG_ENG, (int)LANGUAGE_DATA_APP.LANG_LANG_JPN,
+            (int)LANGUAGE_DATA_APP.LANG_LANG_GER, (int)LANGUAGE_DATA_APP.LANG_LANG_FRE,
+            (int)LANGUAGE_DATA_APP.LANG_LANG_ITA, (int)LANGUAGE_DATA_APP.LANG_LANG_SPA,
+            (int)LANGUAGE_DATA_APP.LANG_LANG_POR, (int)LANGUAGE_DATA_APP.LANG_LANG_KOR,
+            (int)LANGUAGE_DATA_APP.LANG_LANG_TRA, (int)LANGUAGE_DATA_APP.LANG_LANG_SMP,
+            (int)LANGUAGE_DATA_APP.LANG_LANG_CZE, (int)LANGUAGE_DATA_APP.LANG_LANG_POL,
+            (int)LANGUAGE_DATA_APP.LANG_LANG_HUN, (int)LANGUAGE_DATA_APP.LANG_LANG_TUR,
+            (int)LANGUAGE_DATA_APP.LANG_LANG_SWE, (int)LANGUAGE_DATA_APP.LANG_LANG_DUT,
+            (int)LANGUAGE_DATA_APP.LANG_LANG_RUS, (int)LANGUAGE_DATA_APP.LANG_LANG_BUL,
+            (int)LANGUAGE_DATA_APP.LANG_LANG_ROM, (int)LANGUAGE_DATA_APP.LANG_LANG_SLO,
+            (int)LANGUAGE_DATA_APP.LANG_LANG_FIN
         };
         private int[] COMBO_CONT_REP = new int[]
         {
-            247, 248, 249, 250, 251, 252, 253, 254, 255, 256, 257, 258, 259, 260, 261, 262, 263,
-            264, 265, 266, 267, 246
+            (int)LANGUAGE_DATA_APP.LANG_LANG_ENG, (int)LANGUAGE_DATA_APP.LANG_LANG_JPN,
+            (int)LANGUAGE_DATA_APP.LANG_LANG_GER, (int)LANGUAGE_DATA_APP.LANG_LANG_FRE,
+            (int)LANGUAGE_DATA_APP.LANG_LANG_ITA, (int)LANGUAGE_DATA_APP.LANG_LANG_SPA,
+            (int)LANGUAGE_DATA_APP.LANG_LANG_POR, (int)LANGUAGE_DATA_APP.LANG_LANG_KOR,
+            (int)LANGUAGE_DATA_APP.LANG_LANG_TRA, (int)LANGUAGE_DATA_APP.LANG_LANG_SMP,
+            (int)LANGUAGE_DATA_APP.LANG_LANG_CZE, (int)LANGUAGE_DATA_APP.LANG_LANG_POL,
+            (int)LANGUAGE_DATA_APP.LANG_LANG_HUN, (int)LANGUAGE_DATA_APP.LANG_LANG_TUR,
+            (int)LANGUAGE_DATA_APP.LANG_LANG_SWE, (int)LANGUAGE_DATA_APP.LANG_LANG_DUT,
+            (int)LANGUAGE_DATA_APP.LANG_LANG_RUS, (int)LANGUAGE_DATA_APP.LANG_LANG_BUL,
+            (int)LANGUAGE_DATA_APP.LANG_LANG_ROM, (int)LANGUAGE_DATA_APP.LANG_LANG_SLO,
+            (int)LANGUAGE_DATA_APP.LANG_LANG_FIN,
+            (int)LANGUAGE_DATA_APP.LANG_LANG_APP
         };
         private int[][] COMBO_CONT_LANG_STR_I   = new int[(int)ENUM_COMBO_LANG.TOTAL][];
         private string[][] COMBO_CONT_LANG_STR_S = new string[(int)ENUM_COMBO_LANG.TOTAL][];
@@ -311,7 +350,7 @@ namespace LH_WelviNor_Main
         {
             // The APP size may not exceed the 21 ids in COMBO_CONT_APP, or Add_Change_Language
             // runs past that array. REP is sized to the 22 ids in COMBO_CONT_REP, whose extra last
-            // id 246 sits at index 21.
+            // id LANG_LANG_APP sits at index 21.
             Combo combo = new Combo();
 
             // 언어 문자열 길이 초기화 (ENUM_COMBO_LANG 참조).
@@ -390,10 +429,10 @@ namespace LH_WelviNor_Main
         private void Add_Change_Language(string[] code, int[] target)
         {
             // Entry i is read from row target[i], column i + 1, so column 0 is never read. For i =
-            // 0 that is row 247, column 1. target needs at least code.Length items and the table
+            // 0 that is row LANG_LANG_ENG, column 1. target needs at least code.Length items and the table
             // at least code.Length + 1 columns, or the indexer throws.
             for (int i = 0; i < code.Length; i++)
-                code[i] = m_main.m_dt[0].Rows[target[i]][i + 1].ToString();
+                code[i] = m_main.m_dt[(int)DATABASE.APP].Rows[target[i]][i + 1].ToString();
         }
         //--------------------------------------------------------------------------------------------------------------
         // 콤보 위치 – 언어.
@@ -439,7 +478,7 @@ namespace LH_WelviNor_Main
         private void Check_TextBlock_Unit(int index)
         {
             CONFIG_APP_APP_UNIT unit = m_main.m_config_app.app.unit;
-            DataTable dt = m_main.m_dt[0];
+            DataTable dt = m_main.m_dt[(int)DATABASE.APP];
             string col = m_main.DB_LANG_COL[m_main.m_config_app.app.lang.app];
             string str = "";
 

@@ -12,10 +12,15 @@ namespace LH_WelviNor_Main
     {
         private int[] HEAD = { -1, -1, -1 };
         /// <summary>
-        /// Slot 2 names the page shown: 52 settings, 53 tolerances.
+        /// Slot 2 names the page shown: LANG_CON_CONFIG settings, LANG_CON_TOL tolerances.
         /// </summary>
-        private int[] TARGET = { -1, 48, 52 };
-        private int[] TARGET_B = { 52, 53, 49, 50, 51 };    // settings, tolerances, write to LH, read from LH, save to file
+        private int[] TARGET = { -1, (int)LANGUAGE_DATA_APP.LANG_CON_APP_SET, (int)LANGUAGE_DATA_APP.LANG_CON_CONFIG };
+        // settings, tolerances, write to LH, read from LH, save to file
+        private int[] TARGET_B = {
+            (int)LANGUAGE_DATA_APP.LANG_CON_CONFIG, (int)LANGUAGE_DATA_APP.LANG_CON_TOL,
+            (int)LANGUAGE_DATA_APP.LANG_CON_WRITE_LH, (int)LANGUAGE_DATA_APP.LANG_CON_READ_LH,
+            (int)LANGUAGE_DATA_APP.LANG_CON_WRITE_FILE
+        };
         private Button[] m_button;
 
         /// <summary>
@@ -104,7 +109,7 @@ namespace LH_WelviNor_Main
         }
 
         /// <summary>
-        /// Shows the settings page (row 52) or the tolerance page (row 53).
+        /// Shows the settings page (LANG_CON_CONFIG) or the tolerance page (LANG_CON_TOL).
         /// </summary>
         private void Set_Page(int row)
         {
@@ -116,7 +121,7 @@ namespace LH_WelviNor_Main
 
         /// <summary>
         /// True when the settings shown differ from the gauge's (m_config_lh EDIT and BASE) and the
-        /// user keeps them (row 298 answered with Cancel).
+        /// user keeps them (LANG_CHANGE_CONFIRM answered with Cancel).
         /// </summary>
         private bool Check_Change()
         {

@@ -33,7 +33,10 @@ namespace LH_WelviNor_Main
         /// Text keys for the tree labels, matched by position to m_tree: order must follow
         /// ENUM_TREE.
         /// </summary>
-        private int[] TARGET = { 143, 141, 142, 144 }; //오차 범위, 경보 기능, 경보 한계, 오차 설정
+        private int[] TARGET = { //오차 범위, 경보 기능, 경보 한계, 오차 설정
+            (int)LANGUAGE_DATA_APP.LANG_CON_TOLELANCE, (int)LANGUAGE_DATA_APP.LANG_CON_WARNING,
+            (int)LANGUAGE_DATA_APP.LANG_CON_WARNING_LIMIT, (int)LANGUAGE_DATA_APP.LANG_CON_TOLELANCE_SET
+        };
 
         public LHConfigControlTreeTol()
         {

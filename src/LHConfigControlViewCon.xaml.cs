@@ -16,21 +16,65 @@ namespace LH_WelviNor_Main
         /// then the value and material sub-rows.
         /// </summary>
         private int[] TARGET = new int[] {
-            57, 58, 59, 11, 60, 61, 62,                             // main unit, date and system
-            63, 64, 65, 66, 67, 68,                                 // screen
-            69, 70, 71, 72, 73, 74, 75,                             // measurement, operation
-            76, 77, 78, 79, 80, 81,                                 // detection
-            82, 83, 84, 85, 86,                                     // temperature
-            89, 93, 90, 91, 92,                                     // auto measurement
-            94, 95, 96, 12, 13, 97,                                 // units
-            98, 99, 100,                                            // correction
-            101, 102, 109,                                          // data output, common, output items
-            118, 119, 120, 121, 122, 123, 124, 125, 126, 127, 128, 129, 130, 131, 132, 133,
-            103, 15, 16, 104, 105, 106, 107,                        // printer
-            108, 15, 16,                                            // digital output
-            134, 15, 16,                                            // USB memory
-            135, 136, 137, 138, 139, 140,                           // maintenance, calibration
-            87, 88                                                  // value, material
+            // main unit, date and system
+            (int)LANGUAGE_DATA_APP.LANG_CON_LH, (int)LANGUAGE_DATA_APP.LANG_CON_DATE,
+            (int)LANGUAGE_DATA_APP.LANG_CON_DATE_FORM, (int)LANGUAGE_DATA_APP.LANG_LANG,
+            (int)LANGUAGE_DATA_APP.LANG_CON_START_UP, (int)LANGUAGE_DATA_APP.LANG_CON_PASS,
+            (int)LANGUAGE_DATA_APP.LANG_CON_USER,
+            // screen
+            (int)LANGUAGE_DATA_APP.LANG_CON_LCD, (int)LANGUAGE_DATA_APP.LANG_CON_BRITE,
+            (int)LANGUAGE_DATA_APP.LANG_CON_LCD_OFF_TIME, (int)LANGUAGE_DATA_APP.LANG_CON_BUZZER_VOL,
+            (int)LANGUAGE_DATA_APP.LANG_CON_CLICK, (int)LANGUAGE_DATA_APP.LANG_CON_SUSPEND_TIME,
+            // measurement, operation
+            (int)LANGUAGE_DATA_APP.LANG_CON_MEAS, (int)LANGUAGE_DATA_APP.LANG_CON_ACTIVE,
+            (int)LANGUAGE_DATA_APP.LANG_CON_HALF, (int)LANGUAGE_DATA_APP.LANG_CON_MEAS_SPEED,
+            (int)LANGUAGE_DATA_APP.LANG_CON_TOUCH, (int)LANGUAGE_DATA_APP.LANG_CON_PERP_SPEED,
+            (int)LANGUAGE_DATA_APP.LANG_CON_TRAVEL,
+            // detection
+            (int)LANGUAGE_DATA_APP.LANG_CON_SENS, (int)LANGUAGE_DATA_APP.LANG_CON_SENS_HEIGHT,
+            (int)LANGUAGE_DATA_APP.LANG_CON_SENS_TIME, (int)LANGUAGE_DATA_APP.LANG_CON_SENS_PRO,
+            (int)LANGUAGE_DATA_APP.LANG_CON_SENS_PRO_TIME, (int)LANGUAGE_DATA_APP.LANG_CON_SENS_PRO_DIS,
+            // temperature
+            (int)LANGUAGE_DATA_APP.LANG_CON_TEMP, (int)LANGUAGE_DATA_APP.LANG_CON_TEMP_CORR,
+            (int)LANGUAGE_DATA_APP.LANG_CON_TEMP_COND, (int)LANGUAGE_DATA_APP.LANG_CON_TEMP_WORK,
+            (int)LANGUAGE_DATA_APP.LANG_CON_TEMP_RATIO,
+            // auto measurement
+            (int)LANGUAGE_DATA_APP.LANG_CON_AUTO, (int)LANGUAGE_DATA_APP.LANG_CON_AUTO_TIME,
+            (int)LANGUAGE_DATA_APP.LANG_CON_AUTO_POS, (int)LANGUAGE_DATA_APP.LANG_CON_AUTO_SPEED,
+            (int)LANGUAGE_DATA_APP.LANG_CON_AUTO_SID,
+            // units
+            (int)LANGUAGE_DATA_APP.LANG_CON_UNIT, (int)LANGUAGE_DATA_APP.LANG_CON_DIGIT_FORM,
+            (int)LANGUAGE_DATA_APP.LANG_CON_DIGIT, (int)LANGUAGE_DATA_APP.LANG_ANGLE,
+            (int)LANGUAGE_DATA_APP.LANG_LENGTH, (int)LANGUAGE_DATA_APP.LANG_CON_UNIT_TEMP,
+            // correction
+            (int)LANGUAGE_DATA_APP.LANG_CON_CORRECT, (int)LANGUAGE_DATA_APP.LANG_CON_CORRECT_BLOCK,
+            (int)LANGUAGE_DATA_APP.LANG_CON_CORRECT_SCALE_V,
+            // data output, common, output items
+            (int)LANGUAGE_DATA_APP.LANG_CON_DATA, (int)LANGUAGE_DATA_APP.LANG_CON_COMMON,
+            (int)LANGUAGE_DATA_APP.LANG_CON_ITEM_SEL,
+            (int)LANGUAGE_DATA_APP.LANG_CON_MEAS_HEIGHT, (int)LANGUAGE_DATA_APP.LANG_CON_MEAS_WIDTH,
+            (int)LANGUAGE_DATA_APP.LANG_CON_MEAS_CIRCLE, (int)LANGUAGE_DATA_APP.LANG_CON_MEAS_MAXMIN,
+            (int)LANGUAGE_DATA_APP.LANG_CON_MEAS_ANGLE_1, (int)LANGUAGE_DATA_APP.LANG_CON_MEAS_PERPEND,
+            (int)LANGUAGE_DATA_APP.LANG_CON_MEAS_DIS, (int)LANGUAGE_DATA_APP.LANG_CON_MEAS_CALC,
+            (int)LANGUAGE_DATA_APP.LANG_CON_MEAS_RECALL, (int)LANGUAGE_DATA_APP.LANG_CON_MEAS_DIFF,
+            (int)LANGUAGE_DATA_APP.LANG_CON_MEAS_POLAR, (int)LANGUAGE_DATA_APP.LANG_CON_MEAS_2D,
+            (int)LANGUAGE_DATA_APP.LANG_CON_MEAS_ANGLE_2, (int)LANGUAGE_DATA_APP.LANG_CON_MEAS_ANGLE_3,
+            (int)LANGUAGE_DATA_APP.LANG_CON_MEAS_PITCH_C, (int)LANGUAGE_DATA_APP.LANG_CON_MEAS_REG,
+            // printer
+            (int)LANGUAGE_DATA_APP.LANG_CON_PRINTER, (int)LANGUAGE_DATA_APP.LANG_OUT, (int)LANGUAGE_DATA_APP.LANG_AUTO,
+            (int)LANGUAGE_DATA_APP.LANG_CON_PRINTER_BAUD, (int)LANGUAGE_DATA_APP.LANG_CON_PRINTER_PARITY,
+            (int)LANGUAGE_DATA_APP.LANG_CON_PRINTER_CONT, (int)LANGUAGE_DATA_APP.LANG_CON_PRINTER_CHART,
+            // digital output
+            (int)LANGUAGE_DATA_APP.LANG_CON_DIGITAL, (int)LANGUAGE_DATA_APP.LANG_OUT, (int)LANGUAGE_DATA_APP.LANG_AUTO,
+            // USB memory
+            (int)LANGUAGE_DATA_APP.LANG_CON_DATAUSBMEM, (int)LANGUAGE_DATA_APP.LANG_OUT,
+            (int)LANGUAGE_DATA_APP.LANG_AUTO,
+            // maintenance, calibration
+            (int)LANGUAGE_DATA_APP.LANG_CON_MANTE, (int)LANGUAGE_DATA_APP.LANG_CON_MANTE_CALIB,
+            (int)LANGUAGE_DATA_APP.LANG_CON_MANTE_ANNOUNCE, (int)LANGUAGE_DATA_APP.LANG_CON_MANTE_PREVIOUS,
+            (int)LANGUAGE_DATA_APP.LANG_CON_MANTE_START, (int)LANGUAGE_DATA_APP.LANG_CON_MANTE_NEXT,
+            // value, material
+            (int)LANGUAGE_DATA_APP.LANG_CON_TEMP_VALUE, (int)LANGUAGE_DATA_APP.LANG_CON_TEMP_MATERIAL
         };
 
         /// <summary>

@@ -13,14 +13,33 @@ namespace LH_WelviNor_Main
     /// </summary>
     public partial class LHConfigControlViewTol : UserControl
     {
-        private int[] TARGET = { 143, 141, 142, 144 };      // tolerance, warning, warning limit, tolerance settings
+        // tolerance, warning, warning limit, tolerance settings
+        private int[] TARGET = {
+            (int)LANGUAGE_DATA_APP.LANG_CON_TOLELANCE, (int)LANGUAGE_DATA_APP.LANG_CON_WARNING,
+            (int)LANGUAGE_DATA_APP.LANG_CON_WARNING_LIMIT, (int)LANGUAGE_DATA_APP.LANG_CON_TOLELANCE_SET
+        };
 
         /// <summary>
         /// Per tolerance (ENUM_APP.MEASURE_TYPE_OUT order): the row of its type's name and its item.
         /// </summary>
         private int[] TOL_TYPE = {
-            184, 187, 187, 186, 186, 193, 193, 193, 197, 197, 197, 196, 196, 196, 198, 198, 199,
-            201, 201, 185, 205, 205, 203, 203, 204, 204, 206, 207, 208, 208, 208, 209, 209
+            (int)LANGUAGE_DATA_APP.LANG_TYPE_HEIGHT_DOWN, (int)LANGUAGE_DATA_APP.LANG_TYPE_WIDTH_IN,
+            (int)LANGUAGE_DATA_APP.LANG_TYPE_WIDTH_IN, (int)LANGUAGE_DATA_APP.LANG_TYPE_CIRCLE_SHAFT,
+            (int)LANGUAGE_DATA_APP.LANG_TYPE_CIRCLE_SHAFT, (int)LANGUAGE_DATA_APP.LANG_TYPE_MAXMIN_UP,
+            (int)LANGUAGE_DATA_APP.LANG_TYPE_MAXMIN_UP, (int)LANGUAGE_DATA_APP.LANG_TYPE_MAXMIN_UP,
+            (int)LANGUAGE_DATA_APP.LANG_TYPE_ANGLE_1, (int)LANGUAGE_DATA_APP.LANG_TYPE_ANGLE_1,
+            (int)LANGUAGE_DATA_APP.LANG_TYPE_ANGLE_1, (int)LANGUAGE_DATA_APP.LANG_TYPE_PERPEND,
+            (int)LANGUAGE_DATA_APP.LANG_TYPE_PERPEND, (int)LANGUAGE_DATA_APP.LANG_TYPE_PERPEND,
+            (int)LANGUAGE_DATA_APP.LANG_TYPE_DISTANCE, (int)LANGUAGE_DATA_APP.LANG_TYPE_DISTANCE,
+            (int)LANGUAGE_DATA_APP.LANG_TYPE_CALCLATE, (int)LANGUAGE_DATA_APP.LANG_TYPE_RECALL,
+            (int)LANGUAGE_DATA_APP.LANG_TYPE_RECALL, (int)LANGUAGE_DATA_APP.LANG_TYPE_CIRCLE_HOLE,
+            (int)LANGUAGE_DATA_APP.LANG_TYPE_COORD_DIFF, (int)LANGUAGE_DATA_APP.LANG_TYPE_COORD_DIFF,
+            (int)LANGUAGE_DATA_APP.LANG_TYPE_POLER, (int)LANGUAGE_DATA_APP.LANG_TYPE_POLER,
+            (int)LANGUAGE_DATA_APP.LANG_TYPE_2D, (int)LANGUAGE_DATA_APP.LANG_TYPE_2D,
+            (int)LANGUAGE_DATA_APP.LANG_TYPE_ANGLE_2, (int)LANGUAGE_DATA_APP.LANG_TYPE_ANGLE_3,
+            (int)LANGUAGE_DATA_APP.LANG_TYPE_CIRCLE_PITCH, (int)LANGUAGE_DATA_APP.LANG_TYPE_CIRCLE_PITCH,
+            (int)LANGUAGE_DATA_APP.LANG_TYPE_CIRCLE_PITCH, (int)LANGUAGE_DATA_APP.LANG_TYPE_REGRESS,
+            (int)LANGUAGE_DATA_APP.LANG_TYPE_REGRESS
         };
         private ITEM[] TOL_ITEM = {
             ITEM.Z, ITEM.Z, ITEM.W, ITEM.Z, ITEM.D, ITEM.ZL, ITEM.ZS, ITEM.ZD, ITEM.A, ITEM.ZA, ITEM.XA,
@@ -102,7 +121,8 @@ namespace LH_WelviNor_Main
 
         /// <summary>
         /// The row's three values are stored together once each is a number within range (else
-        /// row 293 under it) and the lower tolerance does not exceed the upper one (else row 294).
+        /// LANG_NO_HANNI_DE_INPUT under it) and the lower tolerance does not exceed the upper one
+        /// (else LANG_NO_HANNI_DE_COMP).
         /// </summary>
         private void Tol_Condition(int index)
         {

@@ -16,7 +16,11 @@ namespace LH_WelviNor_Main
         /// Each code is passed with the text block at the same index, so this order must match
         /// ENUM_TEXTBLOCK.
         /// </summary>
-        private int[] TARGET = { 54, 55, 56 };
+        private int[] TARGET = {
+            (int)LANGUAGE_DATA_APP.LANG_CON_TOL_DOWN,
+            (int)LANGUAGE_DATA_APP.LANG_CON_TOL_DESIGN,
+            (int)LANGUAGE_DATA_APP.LANG_CON_TOL_UP
+        };
         TextBlock[] m_textblock = new TextBlock[(int)ENUM_TEXTBLOCK.TOTAL];
         /// <summary>
         /// Read while the control is built, so the application's main window must already be a
