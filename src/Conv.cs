@@ -10,7 +10,7 @@ namespace LH_WelviNor_Main
         /// </summary>
         public unsafe int Change_Ptr_Value(void* p, int size)
         {
-            if (size == 4) return *(int*)p;
+            if (size == (int)ENUM_ARITH.INT) return *(int*)p;
             return *(byte*)p;
         }
 
@@ -30,7 +30,7 @@ namespace LH_WelviNor_Main
         public unsafe void Set_Ptr_Int(TextBox box, void* p, int min, int max, int size)
         {
             if (!int.TryParse(box.Text, out int value) || value < min || value > max) return;
-            if (size == 4) *(int*)p = value;
+            if (size == (int)ENUM_ARITH.INT) *(int*)p = value;
             else *(byte*)p = (byte)value;
         }
     }

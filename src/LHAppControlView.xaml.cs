@@ -212,8 +212,8 @@ namespace LH_WelviNor_Main
         private void Changed_TextBlockCombo_App_Lang(object sender, RoutedEventArgs e)
         {
             // Besides the app language, this path also rebuilds the units and the report when the
-            // stored report language value is 21. For other report values the report is left as it
-            // is.
+            // stored report language value is LANGUAGE_REP.APP. For other report values the report
+            // is left as it is.
             Run_Point(Combo_Condition_App_Lang);
         }
         //--------------------------------------------------------------------------------------------------------------
@@ -354,8 +354,8 @@ namespace LH_WelviNor_Main
             Combo combo = new Combo();
 
             // 언어 문자열 길이 초기화 (ENUM_COMBO_LANG 참조).
-            COMBO_CONT_LANG_STR_S[(int)ENUM_COMBO_LANG.APP] = new string[21];
-            COMBO_CONT_LANG_STR_S[(int)ENUM_COMBO_LANG.REP] = new string[22];
+            COMBO_CONT_LANG_STR_S[(int)ENUM_COMBO_LANG.APP] = new string[(int)ENUM_APP.LANGUAGE_APP.TOTAL];
+            COMBO_CONT_LANG_STR_S[(int)ENUM_COMBO_LANG.REP] = new string[(int)ENUM_APP.LANGUAGE_REP.TOTAL];
 
             // 언어 설정.
             // 앱.
@@ -397,8 +397,8 @@ namespace LH_WelviNor_Main
             // Reordering the enum pairs these blocks with the wrong combos.
             i++;
             // 자릿수 – 길이.
-            bool flag = (m_main.m_config_app.app.unit.length == 1); // 작으면 길이에 너비를 맞추도록 0을 채운다.
-            // With a length unit value of 1, each digit entry gets "00" appended before locale
+            bool flag = (m_main.m_config_app.app.unit.length == (int)ENUM_APP.MEAS_UNIT_LENGTH.INCH); // 작으면 길이에 너비를 맞추도록 0을 채운다.
+            // With the length unit INCH, each digit entry gets "00" appended before locale
             // conversion, so "0.0" becomes "0.000". Otherwise entries pass through unchanged.
             string zero = "";
             int i_a;
@@ -406,20 +406,21 @@ namespace LH_WelviNor_Main
 
             // The padded strings go into this separate array. COMBO_CONT_DATA_STR_S entries are
             // the main window's own arrays (see Init_Constant) and are never written here.
-            string[] dot_digit = new string[4];
-            // Only the first 4 entries of the digit list are read, so it must hold at least 4.
-            for (i_a = 0; i_a < 4; i_a++)
+            string[] dot_digit = new string[(int)ENUM_APP.MEAS_DIGIT.TOTAL];
+            // Only the first MEAS_DIGIT.TOTAL entries of the digit list are read, so it must hold
+            // at least that many.
+            for (i_a = 0; i_a < (int)ENUM_APP.MEAS_DIGIT.TOTAL; i_a++)
                 dot_digit[i_a] = conv.Change_DotToCal(flag == true ? COMBO_CONT_DATA_STR_S[i][i_a] + zero : COMBO_CONT_DATA_STR_S[i][i_a], dot_index);
             
             combo.Add_Str(m_data_d[i], COMBO_CONT_DATA_STR_I[i], dot_digit);
             i++;
             // 자릿수 – 각도.
-            flag = (m_main.m_config_app.app.unit.angle == 1); // 작으면 각도에 너비를 맞추도록 0을 채운다.
-            // The angle list follows the same padding rule, keyed on an angle unit value of 1.
+            flag = (m_main.m_config_app.app.unit.angle == (int)ENUM_APP.MEAS_UNIT_ANGLE.RAD); // 작으면 각도에 너비를 맞추도록 0을 채운다.
+            // The angle list follows the same padding rule, keyed on the angle unit RAD.
             zero = "";
             for (i_a = 0; i_a < 2; i_a++) zero += "0";
 
-            for (int j = 0; j < 4; j++)
+            for (int j = 0; j < (int)ENUM_APP.MEAS_DIGIT.TOTAL; j++)
                 dot_digit[j] = conv.Change_DotToCal(flag == true ? COMBO_CONT_DATA_STR_S[i][j] + zero : COMBO_CONT_DATA_STR_S[i][j], dot_index);
 
             combo.Add_Str(m_data_d[i], COMBO_CONT_DATA_STR_I[i], dot_digit);
@@ -515,11 +516,11 @@ namespace LH_WelviNor_Main
         private unsafe void Change_Angle()
         {
             Conv conv = new Conv();
-            // The angle digit combo is disabled whenever the stored angle unit value is 2, and
+            // The angle digit combo is disabled whenever the stored angle unit value is DMS, and
             // enabled for any other value. Rerun this after anything that changes the angle unit
             // setting.
             m_combo_d[(int)ENUM_COMBO_DATA.D_ANGLE].IsEnabled =
-                !(conv.Change_Ptr_Value(m_p_combo_d[(int)ENUM_COMBO_DATA.U_ANGLE], LEN_COMBO_D[(int)ENUM_COMBO_DATA.U_ANGLE]) == 2);
+                !(conv.Change_Ptr_Value(m_p_combo_d[(int)ENUM_COMBO_DATA.U_ANGLE], LEN_COMBO_D[(int)ENUM_COMBO_DATA.U_ANGLE]) == (int)ENUM_APP.MEAS_UNIT_ANGLE.DMS);
         }
         //--------------------------------------------------------------------------------------------------------------
         //==== [ 설정 프로그램 보조 도구 (View) | 초기화 – 데이터 자료형 ] ===================================================
@@ -557,7 +558,7 @@ namespace LH_WelviNor_Main
             // 열 설정.
             m_main.Change_Language_App_All();
             // 업데이트 탐색기 (종류 & 디지털) 할당.
-            if (m_main.m_config_app.app.lang.rep == 21) Update_Rep_Unit();
+            if (m_main.m_config_app.app.lang.rep == (int)ENUM_APP.LANGUAGE_REP.APP) Update_Rep_Unit();
         }
         //--------------------------------------------------------------------------------------------------------------
         // 판단_언어.
@@ -670,7 +671,7 @@ namespace LH_WelviNor_Main
             // The items ticked are the columns the result grid shows, as its column filter sets them.
             m_main.m_config_app.filter.col.res = LHAppViewFilter.m_col;
             m_main.Change_App_Filter();
-            m_main.Change_Grid_Report_All(4, 0, (1 << 0));
+            m_main.Change_Grid_Report_All(4, 0, MainWindow.TARGET_GRID);
         }
         //--------------------------------------------------------------------------------------------------------------
         // 단위 업데이트.
@@ -695,7 +696,7 @@ namespace LH_WelviNor_Main
         {
             // Every report refresh from this panel goes through here with the same fixed
             // arguments.
-            m_main.Change_Grid_Report_All(2, 31, 3);
+            m_main.Change_Grid_Report_All(2, 31, MainWindow.TARGET_GRID | MainWindow.TARGET_REPORT);
         }
         //--------------------------------------------------------------------------------------------------------------
         //==== [ 설정 프로그램 보조 도구 (View) | 가리키기 ] =================================================================
@@ -825,8 +826,8 @@ namespace LH_WelviNor_Main
         // 키 제어.
         private void Init_Key_Limit()
         {
-            TextBlockText_Graph_Vt_Max.m_mode = 2;
-            TextBlockText_Graph_F_Max.m_mode = 2;
+            TextBlockText_Graph_Vt_Max.m_mode = (int)TEXT_PRE_MODE.DOUBLE_P;
+            TextBlockText_Graph_F_Max.m_mode = (int)TEXT_PRE_MODE.DOUBLE_P;
         }
         //--------------------------------------------------------------------------------------------------------------
         // 레이블 선언. (메인 윈도우의 상수 선언과 일치시켜야 함).

@@ -203,7 +203,7 @@ namespace LH_WelviNor_Main
         {
             // Needs exactly one value per ENUM_COMBO member, or it fails to compile.
             int[] LEN_COMBO_BKP = new int[(int)ENUM_COMBO.TOTAL] {
-                4};
+                (int)ENUM_ARITH.INT};
             
             for (int i = 0; i < (int)ENUM_COMBO.TOTAL; i++) LEN_COMBO[i] = LEN_COMBO_BKP[i];
         }

@@ -172,7 +172,7 @@ namespace LH_WelviNor_Main
             // Set_Id is true when nothing changed (lists being refilled, or the same value).
             fixed (int* p = &Get_Lh().combo[index])
             {
-                if (new Combo().Set_Id(m_data[index], m_combo[index], p, 4)) return;
+                if (new Combo().Set_Id(m_data[index], m_combo[index], p, (int)ENUM_ARITH.INT)) return;
             }
             if (index == (int)CONFIG_LH.COMBO.TEMP_R_M) Change_R_M();
         }

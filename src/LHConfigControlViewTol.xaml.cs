@@ -69,7 +69,7 @@ namespace LH_WelviNor_Main
         {
             fixed (int* p = &Get_Lh().combo[(int)CONFIG_LH.COMBO.WARN_LIMIT])
             {
-                new Combo().Set_Id(m_data, TextBlockCombo_Warn_Limit.ComboBox, p, 4);
+                new Combo().Set_Id(m_data, TextBlockCombo_Warn_Limit.ComboBox, p, (int)ENUM_ARITH.INT);
             }
         }
 
