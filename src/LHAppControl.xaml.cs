@@ -48,7 +48,7 @@ namespace LH_WelviNor_Main
 
         private void Set_Scroll()
         {
-            m_main.Scroll_App(null, 0);
+            m_main.Scroll_App(null, (int)SCROLL_MODE.SCROLL_BAR);
         }
 
         private void Init_Language()

@@ -190,27 +190,27 @@ namespace LH_WelviNor_Main
 		}
 		/// <summary>
 		/// Selected is a routed event, but only leaf items subscribe to it. Each leaf handler
-		/// therefore reports its own item with mode 1.
+		/// therefore reports its own item with mode TREE_NODE.
 		/// </summary>
 		private void TreeItem_Selected_View_Date_Form( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_View_Date_Lang( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_View_Date_Up( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_View_Date_Pass( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_View_Date_User( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_MouseUp_View_Lcd( object sender, RoutedEventArgs e )
 		{
@@ -218,23 +218,23 @@ namespace LH_WelviNor_Main
 		}
 		private void TreeItem_Selected_View_Lcd_Brite( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_View_Lcd_Off_Time(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_View_Lcd_Buzzer_Vol( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_View_Lcd_Click(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_View_Lcd_Suspend_Time( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_MouseUp_Meas(object sender, RoutedEventArgs e)
 		{
@@ -246,23 +246,23 @@ namespace LH_WelviNor_Main
 		}
 		private void TreeItem_Selected_Meas_Active_Harf( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Meas_Active_Meas_Speed( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Meas_Active_Touch( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Meas_Active_Perp_Speed( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Meas_Active_Travel( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_MouseUp_Meas_Sens( object sender, RoutedEventArgs e )
 		{
@@ -270,23 +270,23 @@ namespace LH_WelviNor_Main
 		}
 		private void TreeItem_Selected_Meas_Sens_Height( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Meas_Sens_Height_Time( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Meas_Sens_Profile(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Meas_Sens_Profile_Time( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Meas_Sens_Profile_Dis( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_MouseUp_Meas_Temp( object sender, RoutedEventArgs e )
 		{
@@ -294,19 +294,19 @@ namespace LH_WelviNor_Main
 		}
 		private void TreeItem_Selected_Meas_Temp_Corr( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Meas_Temp_Cond( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Meas_Temp_Work( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Meas_Temp_Ratio( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_MouseUp_Meas_Auto( object sender, RoutedEventArgs e )
 		{
@@ -314,19 +314,19 @@ namespace LH_WelviNor_Main
 		}
 		private void TreeItem_Selected_Meas_Auto_Time( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Meas_Auto_Pos( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Meas_Auto_Speed( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Meas_Auto_Dis( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_MouseUp_Meas_Unit( object sender, RoutedEventArgs e )
 		{
@@ -334,23 +334,23 @@ namespace LH_WelviNor_Main
 		}
 		private void TreeItem_Selected_Meas_Unit_Form( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Meas_Unit_Digit( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Meas_Unit_Angle( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Meas_Unit_Length( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Meas_Unit_Temp( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_MouseUp_Meas_Correct( object sender, RoutedEventArgs e )
 		{
@@ -358,11 +358,11 @@ namespace LH_WelviNor_Main
 		}
 		private void TreeItem_Selected_Meas_Correct_Block( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Meas_Correct_Scale_V(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 
 		private void TreeItem_MouseUp_Data(object sender, RoutedEventArgs e)
@@ -379,27 +379,27 @@ namespace LH_WelviNor_Main
 		}
 		private void TreeItem_Selected_Data_Printer_Out(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Data_Printer_Auto(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Data_Printer_Bo(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Data_Printer_Parity(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Data_Printer_Cont(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Data_Printer_Chart(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_MouseUp_Data_Digital(object sender, RoutedEventArgs e)
 		{
@@ -407,11 +407,11 @@ namespace LH_WelviNor_Main
 		}
 		private void TreeItem_Selected_Data_Digital_Out(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Data_Digital_Auto(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_MouseUp_Item_Digital_Sel(object sender, RoutedEventArgs e)
 		{
@@ -419,67 +419,67 @@ namespace LH_WelviNor_Main
 		}
 		private void TreeItem_Selected_Item_Digital_Sel_Height(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Item_Digital_Sel_Width(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Item_Digital_Sel_Circle(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Item_Digital_Sel_Maxmin(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Item_Digital_Sel_Angle_1(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Item_Digital_Sel_Perpend(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Item_Digital_Sel_Dis(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Item_Digital_Sel_Calc(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Item_Digital_Sel_Recall(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Item_Digital_Sel_Diff(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Item_Digital_Sel_Polar(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Item_Digital_Sel_2D(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Item_Digital_Sel_Angle_2(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Item_Digital_Sel_Angle_3(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Item_Digital_Sel_Pitch_C(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Item_Digital_Sel_Reg(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_MouseUp_Data_Usbmem(object sender, RoutedEventArgs e)
 		{
@@ -487,11 +487,11 @@ namespace LH_WelviNor_Main
 		}
 		private void TreeItem_Selected_Data_Usbmem_Out(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Data_Usbmem_Auto(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_MouseUp_Mainte(object sender, RoutedEventArgs e)
 		{
@@ -503,19 +503,19 @@ namespace LH_WelviNor_Main
 		}
 		private void TreeItem_Selected_Mainte_Date_Announce(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Mainte_Date_Previous(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Mainte_Date_Start(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Mainte_Date_Next(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 
 		/// <summary>
@@ -525,151 +525,151 @@ namespace LH_WelviNor_Main
 		/// </summary>
 		private void TreeItem_Expanded_View( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 3);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_EXPAND);
 		}
 		private void TreeItem_Expanded_View_Date( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 3);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_EXPAND);
 		}
 		private void TreeItem_Expanded_View_Lcd( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 3);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_EXPAND);
 		}
 		private void TreeItem_Expanded_Meas(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 3);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_EXPAND);
 		}
 		private void TreeItem_Expanded_Meas_Active(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 3);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_EXPAND);
 		}
 		private void TreeItem_Expanded_Meas_Sens(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 3);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_EXPAND);
 		}
 		private void TreeItem_Expanded_Meas_Temp(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 3);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_EXPAND);
 		}
 		private void TreeItem_Expanded_Meas_Auto(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 3);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_EXPAND);
 		}
 		private void TreeItem_Expanded_Meas_Unit(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 3);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_EXPAND);
 		}
 		private void TreeItem_Expanded_Meas_Correct(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 3);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_EXPAND);
 		}
 		private void TreeItem_Expanded_View_Data(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 3);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_EXPAND);
 		}
 		private void TreeItem_Expanded_View_Common(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 3);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_EXPAND);
 		}
 		private void TreeItem_Expanded_View_Data_Printer(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 3);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_EXPAND);
 		}
 		private void TreeItem_Expanded_Data_Digital(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 3);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_EXPAND);
 		}
 		private void TreeItem_Expanded_Item_Digital_Sel(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 3);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_EXPAND);
 		}
 		private void TreeItem_Expanded_Data_Usbmem(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 3);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_EXPAND);
 		}
 		private void TreeItem_Expanded_Mainte(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 3);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_EXPAND);
 		}
 		private void TreeItem_Expanded_Mainte_Calib(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 3);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_EXPAND);
 		}
 		/// <summary>
-		/// Mode 2 asks the main window to hide the children of the collapsed item. Like Expanded,
-		/// this event bubbles to every subscribing ancestor.
+		/// Mode TREE_COLLAPS asks the main window to hide the children of the collapsed item. Like
+		/// Expanded, this event bubbles to every subscribing ancestor.
 		/// </summary>
 		private void TreeItem_Collapsed_View( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 2);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_COLLAPS);
 		}
 		private void TreeItem_Collapsed_View_Date( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 2);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_COLLAPS);
 		}
 		private void TreeItem_Collapsed_View_Lcd( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 2);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_COLLAPS);
 		}
 		private void TreeItem_Collapsed_Meas(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 2);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_COLLAPS);
 		}
 		private void TreeItem_Collapsed_Meas_Active(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 2);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_COLLAPS);
 		}
 		private void TreeItem_Collapsed_Meas_Sens(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 2);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_COLLAPS);
 		}
 		private void TreeItem_Collapsed_Meas_Temp(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 2);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_COLLAPS);
 		}
 		private void TreeItem_Collapsed_Meas_Auto(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 2);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_COLLAPS);
 		}
 		private void TreeItem_Collapsed_Meas_Unit(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 2);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_COLLAPS);
 		}
 		private void TreeItem_Collapsed_Meas_Correct(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 2);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_COLLAPS);
 		}
 		private void TreeItem_Collapsed_View_Data(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 2);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_COLLAPS);
 		}
 		private void TreeItem_Collapsed_View_Common(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 2);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_COLLAPS);
 		}
 		private void TreeItem_Collapsed_View_Data_Printer(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 2);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_COLLAPS);
 		}
 		private void TreeItem_Collapsed_Data_Digital(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 2);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_COLLAPS);
 		}
 		private void TreeItem_Collapsed_Item_Digital_Sel(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 2);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_COLLAPS);
 		}
 		private void TreeItem_Collapsed_Data_Usbmem(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 2);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_COLLAPS);
 		}
 		private void TreeItem_Collapsed_Mainte(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 2);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_COLLAPS);
 		}
 		private void TreeItem_Collapsed_Mainte_Calib(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 2);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_COLLAPS);
 		}
 
 		/// <summary>
@@ -705,7 +705,7 @@ namespace LH_WelviNor_Main
 				return;
 			}
 			// スクロール対象指示
-			m_main.Scroll_Config_Con(tvi, 1);
+			m_main.Scroll_Config_Con(tvi, (int)SCROLL_MODE.TREE_NODE);
 		}
 
 		// ツリーアイテム選択設定

@@ -59,37 +59,37 @@ namespace LH_WelviNor_Main
         /// </summary>
         private void TreeItem_Selected_Warn(object sender, RoutedEventArgs e)
         {
-            TreeItem_Select(e, 1);
+            TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
         }
 
         private void TreeItem_Selected_Warn_Limit(object sender, RoutedEventArgs e)
         {
-            TreeItem_Select(e, 1);
+            TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
         }
 
         private void TreeItem_Selected_Tol_Set(object sender, RoutedEventArgs e)
         {
-            TreeItem_Select(e, 1);
+            TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
         }
 
         private void TreeItem_Expanded_Tolelance(object sender, RoutedEventArgs e)
         {
-            TreeItem_Select(e, 3);
+            TreeItem_Select(e, (int)SCROLL_MODE.TREE_EXPAND);
         }
 
         private void TreeItem_Expanded_Warn(object sender, RoutedEventArgs e)
         {
-            TreeItem_Select(e, 3);
+            TreeItem_Select(e, (int)SCROLL_MODE.TREE_EXPAND);
         }
 
         private void TreeItem_Collapsed_Tolelance(object sender, RoutedEventArgs e)
         {
-            TreeItem_Select(e, 2);
+            TreeItem_Select(e, (int)SCROLL_MODE.TREE_COLLAPS);
         }
 
         private void TreeItem_Collapsed_Warn(object sender, RoutedEventArgs e)
         {
-            TreeItem_Select(e, 2);
+            TreeItem_Select(e, (int)SCROLL_MODE.TREE_COLLAPS);
         }
 
         public void Init_Update()
@@ -109,7 +109,7 @@ namespace LH_WelviNor_Main
             if (TreeView_All.SelectedItem == null) return;
             if (((TreeViewItem)TreeView_All.SelectedItem).Name != tvi.Name) return;
 
-            m_main.Scroll_Config_Tol(tvi, 1);
+            m_main.Scroll_Config_Tol(tvi, (int)SCROLL_MODE.TREE_NODE);
         }
 
         /// <summary>
