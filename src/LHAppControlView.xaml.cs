@@ -410,7 +410,7 @@ namespace LH_WelviNor_Main
             // Only the first MEAS_DIGIT.TOTAL entries of the digit list are read, so it must hold
             // at least that many.
             for (i_a = 0; i_a < (int)ENUM_APP.MEAS_DIGIT.TOTAL; i_a++)
-                dot_digit[i_a] = conv.Change_DotToCal(flag == true ? COMBO_CONT_DATA_STR_S[i][i_a] + zero : COMBO_CONT_DATA_STR_S[i][i_a], dot_index);
+                dot_digit[i_a] = conv.Change_DotToCal(flag ? COMBO_CONT_DATA_STR_S[i][i_a] + zero : COMBO_CONT_DATA_STR_S[i][i_a], dot_index);
             
             combo.Add_Str(m_data_d[i], COMBO_CONT_DATA_STR_I[i], dot_digit);
             i++;
@@ -421,7 +421,7 @@ namespace LH_WelviNor_Main
             for (i_a = 0; i_a < 2; i_a++) zero += "0";
 
             for (int j = 0; j < (int)ENUM_APP.MEAS_DIGIT.TOTAL; j++)
-                dot_digit[j] = conv.Change_DotToCal(flag == true ? COMBO_CONT_DATA_STR_S[i][j] + zero : COMBO_CONT_DATA_STR_S[i][j], dot_index);
+                dot_digit[j] = conv.Change_DotToCal(flag ? COMBO_CONT_DATA_STR_S[i][j] + zero : COMBO_CONT_DATA_STR_S[i][j], dot_index);
 
             combo.Add_Str(m_data_d[i], COMBO_CONT_DATA_STR_I[i], dot_digit);
         }

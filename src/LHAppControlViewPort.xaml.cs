@@ -126,7 +126,7 @@ namespace LH_WelviNor_Main
                 m_data[PORT].Add(new COMBO_DATA { i_id = m_vcpDevice.ID, r_list = m_vcpDevice.PortName });
             }
             // With no device attached, the saved port is left unchanged.
-            if (Convert.ToBoolean(TOTAL_PORT) == false)
+            if (!Convert.ToBoolean(TOTAL_PORT))
                 return;
             for (COMBO = 0; COMBO < TOTAL_PORT; COMBO++)
             {
