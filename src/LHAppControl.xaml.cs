@@ -11,7 +11,7 @@ namespace LH_WelviNor_Main
     /// </summary>
     public partial class LHAppControl : UserControl
     {
-        private int[] TARGET = { -1, -1, 39 };
+        private int[] TARGET = { -1, -1, (int)LANGUAGE_DATA_APP.LANG_APP_APP_SET };
         private int[] HEAD = { -1, -1, -1 };
 
 
@@ -48,7 +48,7 @@ namespace LH_WelviNor_Main
 
         private void Set_Scroll()
         {
-            m_main.Scroll_App(null, 0);
+            m_main.Scroll_App(null, (int)SCROLL_MODE.SCROLL_BAR);
         }
 
         private void Init_Language()

@@ -126,7 +126,7 @@ namespace LH_WelviNor_Main
                 m_data[PORT].Add(new COMBO_DATA { i_id = m_vcpDevice.ID, r_list = m_vcpDevice.PortName });
             }
             // With no device attached, the saved port is left unchanged.
-            if (Convert.ToBoolean(TOTAL_PORT) == false)
+            if (!Convert.ToBoolean(TOTAL_PORT))
                 return;
             for (COMBO = 0; COMBO < TOTAL_PORT; COMBO++)
             {
@@ -203,7 +203,7 @@ namespace LH_WelviNor_Main
         {
             // Needs exactly one value per ENUM_COMBO member, or it fails to compile.
             int[] LEN_COMBO_BKP = new int[(int)ENUM_COMBO.TOTAL] {
-                4};
+                (int)ENUM_ARITH.INT};
             
             for (int i = 0; i < (int)ENUM_COMBO.TOTAL; i++) LEN_COMBO[i] = LEN_COMBO_BKP[i];
         }

@@ -110,17 +110,57 @@ namespace LH_WelviNor_Main
 		/// <summary>
 		/// Each entry pairs with the ENUM_TREE member at the same position, so both must hold 83
 		/// entries (the value of TOTAL) in the same order. Inserting, removing or reordering an
-		/// enum member without doing the same here shifts every caption after it. The pairs 15, 16
-		/// appear three times, at the positions of CON_OUT_1/CON_AUTO_1, CON_OUT_2/CON_AUTO_2 and
-		/// CON_OUT_3/CON_AUTO_3. The Out and Auto items under the printer, digital and USB memory
-		/// branches are therefore handed the same values.
+		/// enum member without doing the same here shifts every caption after it. The pairs
+		/// LANG_OUT, LANG_AUTO appear three times, at the positions of CON_OUT_1/CON_AUTO_1,
+		/// CON_OUT_2/CON_AUTO_2 and CON_OUT_3/CON_AUTO_3. The Out and Auto items under the printer,
+		/// digital and USB memory branches are therefore handed the same values.
 		/// </summary>
-		int[] TARGET = new int[] {57, 58, 59, 11, 60, 61, 62, 63, 64, 65, 66, 67, 68, 69, 70, 71, 72, 73, 74, 75,
-								  76, 77, 78, 79, 80, 81, 82, 83, 84, 85, 86, 89, 90, 91, 92, 93, 94, 95, 96, 12,
-								  13, 97, 98, 99, 100, 101, 102, 103, 15, 16, 104, 105, 106, 107, 108, 15, 16, 109, 118, 119,
-								  120, 121, 122, 123, 124, 125, 126, 127, 128, 129, 130, 131, 132, 133, 134, 15, 16, 135, 136, 137,
-								  138, 139, 140
-								};
+		int[] TARGET = new int[] {
+			(int)LANGUAGE_DATA_APP.LANG_CON_LH, (int)LANGUAGE_DATA_APP.LANG_CON_DATE,
+			(int)LANGUAGE_DATA_APP.LANG_CON_DATE_FORM, (int)LANGUAGE_DATA_APP.LANG_LANG,
+			(int)LANGUAGE_DATA_APP.LANG_CON_START_UP, (int)LANGUAGE_DATA_APP.LANG_CON_PASS,
+			(int)LANGUAGE_DATA_APP.LANG_CON_USER,
+			(int)LANGUAGE_DATA_APP.LANG_CON_LCD, (int)LANGUAGE_DATA_APP.LANG_CON_BRITE,
+			(int)LANGUAGE_DATA_APP.LANG_CON_LCD_OFF_TIME, (int)LANGUAGE_DATA_APP.LANG_CON_BUZZER_VOL,
+			(int)LANGUAGE_DATA_APP.LANG_CON_CLICK, (int)LANGUAGE_DATA_APP.LANG_CON_SUSPEND_TIME,
+			(int)LANGUAGE_DATA_APP.LANG_CON_MEAS, (int)LANGUAGE_DATA_APP.LANG_CON_ACTIVE,
+			(int)LANGUAGE_DATA_APP.LANG_CON_HALF, (int)LANGUAGE_DATA_APP.LANG_CON_MEAS_SPEED,
+			(int)LANGUAGE_DATA_APP.LANG_CON_TOUCH, (int)LANGUAGE_DATA_APP.LANG_CON_PERP_SPEED,
+			(int)LANGUAGE_DATA_APP.LANG_CON_TRAVEL,
+			(int)LANGUAGE_DATA_APP.LANG_CON_SENS, (int)LANGUAGE_DATA_APP.LANG_CON_SENS_HEIGHT,
+			(int)LANGUAGE_DATA_APP.LANG_CON_SENS_TIME, (int)LANGUAGE_DATA_APP.LANG_CON_SENS_PRO,
+			(int)LANGUAGE_DATA_APP.LANG_CON_SENS_PRO_TIME, (int)LANGUAGE_DATA_APP.LANG_CON_SENS_PRO_DIS,
+			(int)LANGUAGE_DATA_APP.LANG_CON_TEMP, (int)LANGUAGE_DATA_APP.LANG_CON_TEMP_CORR,
+			(int)LANGUAGE_DATA_APP.LANG_CON_TEMP_COND, (int)LANGUAGE_DATA_APP.LANG_CON_TEMP_WORK,
+			(int)LANGUAGE_DATA_APP.LANG_CON_TEMP_RATIO,
+			(int)LANGUAGE_DATA_APP.LANG_CON_AUTO, (int)LANGUAGE_DATA_APP.LANG_CON_AUTO_POS,
+			(int)LANGUAGE_DATA_APP.LANG_CON_AUTO_SPEED, (int)LANGUAGE_DATA_APP.LANG_CON_AUTO_SID,
+			(int)LANGUAGE_DATA_APP.LANG_CON_AUTO_TIME,
+			(int)LANGUAGE_DATA_APP.LANG_CON_UNIT, (int)LANGUAGE_DATA_APP.LANG_CON_DIGIT_FORM,
+			(int)LANGUAGE_DATA_APP.LANG_CON_DIGIT, (int)LANGUAGE_DATA_APP.LANG_ANGLE, (int)LANGUAGE_DATA_APP.LANG_LENGTH,
+			(int)LANGUAGE_DATA_APP.LANG_CON_UNIT_TEMP,
+			(int)LANGUAGE_DATA_APP.LANG_CON_CORRECT, (int)LANGUAGE_DATA_APP.LANG_CON_CORRECT_BLOCK,
+			(int)LANGUAGE_DATA_APP.LANG_CON_CORRECT_SCALE_V,
+			(int)LANGUAGE_DATA_APP.LANG_CON_DATA, (int)LANGUAGE_DATA_APP.LANG_CON_COMMON,
+			(int)LANGUAGE_DATA_APP.LANG_CON_PRINTER, (int)LANGUAGE_DATA_APP.LANG_OUT, (int)LANGUAGE_DATA_APP.LANG_AUTO,
+			(int)LANGUAGE_DATA_APP.LANG_CON_PRINTER_BAUD, (int)LANGUAGE_DATA_APP.LANG_CON_PRINTER_PARITY,
+			(int)LANGUAGE_DATA_APP.LANG_CON_PRINTER_CONT, (int)LANGUAGE_DATA_APP.LANG_CON_PRINTER_CHART,
+			(int)LANGUAGE_DATA_APP.LANG_CON_DIGITAL, (int)LANGUAGE_DATA_APP.LANG_OUT, (int)LANGUAGE_DATA_APP.LANG_AUTO,
+			(int)LANGUAGE_DATA_APP.LANG_CON_ITEM_SEL, (int)LANGUAGE_DATA_APP.LANG_CON_MEAS_HEIGHT,
+			(int)LANGUAGE_DATA_APP.LANG_CON_MEAS_WIDTH, (int)LANGUAGE_DATA_APP.LANG_CON_MEAS_CIRCLE,
+			(int)LANGUAGE_DATA_APP.LANG_CON_MEAS_MAXMIN, (int)LANGUAGE_DATA_APP.LANG_CON_MEAS_ANGLE_1,
+			(int)LANGUAGE_DATA_APP.LANG_CON_MEAS_PERPEND, (int)LANGUAGE_DATA_APP.LANG_CON_MEAS_DIS,
+			(int)LANGUAGE_DATA_APP.LANG_CON_MEAS_CALC, (int)LANGUAGE_DATA_APP.LANG_CON_MEAS_RECALL,
+			(int)LANGUAGE_DATA_APP.LANG_CON_MEAS_DIFF, (int)LANGUAGE_DATA_APP.LANG_CON_MEAS_POLAR,
+			(int)LANGUAGE_DATA_APP.LANG_CON_MEAS_2D, (int)LANGUAGE_DATA_APP.LANG_CON_MEAS_ANGLE_2,
+			(int)LANGUAGE_DATA_APP.LANG_CON_MEAS_ANGLE_3, (int)LANGUAGE_DATA_APP.LANG_CON_MEAS_PITCH_C,
+			(int)LANGUAGE_DATA_APP.LANG_CON_MEAS_REG,
+			(int)LANGUAGE_DATA_APP.LANG_CON_DATAUSBMEM, (int)LANGUAGE_DATA_APP.LANG_OUT,
+			(int)LANGUAGE_DATA_APP.LANG_AUTO,
+			(int)LANGUAGE_DATA_APP.LANG_CON_MANTE, (int)LANGUAGE_DATA_APP.LANG_CON_MANTE_CALIB,
+			(int)LANGUAGE_DATA_APP.LANG_CON_MANTE_ANNOUNCE, (int)LANGUAGE_DATA_APP.LANG_CON_MANTE_PREVIOUS,
+			(int)LANGUAGE_DATA_APP.LANG_CON_MANTE_START, (int)LANGUAGE_DATA_APP.LANG_CON_MANTE_NEXT
+		};
 
 		/// <summary>
 		/// Holds one slot per ENUM_TREE member. The slots stay null until Init_Controls fills them,
@@ -150,27 +190,27 @@ namespace LH_WelviNor_Main
 		}
 		/// <summary>
 		/// Selected is a routed event, but only leaf items subscribe to it. Each leaf handler
-		/// therefore reports its own item with mode 1.
+		/// therefore reports its own item with mode TREE_NODE.
 		/// </summary>
 		private void TreeItem_Selected_View_Date_Form( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_View_Date_Lang( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_View_Date_Up( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_View_Date_Pass( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_View_Date_User( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_MouseUp_View_Lcd( object sender, RoutedEventArgs e )
 		{
@@ -178,23 +218,23 @@ namespace LH_WelviNor_Main
 		}
 		private void TreeItem_Selected_View_Lcd_Brite( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_View_Lcd_Off_Time(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_View_Lcd_Buzzer_Vol( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_View_Lcd_Click(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_View_Lcd_Suspend_Time( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_MouseUp_Meas(object sender, RoutedEventArgs e)
 		{
@@ -206,23 +246,23 @@ namespace LH_WelviNor_Main
 		}
 		private void TreeItem_Selected_Meas_Active_Harf( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Meas_Active_Meas_Speed( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Meas_Active_Touch( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Meas_Active_Perp_Speed( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Meas_Active_Travel( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_MouseUp_Meas_Sens( object sender, RoutedEventArgs e )
 		{
@@ -230,23 +270,23 @@ namespace LH_WelviNor_Main
 		}
 		private void TreeItem_Selected_Meas_Sens_Height( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Meas_Sens_Height_Time( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Meas_Sens_Profile(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Meas_Sens_Profile_Time( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Meas_Sens_Profile_Dis( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_MouseUp_Meas_Temp( object sender, RoutedEventArgs e )
 		{
@@ -254,19 +294,19 @@ namespace LH_WelviNor_Main
 		}
 		private void TreeItem_Selected_Meas_Temp_Corr( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Meas_Temp_Cond( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Meas_Temp_Work( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Meas_Temp_Ratio( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_MouseUp_Meas_Auto( object sender, RoutedEventArgs e )
 		{
@@ -274,19 +314,19 @@ namespace LH_WelviNor_Main
 		}
 		private void TreeItem_Selected_Meas_Auto_Time( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Meas_Auto_Pos( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Meas_Auto_Speed( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Meas_Auto_Dis( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_MouseUp_Meas_Unit( object sender, RoutedEventArgs e )
 		{
@@ -294,23 +334,23 @@ namespace LH_WelviNor_Main
 		}
 		private void TreeItem_Selected_Meas_Unit_Form( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Meas_Unit_Digit( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Meas_Unit_Angle( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Meas_Unit_Length( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Meas_Unit_Temp( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_MouseUp_Meas_Correct( object sender, RoutedEventArgs e )
 		{
@@ -318,11 +358,11 @@ namespace LH_WelviNor_Main
 		}
 		private void TreeItem_Selected_Meas_Correct_Block( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Meas_Correct_Scale_V(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 
 		private void TreeItem_MouseUp_Data(object sender, RoutedEventArgs e)
@@ -339,27 +379,27 @@ namespace LH_WelviNor_Main
 		}
 		private void TreeItem_Selected_Data_Printer_Out(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Data_Printer_Auto(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Data_Printer_Bo(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Data_Printer_Parity(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Data_Printer_Cont(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Data_Printer_Chart(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_MouseUp_Data_Digital(object sender, RoutedEventArgs e)
 		{
@@ -367,11 +407,11 @@ namespace LH_WelviNor_Main
 		}
 		private void TreeItem_Selected_Data_Digital_Out(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Data_Digital_Auto(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_MouseUp_Item_Digital_Sel(object sender, RoutedEventArgs e)
 		{
@@ -379,67 +419,67 @@ namespace LH_WelviNor_Main
 		}
 		private void TreeItem_Selected_Item_Digital_Sel_Height(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Item_Digital_Sel_Width(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Item_Digital_Sel_Circle(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Item_Digital_Sel_Maxmin(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Item_Digital_Sel_Angle_1(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Item_Digital_Sel_Perpend(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Item_Digital_Sel_Dis(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Item_Digital_Sel_Calc(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Item_Digital_Sel_Recall(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Item_Digital_Sel_Diff(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Item_Digital_Sel_Polar(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Item_Digital_Sel_2D(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Item_Digital_Sel_Angle_2(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Item_Digital_Sel_Angle_3(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Item_Digital_Sel_Pitch_C(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Item_Digital_Sel_Reg(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_MouseUp_Data_Usbmem(object sender, RoutedEventArgs e)
 		{
@@ -447,11 +487,11 @@ namespace LH_WelviNor_Main
 		}
 		private void TreeItem_Selected_Data_Usbmem_Out(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Data_Usbmem_Auto(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_MouseUp_Mainte(object sender, RoutedEventArgs e)
 		{
@@ -463,19 +503,19 @@ namespace LH_WelviNor_Main
 		}
 		private void TreeItem_Selected_Mainte_Date_Announce(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Mainte_Date_Previous(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Mainte_Date_Start(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 		private void TreeItem_Selected_Mainte_Date_Next(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 1);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
 		}
 
 		/// <summary>
@@ -485,151 +525,151 @@ namespace LH_WelviNor_Main
 		/// </summary>
 		private void TreeItem_Expanded_View( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 3);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_EXPAND);
 		}
 		private void TreeItem_Expanded_View_Date( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 3);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_EXPAND);
 		}
 		private void TreeItem_Expanded_View_Lcd( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 3);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_EXPAND);
 		}
 		private void TreeItem_Expanded_Meas(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 3);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_EXPAND);
 		}
 		private void TreeItem_Expanded_Meas_Active(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 3);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_EXPAND);
 		}
 		private void TreeItem_Expanded_Meas_Sens(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 3);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_EXPAND);
 		}
 		private void TreeItem_Expanded_Meas_Temp(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 3);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_EXPAND);
 		}
 		private void TreeItem_Expanded_Meas_Auto(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 3);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_EXPAND);
 		}
 		private void TreeItem_Expanded_Meas_Unit(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 3);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_EXPAND);
 		}
 		private void TreeItem_Expanded_Meas_Correct(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 3);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_EXPAND);
 		}
 		private void TreeItem_Expanded_View_Data(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 3);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_EXPAND);
 		}
 		private void TreeItem_Expanded_View_Common(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 3);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_EXPAND);
 		}
 		private void TreeItem_Expanded_View_Data_Printer(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 3);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_EXPAND);
 		}
 		private void TreeItem_Expanded_Data_Digital(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 3);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_EXPAND);
 		}
 		private void TreeItem_Expanded_Item_Digital_Sel(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 3);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_EXPAND);
 		}
 		private void TreeItem_Expanded_Data_Usbmem(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 3);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_EXPAND);
 		}
 		private void TreeItem_Expanded_Mainte(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 3);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_EXPAND);
 		}
 		private void TreeItem_Expanded_Mainte_Calib(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 3);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_EXPAND);
 		}
 		/// <summary>
-		/// Mode 2 asks the main window to hide the children of the collapsed item. Like Expanded,
-		/// this event bubbles to every subscribing ancestor.
+		/// Mode TREE_COLLAPS asks the main window to hide the children of the collapsed item. Like
+		/// Expanded, this event bubbles to every subscribing ancestor.
 		/// </summary>
 		private void TreeItem_Collapsed_View( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 2);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_COLLAPS);
 		}
 		private void TreeItem_Collapsed_View_Date( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 2);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_COLLAPS);
 		}
 		private void TreeItem_Collapsed_View_Lcd( object sender, RoutedEventArgs e )
 		{
-			TreeItem_Select(e, 2);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_COLLAPS);
 		}
 		private void TreeItem_Collapsed_Meas(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 2);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_COLLAPS);
 		}
 		private void TreeItem_Collapsed_Meas_Active(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 2);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_COLLAPS);
 		}
 		private void TreeItem_Collapsed_Meas_Sens(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 2);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_COLLAPS);
 		}
 		private void TreeItem_Collapsed_Meas_Temp(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 2);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_COLLAPS);
 		}
 		private void TreeItem_Collapsed_Meas_Auto(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 2);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_COLLAPS);
 		}
 		private void TreeItem_Collapsed_Meas_Unit(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 2);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_COLLAPS);
 		}
 		private void TreeItem_Collapsed_Meas_Correct(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 2);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_COLLAPS);
 		}
 		private void TreeItem_Collapsed_View_Data(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 2);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_COLLAPS);
 		}
 		private void TreeItem_Collapsed_View_Common(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 2);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_COLLAPS);
 		}
 		private void TreeItem_Collapsed_View_Data_Printer(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 2);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_COLLAPS);
 		}
 		private void TreeItem_Collapsed_Data_Digital(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 2);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_COLLAPS);
 		}
 		private void TreeItem_Collapsed_Item_Digital_Sel(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 2);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_COLLAPS);
 		}
 		private void TreeItem_Collapsed_Data_Usbmem(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 2);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_COLLAPS);
 		}
 		private void TreeItem_Collapsed_Mainte(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 2);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_COLLAPS);
 		}
 		private void TreeItem_Collapsed_Mainte_Calib(object sender, RoutedEventArgs e)
 		{
-			TreeItem_Select(e, 2);
+			TreeItem_Select(e, (int)SCROLL_MODE.TREE_COLLAPS);
 		}
 
 		/// <summary>
@@ -665,7 +705,7 @@ namespace LH_WelviNor_Main
 				return;
 			}
 			// スクロール対象指示
-			m_main.Scroll_Config_Con(tvi, 1);
+			m_main.Scroll_Config_Con(tvi, (int)SCROLL_MODE.TREE_NODE);
 		}
 
 		// ツリーアイテム選択設定

@@ -33,7 +33,10 @@ namespace LH_WelviNor_Main
         /// Text keys for the tree labels, matched by position to m_tree: order must follow
         /// ENUM_TREE.
         /// </summary>
-        private int[] TARGET = { 143, 141, 142, 144 }; //오차 범위, 경보 기능, 경보 한계, 오차 설정
+        private int[] TARGET = { //오차 범위, 경보 기능, 경보 한계, 오차 설정
+            (int)LANGUAGE_DATA_APP.LANG_CON_TOLELANCE, (int)LANGUAGE_DATA_APP.LANG_CON_WARNING,
+            (int)LANGUAGE_DATA_APP.LANG_CON_WARNING_LIMIT, (int)LANGUAGE_DATA_APP.LANG_CON_TOLELANCE_SET
+        };
 
         public LHConfigControlTreeTol()
         {
@@ -56,37 +59,37 @@ namespace LH_WelviNor_Main
         /// </summary>
         private void TreeItem_Selected_Warn(object sender, RoutedEventArgs e)
         {
-            TreeItem_Select(e, 1);
+            TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
         }
 
         private void TreeItem_Selected_Warn_Limit(object sender, RoutedEventArgs e)
         {
-            TreeItem_Select(e, 1);
+            TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
         }
 
         private void TreeItem_Selected_Tol_Set(object sender, RoutedEventArgs e)
         {
-            TreeItem_Select(e, 1);
+            TreeItem_Select(e, (int)SCROLL_MODE.TREE_NODE);
         }
 
         private void TreeItem_Expanded_Tolelance(object sender, RoutedEventArgs e)
         {
-            TreeItem_Select(e, 3);
+            TreeItem_Select(e, (int)SCROLL_MODE.TREE_EXPAND);
         }
 
         private void TreeItem_Expanded_Warn(object sender, RoutedEventArgs e)
         {
-            TreeItem_Select(e, 3);
+            TreeItem_Select(e, (int)SCROLL_MODE.TREE_EXPAND);
         }
 
         private void TreeItem_Collapsed_Tolelance(object sender, RoutedEventArgs e)
         {
-            TreeItem_Select(e, 2);
+            TreeItem_Select(e, (int)SCROLL_MODE.TREE_COLLAPS);
         }
 
         private void TreeItem_Collapsed_Warn(object sender, RoutedEventArgs e)
         {
-            TreeItem_Select(e, 2);
+            TreeItem_Select(e, (int)SCROLL_MODE.TREE_COLLAPS);
         }
 
         public void Init_Update()
@@ -106,7 +109,7 @@ namespace LH_WelviNor_Main
             if (TreeView_All.SelectedItem == null) return;
             if (((TreeViewItem)TreeView_All.SelectedItem).Name != tvi.Name) return;
 
-            m_main.Scroll_Config_Tol(tvi, 1);
+            m_main.Scroll_Config_Tol(tvi, (int)SCROLL_MODE.TREE_NODE);
         }
 
         /// <summary>

@@ -94,10 +94,23 @@ namespace LH_WelviNor_Main
         /// count.
         /// </summary>
         private int[] TARGET = new int[] {
-            40, 41, 42, // Comm, Comm Port, View.
-            11, 43, 44, 45, 46, 47, // Lang, Result, Item, Report, Report Lang.
-            12, 13, 96, // Unit, Unit Angle, Unit Length.
-            12, 13, 303, 304, 305 // Digit, Digit Angle, Graph Max, Graph Vt, Graph F.
+            (int)LANGUAGE_DATA_APP.LANG_APP_COMM,           // Comm.
+            (int)LANGUAGE_DATA_APP.LANG_APP_COMM_PORT,      // Comm Port.
+            (int)LANGUAGE_DATA_APP.LANG_APP_VIEW,           // View.
+            (int)LANGUAGE_DATA_APP.LANG_LANG,               // Lang.
+            (int)LANGUAGE_DATA_APP.LANG_APP_RESULT,         // Result.
+            (int)LANGUAGE_DATA_APP.LANG_APP_ITEM,           // Item.
+            (int)LANGUAGE_DATA_APP.LANG_APP_REPORT,         // Report.
+            (int)LANGUAGE_DATA_APP.LANG_APP_REPORT_LANG,    // Report Lang.
+            (int)LANGUAGE_DATA_APP.LANG_APP_UNIT,           // Unit.
+            (int)LANGUAGE_DATA_APP.LANG_ANGLE,              // Unit Angle.
+            (int)LANGUAGE_DATA_APP.LANG_LENGTH,             // Unit Length.
+            (int)LANGUAGE_DATA_APP.LANG_CON_DIGIT,          // Digit.
+            (int)LANGUAGE_DATA_APP.LANG_ANGLE,              // Digit Angle.
+            (int)LANGUAGE_DATA_APP.LANG_LENGTH,             // Digit Length.
+            (int)LANGUAGE_DATA_APP.LANG_GRAPH_MAX,          // Graph Max.
+            (int)LANGUAGE_DATA_APP.LANG_GRAPH_VT,           // Graph Vt.
+            (int)LANGUAGE_DATA_APP.LANG_GRAPH_F             // Graph F.
         };
 
         /// <summary>
@@ -105,18 +118,44 @@ namespace LH_WelviNor_Main
         /// RESULT_F_COL order, as m_check_f holds them.
         /// </summary>
         private int[] TARGET_F = new int[] {
-            4, 269, 281, 272, 271, 270, 273, 274, 275, 276, 277, 278, 279, 280
+            (int)LANGUAGE_DATA_APP.LANG_ALL_SELECT,
+            (int)LANGUAGE_DATA_APP.LANG_LHCOL_NO, (int)LANGUAGE_DATA_APP.LANG_LHCOL_DATE,
+            (int)LANGUAGE_DATA_APP.LANG_LHCOL_TYPE, (int)LANGUAGE_DATA_APP.LANG_LHCOL_LABEL,
+            (int)LANGUAGE_DATA_APP.LANG_LHCOL_ABS, (int)LANGUAGE_DATA_APP.LANG_LHCOL_ITEM,
+            (int)LANGUAGE_DATA_APP.LANG_LHCOL_VALUE, (int)LANGUAGE_DATA_APP.LANG_LHCOL_UNIT,
+            (int)LANGUAGE_DATA_APP.LANG_LHCOL_JUDGE, (int)LANGUAGE_DATA_APP.LANG_LHCOL_DESIGN,
+            (int)LANGUAGE_DATA_APP.LANG_LHCOL_TOL, (int)LANGUAGE_DATA_APP.LANG_LHCOL_DIFF,
+            (int)LANGUAGE_DATA_APP.LANG_LHCOL_LIMIT
         };
 
         private int[] COMBO_CONT_APP = new int[]
         {
-            247, 248, 249, 250, 251, 252, 253, 254, 255, 256, 257, 258, 259, 260, 261, 262, 263,
-            264, 265, 266, 267
+            (int)LANGUAGE_DATA_APP.LANG_LANG_ENG, (int)LANGUAGE_DATA_APP.LANG_LANG_JPN,
+            (int)LANGUAGE_DATA_APP.LANG_LANG_GER, (int)LANGUAGE_DATA_APP.LANG_LANG_FRE,
+            (int)LANGUAGE_DATA_APP.LANG_LANG_ITA, (int)LANGUAGE_DATA_APP.LANG_LANG_SPA,
+            (int)LANGUAGE_DATA_APP.LANG_LANG_POR, (int)LANGUAGE_DATA_APP.LANG_LANG_KOR,
+            (int)LANGUAGE_DATA_APP.LANG_LANG_TRA, (int)LANGUAGE_DATA_APP.LANG_LANG_SMP,
+            (int)LANGUAGE_DATA_APP.LANG_LANG_CZE, (int)LANGUAGE_DATA_APP.LANG_LANG_POL,
+            (int)LANGUAGE_DATA_APP.LANG_LANG_HUN, (int)LANGUAGE_DATA_APP.LANG_LANG_TUR,
+            (int)LANGUAGE_DATA_APP.LANG_LANG_SWE, (int)LANGUAGE_DATA_APP.LANG_LANG_DUT,
+            (int)LANGUAGE_DATA_APP.LANG_LANG_RUS, (int)LANGUAGE_DATA_APP.LANG_LANG_BUL,
+            (int)LANGUAGE_DATA_APP.LANG_LANG_ROM, (int)LANGUAGE_DATA_APP.LANG_LANG_SLO,
+            (int)LANGUAGE_DATA_APP.LANG_LANG_FIN
         };
         private int[] COMBO_CONT_REP = new int[]
         {
-            247, 248, 249, 250, 251, 252, 253, 254, 255, 256, 257, 258, 259, 260, 261, 262, 263,
-            264, 265, 266, 267, 246
+            (int)LANGUAGE_DATA_APP.LANG_LANG_ENG, (int)LANGUAGE_DATA_APP.LANG_LANG_JPN,
+            (int)LANGUAGE_DATA_APP.LANG_LANG_GER, (int)LANGUAGE_DATA_APP.LANG_LANG_FRE,
+            (int)LANGUAGE_DATA_APP.LANG_LANG_ITA, (int)LANGUAGE_DATA_APP.LANG_LANG_SPA,
+            (int)LANGUAGE_DATA_APP.LANG_LANG_POR, (int)LANGUAGE_DATA_APP.LANG_LANG_KOR,
+            (int)LANGUAGE_DATA_APP.LANG_LANG_TRA, (int)LANGUAGE_DATA_APP.LANG_LANG_SMP,
+            (int)LANGUAGE_DATA_APP.LANG_LANG_CZE, (int)LANGUAGE_DATA_APP.LANG_LANG_POL,
+            (int)LANGUAGE_DATA_APP.LANG_LANG_HUN, (int)LANGUAGE_DATA_APP.LANG_LANG_TUR,
+            (int)LANGUAGE_DATA_APP.LANG_LANG_SWE, (int)LANGUAGE_DATA_APP.LANG_LANG_DUT,
+            (int)LANGUAGE_DATA_APP.LANG_LANG_RUS, (int)LANGUAGE_DATA_APP.LANG_LANG_BUL,
+            (int)LANGUAGE_DATA_APP.LANG_LANG_ROM, (int)LANGUAGE_DATA_APP.LANG_LANG_SLO,
+            (int)LANGUAGE_DATA_APP.LANG_LANG_FIN,
+            (int)LANGUAGE_DATA_APP.LANG_LANG_APP
         };
         private int[][] COMBO_CONT_LANG_STR_I   = new int[(int)ENUM_COMBO_LANG.TOTAL][];
         private string[][] COMBO_CONT_LANG_STR_S = new string[(int)ENUM_COMBO_LANG.TOTAL][];
@@ -173,8 +212,8 @@ namespace LH_WelviNor_Main
         private void Changed_TextBlockCombo_App_Lang(object sender, RoutedEventArgs e)
         {
             // Besides the app language, this path also rebuilds the units and the report when the
-            // stored report language value is 21. For other report values the report is left as it
-            // is.
+            // stored report language value is LANGUAGE_REP.APP. For other report values the report
+            // is left as it is.
             Run_Point(Combo_Condition_App_Lang);
         }
         //--------------------------------------------------------------------------------------------------------------
@@ -311,12 +350,12 @@ namespace LH_WelviNor_Main
         {
             // The APP size may not exceed the 21 ids in COMBO_CONT_APP, or Add_Change_Language
             // runs past that array. REP is sized to the 22 ids in COMBO_CONT_REP, whose extra last
-            // id 246 sits at index 21.
+            // id LANG_LANG_APP sits at index 21.
             Combo combo = new Combo();
 
             // 언어 문자열 길이 초기화 (ENUM_COMBO_LANG 참조).
-            COMBO_CONT_LANG_STR_S[(int)ENUM_COMBO_LANG.APP] = new string[21];
-            COMBO_CONT_LANG_STR_S[(int)ENUM_COMBO_LANG.REP] = new string[22];
+            COMBO_CONT_LANG_STR_S[(int)ENUM_COMBO_LANG.APP] = new string[(int)ENUM_APP.LANGUAGE_APP.TOTAL];
+            COMBO_CONT_LANG_STR_S[(int)ENUM_COMBO_LANG.REP] = new string[(int)ENUM_APP.LANGUAGE_REP.TOTAL];
 
             // 언어 설정.
             // 앱.
@@ -358,8 +397,8 @@ namespace LH_WelviNor_Main
             // Reordering the enum pairs these blocks with the wrong combos.
             i++;
             // 자릿수 – 길이.
-            bool flag = (m_main.m_config_app.app.unit.length == 1); // 작으면 길이에 너비를 맞추도록 0을 채운다.
-            // With a length unit value of 1, each digit entry gets "00" appended before locale
+            bool flag = (m_main.m_config_app.app.unit.length == (int)ENUM_APP.MEAS_UNIT_LENGTH.INCH); // 작으면 길이에 너비를 맞추도록 0을 채운다.
+            // With the length unit INCH, each digit entry gets "00" appended before locale
             // conversion, so "0.0" becomes "0.000". Otherwise entries pass through unchanged.
             string zero = "";
             int i_a;
@@ -367,21 +406,22 @@ namespace LH_WelviNor_Main
 
             // The padded strings go into this separate array. COMBO_CONT_DATA_STR_S entries are
             // the main window's own arrays (see Init_Constant) and are never written here.
-            string[] dot_digit = new string[4];
-            // Only the first 4 entries of the digit list are read, so it must hold at least 4.
-            for (i_a = 0; i_a < 4; i_a++)
-                dot_digit[i_a] = conv.Change_DotToCal(flag == true ? COMBO_CONT_DATA_STR_S[i][i_a] + zero : COMBO_CONT_DATA_STR_S[i][i_a], dot_index);
+            string[] dot_digit = new string[(int)ENUM_APP.MEAS_DIGIT.TOTAL];
+            // Only the first MEAS_DIGIT.TOTAL entries of the digit list are read, so it must hold
+            // at least that many.
+            for (i_a = 0; i_a < (int)ENUM_APP.MEAS_DIGIT.TOTAL; i_a++)
+                dot_digit[i_a] = conv.Change_DotToCal(flag ? COMBO_CONT_DATA_STR_S[i][i_a] + zero : COMBO_CONT_DATA_STR_S[i][i_a], dot_index);
             
             combo.Add_Str(m_data_d[i], COMBO_CONT_DATA_STR_I[i], dot_digit);
             i++;
             // 자릿수 – 각도.
-            flag = (m_main.m_config_app.app.unit.angle == 1); // 작으면 각도에 너비를 맞추도록 0을 채운다.
-            // The angle list follows the same padding rule, keyed on an angle unit value of 1.
+            flag = (m_main.m_config_app.app.unit.angle == (int)ENUM_APP.MEAS_UNIT_ANGLE.RAD); // 작으면 각도에 너비를 맞추도록 0을 채운다.
+            // The angle list follows the same padding rule, keyed on the angle unit RAD.
             zero = "";
             for (i_a = 0; i_a < 2; i_a++) zero += "0";
 
-            for (int j = 0; j < 4; j++)
-                dot_digit[j] = conv.Change_DotToCal(flag == true ? COMBO_CONT_DATA_STR_S[i][j] + zero : COMBO_CONT_DATA_STR_S[i][j], dot_index);
+            for (int j = 0; j < (int)ENUM_APP.MEAS_DIGIT.TOTAL; j++)
+                dot_digit[j] = conv.Change_DotToCal(flag ? COMBO_CONT_DATA_STR_S[i][j] + zero : COMBO_CONT_DATA_STR_S[i][j], dot_index);
 
             combo.Add_Str(m_data_d[i], COMBO_CONT_DATA_STR_I[i], dot_digit);
         }
@@ -390,10 +430,10 @@ namespace LH_WelviNor_Main
         private void Add_Change_Language(string[] code, int[] target)
         {
             // Entry i is read from row target[i], column i + 1, so column 0 is never read. For i =
-            // 0 that is row 247, column 1. target needs at least code.Length items and the table
+            // 0 that is row LANG_LANG_ENG, column 1. target needs at least code.Length items and the table
             // at least code.Length + 1 columns, or the indexer throws.
             for (int i = 0; i < code.Length; i++)
-                code[i] = m_main.m_dt[0].Rows[target[i]][i + 1].ToString();
+                code[i] = m_main.m_dt[(int)DATABASE.APP].Rows[target[i]][i + 1].ToString();
         }
         //--------------------------------------------------------------------------------------------------------------
         // 콤보 위치 – 언어.
@@ -439,7 +479,7 @@ namespace LH_WelviNor_Main
         private void Check_TextBlock_Unit(int index)
         {
             CONFIG_APP_APP_UNIT unit = m_main.m_config_app.app.unit;
-            DataTable dt = m_main.m_dt[0];
+            DataTable dt = m_main.m_dt[(int)DATABASE.APP];
             string col = m_main.DB_LANG_COL[m_main.m_config_app.app.lang.app];
             string str = "";
 
@@ -476,11 +516,11 @@ namespace LH_WelviNor_Main
         private unsafe void Change_Angle()
         {
             Conv conv = new Conv();
-            // The angle digit combo is disabled whenever the stored angle unit value is 2, and
+            // The angle digit combo is disabled whenever the stored angle unit value is DMS, and
             // enabled for any other value. Rerun this after anything that changes the angle unit
             // setting.
             m_combo_d[(int)ENUM_COMBO_DATA.D_ANGLE].IsEnabled =
-                !(conv.Change_Ptr_Value(m_p_combo_d[(int)ENUM_COMBO_DATA.U_ANGLE], LEN_COMBO_D[(int)ENUM_COMBO_DATA.U_ANGLE]) == 2);
+                !(conv.Change_Ptr_Value(m_p_combo_d[(int)ENUM_COMBO_DATA.U_ANGLE], LEN_COMBO_D[(int)ENUM_COMBO_DATA.U_ANGLE]) == (int)ENUM_APP.MEAS_UNIT_ANGLE.DMS);
         }
         //--------------------------------------------------------------------------------------------------------------
         //==== [ 설정 프로그램 보조 도구 (View) | 초기화 – 데이터 자료형 ] ===================================================
@@ -518,7 +558,7 @@ namespace LH_WelviNor_Main
             // 열 설정.
             m_main.Change_Language_App_All();
             // 업데이트 탐색기 (종류 & 디지털) 할당.
-            if (m_main.m_config_app.app.lang.rep == 21) Update_Rep_Unit();
+            if (m_main.m_config_app.app.lang.rep == (int)ENUM_APP.LANGUAGE_REP.APP) Update_Rep_Unit();
         }
         //--------------------------------------------------------------------------------------------------------------
         // 판단_언어.
@@ -631,7 +671,7 @@ namespace LH_WelviNor_Main
             // The items ticked are the columns the result grid shows, as its column filter sets them.
             m_main.m_config_app.filter.col.res = LHAppViewFilter.m_col;
             m_main.Change_App_Filter();
-            m_main.Change_Grid_Report_All(4, 0, (1 << 0));
+            m_main.Change_Grid_Report_All(4, 0, MainWindow.TARGET_GRID);
         }
         //--------------------------------------------------------------------------------------------------------------
         // 단위 업데이트.
@@ -656,7 +696,7 @@ namespace LH_WelviNor_Main
         {
             // Every report refresh from this panel goes through here with the same fixed
             // arguments.
-            m_main.Change_Grid_Report_All(2, 31, 3);
+            m_main.Change_Grid_Report_All(2, 31, MainWindow.TARGET_GRID | MainWindow.TARGET_REPORT);
         }
         //--------------------------------------------------------------------------------------------------------------
         //==== [ 설정 프로그램 보조 도구 (View) | 가리키기 ] =================================================================
@@ -786,8 +826,8 @@ namespace LH_WelviNor_Main
         // 키 제어.
         private void Init_Key_Limit()
         {
-            TextBlockText_Graph_Vt_Max.m_mode = 2;
-            TextBlockText_Graph_F_Max.m_mode = 2;
+            TextBlockText_Graph_Vt_Max.m_mode = (int)TEXT_PRE_MODE.DOUBLE_P;
+            TextBlockText_Graph_F_Max.m_mode = (int)TEXT_PRE_MODE.DOUBLE_P;
         }
         //--------------------------------------------------------------------------------------------------------------
         // 레이블 선언. (메인 윈도우의 상수 선언과 일치시켜야 함).
