@@ -17,7 +17,7 @@ namespace LH_WelviNor_Main
         /// Passed with m_button to Button_Change_Language; holds one entry for the single RETURN
         /// slot.
         /// </summary>
-        int[] TARGET = new int[] { 9 };
+        int[] TARGET = new int[] { (int)LANGUAGE_DATA_APP.LANG_RETURN };
         U_ButtonBoxT[] m_button = new U_ButtonBoxT[(int)ENUM_BUTTON.TOTAL];
         /// <summary>
         /// Evaluated during construction. The application's main window must already be a

@@ -18,7 +18,7 @@ namespace LH_WelviNor_Main
         /// Passed with m_textblock to Text_Change_Language; holds one entry for the single
         /// MEAS_JUDGE slot.
         /// </summary>
-        int[] TARGET = new int[] { 178 };
+        int[] TARGET = new int[] { (int)LANGUAGE_DATA_APP.LANG_MEAS_JUDGE };
         TextBlock[] m_textblock = new TextBlock[(int)ENUM_TEXTBLOCK.TOTAL];
         /// <summary>
         /// The main window must already be a MainWindow when this control is constructed, or the

@@ -21,7 +21,7 @@ namespace LH_WelviNor_Main
         };
         // DB TARGET
         private int[] TARGET = new int[] {
-                172// Report DB 아이디 :172 :Report Generation
+                (int)LANGUAGE_DATA_APP.LANG_REPORT // Report DB 아이디 :172 :Report Generation
             };
 
         // 버튼 타입

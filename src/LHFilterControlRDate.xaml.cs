@@ -57,14 +57,14 @@ namespace LH_WelviNor_Main
         private int[] TARGET = new int[] {
                 //////////////////////////
                 // Target_1
-                6,
-                7,
-                8,
+                (int)LANGUAGE_DATA_APP.LANG_FILTER_ENABLE,
+                (int)LANGUAGE_DATA_APP.LANG_START,
+                (int)LANGUAGE_DATA_APP.LANG_END,
                 //////////////////////////
                 // Target_2
-                6,
-                7,
-                8
+                (int)LANGUAGE_DATA_APP.LANG_FILTER_ENABLE,
+                (int)LANGUAGE_DATA_APP.LANG_START,
+                (int)LANGUAGE_DATA_APP.LANG_END
             };
 
         // TextBlock

@@ -41,8 +41,8 @@ namespace LH_WelviNor_Main
         private int[] TARGET_T = new int[] {
                 //////////////////////////
                 // Target_2
-                6,  // Filter Enable
-                180  // Meas. Item
+                (int)LANGUAGE_DATA_APP.LANG_FILTER_ENABLE,  // Filter Enable
+                (int)LANGUAGE_DATA_APP.LANG_MEAS_ITEM  // Meas. Item
             };
         /// <summary>
         /// Each entry lines up with ENUM_CHECKBOX_A, so entry 0 gives the label of the select-all
@@ -51,7 +51,7 @@ namespace LH_WelviNor_Main
         private int[] TARGET_C = new int[] {
                 //////////////////////////
                 // Target_3
-                4  // All Item
+                (int)LANGUAGE_DATA_APP.LANG_ALL_SELECT  // All Item
             };
 
         // TextBlock

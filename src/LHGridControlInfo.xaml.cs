@@ -110,10 +110,10 @@ namespace
             int ppp, ppp_max;
 
             int top = m_main.Get_Meas_Index();
-            DataTable dt = m_main.m_dt[0];
+            DataTable dt = m_main.m_dt[(int)DATABASE.APP];
             string p = m_main.DB_LANG_COL[m_main.m_config_app.app.lang.app];
 
-            string meas_under = (top == 3 || top == 4) ? dt.Rows[21][p].ToString() : "";
+            string meas_under = (top == 3 || top == 4) ? dt.Rows[(int)LANGUAGE_DATA_APP.LANG_REPEAT][p].ToString() : "";
 
             // Cleared first: a set not read shows no entries.
             m_data[top].Clear();

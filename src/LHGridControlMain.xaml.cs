@@ -54,15 +54,19 @@ namespace
         // Param
         //------------------------------------------------
         private int[] TARGET_B = new int[(int)ENUM_BUTTON.TOTAL] {
-            172,174,175,
+            (int)LANGUAGE_DATA_APP.LANG_REPORT, (int)LANGUAGE_DATA_APP.LANG_FILTER, (int)LANGUAGE_DATA_APP.LANG_VIEW_ITEM,
         };
 
         private int[] TARGET_G_P = new int[(int)ENUM_GRID_P.TOTAL] {
-            156,160,164,
+            (int)LANGUAGE_DATA_APP.LANG_RES_COL_PRINT, (int)LANGUAGE_DATA_APP.LANG_RES_COL_TYPE, (int)LANGUAGE_DATA_APP.LANG_RES_COL_JUDGE,
         };
 
         private int[] TARGET_G_T = new int[(int)ENUM_GRID_T.TOTAL] {
-            157,171,159,158,161,162,163,165,166,167,168,169,170,
+            (int)LANGUAGE_DATA_APP.LANG_RES_COL_NO, (int)LANGUAGE_DATA_APP.LANG_RES_COL_DATE, (int)LANGUAGE_DATA_APP.LANG_RES_COL_LABEL,
+            (int)LANGUAGE_DATA_APP.LANG_RES_COL_ABS, (int)LANGUAGE_DATA_APP.LANG_RES_COL_ITEM, (int)LANGUAGE_DATA_APP.LANG_RES_COL_VALUE,
+            (int)LANGUAGE_DATA_APP.LANG_RES_COL_UNIT, (int)LANGUAGE_DATA_APP.LANG_RES_COL_DESIGN, (int)LANGUAGE_DATA_APP.LANG_RES_COL_TOL_UP,
+            (int)LANGUAGE_DATA_APP.LANG_RES_COL_TOL_DOWN, (int)LANGUAGE_DATA_APP.LANG_RES_COL_TOL_DIFF, (int)LANGUAGE_DATA_APP.LANG_RES_COL_LIMIT_UP,
+            (int)LANGUAGE_DATA_APP.LANG_RES_COL_LIMIT_DOWN,
         };
 
         private int[,] ID = new int[,] {
@@ -194,7 +198,7 @@ namespace
         private unsafe void Set_FilterR()
         {
             string lang = m_main.DB_LANG_COL[m_main.m_config_app.app.lang.app];
-            DataTable dt = m_main.m_dt[0];
+            DataTable dt = m_main.m_dt[(int)DATABASE.APP];
             int mode = m_main.m_config_app.filter.row.sel;
             int filter_on = m_main.m_config_app.filter.row.slide;
             int judge_on = m_main.m_config_app.filter.row.judge.judge;

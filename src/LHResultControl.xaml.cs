@@ -15,8 +15,8 @@ namespace LH_WelviNor_Main
         /// </summary>
         public enum ENUM_MODE { SIMPLE = 0, ADVANCE, TWO_DIM, PROG, FILE, TOTAL };
 
-        private int[] TARGET = { 146, 147, -1 };
-        private int[] HEAD = { 145, 145, -1 };
+        private int[] TARGET = { (int)LANGUAGE_DATA_APP.LANG_RES_READ_LH, (int)LANGUAGE_DATA_APP.LANG_RES_READ_FILE, -1 };
+        private int[] HEAD = { (int)LANGUAGE_DATA_APP.LANG_RES_READ, (int)LANGUAGE_DATA_APP.LANG_RES_READ, -1 };
 
         public LHResultControl()
         {

@@ -14,8 +14,8 @@ namespace LH_WelviNor_Main
         private enum ENUM_BUTTON { READ_FILE, TOTAL };
         private enum ENUM_TEXTBLOCK { RES_RES_INFORM, TOTAL };
 
-        private int[] TARGET_T = { 150 };
-        private int[] TARGET_B = { 5 };
+        private int[] TARGET_T = { (int)LANGUAGE_DATA_APP.LANG_RES_RES_INFORM };
+        private int[] TARGET_B = { (int)LANGUAGE_DATA_APP.LANG_READ_FILE };
 
         private TextBlock[] m_textblock = new TextBlock[(int)ENUM_TEXTBLOCK.TOTAL];
         private Button[] m_button = new Button[(int)ENUM_BUTTON.TOTAL];

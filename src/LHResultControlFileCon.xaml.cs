@@ -41,16 +41,15 @@ namespace LH_WelviNor_Main
         private void Init_Language()
         {
             int idx;
-            // Index 0 is DATABASE.APP, the application text table.
-            DataTable dt = m_main.m_dt[0];
+            DataTable dt = m_main.m_dt[(int)DATABASE.APP];
             string lang = m_main.DB_LANG_COL[m_main.m_config_app.app.lang.app];
 
             string str_full_file = dt.Rows[(int)LANGUAGE_DATA_APP.LANG_RES_LABEL][lang].ToString() + ":";
             string str_full_comment = dt.Rows[(int)LANGUAGE_DATA_APP.LANG_RES_COMMENT][lang].ToString() + ":";
             // Types 1, 2 and 3 are shown for v_file 0, 1 and 2 respectively.
-            string str_file_type_1 = dt.Rows[28][lang].ToString();
-            string str_file_type_2 = dt.Rows[26][lang].ToString();
-            string str_file_type_3 = dt.Rows[27][lang].ToString();
+            string str_file_type_1 = dt.Rows[(int)LANGUAGE_DATA_APP.LANG_MEAS_S_D][lang].ToString();
+            string str_file_type_2 = dt.Rows[(int)LANGUAGE_DATA_APP.LANG_MEAS_2D][lang].ToString();
+            string str_file_type_3 = dt.Rows[(int)LANGUAGE_DATA_APP.LANG_MEAS_PROG][lang].ToString();
 
             for (idx = 0; idx < (int)ENUM_TEXTBLOCK.TOTAL; idx++) m_textblock[idx].Text = dt.Rows[TARGET[idx]][lang].ToString() + ":";
 

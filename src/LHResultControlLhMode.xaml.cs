@@ -8,10 +8,10 @@ namespace LH_WelviNor_Main {
         #region プリミティブ
         //表示コントロールの登録
         private int[] TARGET = new int[] {
-            24,       //Simple
-            25,       //Advanced
-            26,       //2D
-            27        //Program
+            (int)LANGUAGE_DATA_APP.LANG_MEAS_SIMPLE,       //Simple
+            (int)LANGUAGE_DATA_APP.LANG_MEAS_ADVANCE,       //Advanced
+            (int)LANGUAGE_DATA_APP.LANG_MEAS_2D,       //2D
+            (int)LANGUAGE_DATA_APP.LANG_MEAS_PROG        //Program
         };
         //変更モードのテンプレート
         //結果分析モード・分析モード

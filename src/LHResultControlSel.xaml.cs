@@ -10,7 +10,7 @@ namespace LH_WelviNor_Main {
         #region プリミティブ
         //表示コントロールのID
         private int[] TARGET = new int[] {
-            149     //結果分析条件
+            (int)LANGUAGE_DATA_APP.LANG_RES_PROG_SEL     //結果分析条件
         };
         #endregion
         //表示コントロールの列挙子

@@ -12,9 +12,9 @@ namespace LH_WelviNor_Main
         private enum ENUM_BUTTON { RES_READ_LH, READ_FILE, TOTAL };
 
         /// <summary>
-        /// Language-table row numbers for RES_READ_LH and READ_FILE, in enum order.
+        /// Language-table rows for RES_READ_LH and READ_FILE, in enum order.
         /// </summary>
-        private int[] TARGET = { 146, 5 };
+        private int[] TARGET = { (int)LANGUAGE_DATA_APP.LANG_RES_READ_LH, (int)LANGUAGE_DATA_APP.LANG_READ_FILE };
 
         private Button[] m_button = new Button[(int)ENUM_BUTTON.TOTAL];
 
