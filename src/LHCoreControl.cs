@@ -51,9 +51,9 @@ namespace LH_WelviNor_Main
         private void Set_Return()
         {
             m_main.Delete_Vtf();
-            m_main.Visibility_Res(1);
-            m_main.Visibility_Rep(1);
-            m_main.Change_Grid_Report(4, 0, 2);
+            m_main.Visibility_Res((int)ENUM_APP.MODE_RES.LIST);
+            m_main.Visibility_Rep((int)ENUM_APP.MODE_REP.RES);
+            m_main.Change_Grid_Report((int)MainWindow.ENUM_REPORT.APP, 0, MainWindow.TARGET_REPORT);
         }
 
         private void Init_Pre()

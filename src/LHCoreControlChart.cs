@@ -32,10 +32,10 @@ namespace LH_WelviNor_Main
         /// </summary>
         public void New_Data(VTF_DATA data)
         {
-            double[] max = { data.data[0].max, data.data[1].max };
+            double[] max = { data.data[CONST_APP.VT].max, data.data[CONST_APP.F].max };
             // Convert.ToBoolean on a count is true for any count other than zero.
-            bool vt = Convert.ToBoolean(data.data[0].data.Count);
-            bool f = Convert.ToBoolean(data.data[1].data.Count);
+            bool vt = Convert.ToBoolean(data.data[CONST_APP.VT].data.Count);
+            bool f = Convert.ToBoolean(data.data[CONST_APP.F].data.Count);
             int ans;
             if (Force_View(vt, f, out ans)) m_main.Visibility_Vtf(ans);
             // True only when both sets have readings.
@@ -123,12 +123,12 @@ namespace LH_WelviNor_Main
         {
             if (vt && !f)
             {
-                ans = 0;
+                ans = CONST_APP.VT;
                 return true;
             }
             else if (!vt & f)
             {
-                ans = 1;
+                ans = CONST_APP.F;
                 return true;
             }
             else

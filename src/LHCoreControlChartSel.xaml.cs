@@ -14,12 +14,12 @@ namespace LH_WelviNor_Main
         
         private void Button_Click_Vt(object sender, RoutedEventArgs e)
         {
-            Set_Chart(0);
+            Set_Chart(CONST_APP.VT);
         }
 
         private void Button_Click_F(object sender, RoutedEventArgs e)
         {
-            Set_Chart(1);
+            Set_Chart(CONST_APP.F);
         }
 
         /// <summary>

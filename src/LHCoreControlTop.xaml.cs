@@ -75,9 +75,7 @@ namespace LH_WelviNor_Main
         /// </summary>
         private void Report()
         {
-            // Visibility_Rep decides what the value 2 selects; this control only passes it
-            // through.
-            m_main.Visibility_Rep(2);
+            m_main.Visibility_Rep((int)ENUM_APP.MODE_REP.REP);
         }
 
         /// <summary>

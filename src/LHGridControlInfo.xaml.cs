@@ -16,7 +16,7 @@ namespace
         //------------------------------------------------
         // Param
         //------------------------------------------------
-        private ObservableCollection<RESULT_INFO>[] m_data = new ObservableCollection<RESULT_INFO>[5];
+        private ObservableCollection<RESULT_INFO>[] m_data = new ObservableCollection<RESULT_INFO>[(int)ENUM_APP.MEASURE_MODE.TOTAL];
 
         //------------------------------------------------
         // Variable
@@ -97,11 +97,11 @@ namespace
             {
                 switch (top)
                 {
-                    case 2: m_main.Data_Load_D_All(); break;
-                    case 3: m_main.Data_Load_Pro_All(); break;
+                    case (int)ENUM_APP.MEASURE_MODE.D: m_main.Data_Load_D_All(); break;
+                    case (int)ENUM_APP.MEASURE_MODE.PRO: m_main.Data_Load_Pro_All(); break;
                 }
             }
-            m_main.Change_Grid_Report_All(1, 1 << top, 3);
+            m_main.Change_Grid_Report_All(1, 1 << top, MainWindow.TARGET_GRID | MainWindow.TARGET_REPORT);
         }
 
         //------------------------------------------------
@@ -113,7 +113,7 @@ namespace
             DataTable dt = m_main.m_dt[(int)DATABASE.APP];
             string p = m_main.DB_LANG_COL[m_main.m_config_app.app.lang.app];
 
-            string meas_under = (top == 3 || top == 4) ? dt.Rows[(int)LANGUAGE_DATA_APP.LANG_REPEAT][p].ToString() : "";
+            string meas_under = (top == (int)ENUM_APP.MEASURE_MODE.PRO || top == (int)ENUM_APP.MEASURE_MODE.FILE) ? dt.Rows[(int)LANGUAGE_DATA_APP.LANG_REPEAT][p].ToString() : "";
 
             // Cleared first: a set not read shows no entries.
             m_data[top].Clear();
@@ -139,7 +139,7 @@ namespace
         private void Init_Buffer()
         {
             // Set Buffer -> Clear
-            for (int ppp = 0; ppp < 5; ppp++)
+            for (int ppp = 0; ppp < (int)ENUM_APP.MEASURE_MODE.TOTAL; ppp++)
                 m_data[ppp] = new ObservableCollection<RESULT_INFO>();
         }
 

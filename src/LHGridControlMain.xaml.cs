@@ -222,7 +222,10 @@ namespace
             m_main.m_config_app.filter.row.judge.judge = judge_on;
             m_main.m_config_app.filter.row.type.type = type_on;
             m_main.m_config_app.filter.row.item.item = item_on;
-            m_main.Change_Grid_Report_All(2, (1 << 0) | (1 << 1) | (1 << 2) | (1 << 3) | (1 << 4), 3);
+            m_main.Change_Grid_Report_All(2,
+                (1 << (int)ENUM_APP.MEASURE_MODE.SIM) | (1 << (int)ENUM_APP.MEASURE_MODE.ADV) | (1 << (int)ENUM_APP.MEASURE_MODE.D) |
+                (1 << (int)ENUM_APP.MEASURE_MODE.PRO) | (1 << (int)ENUM_APP.MEASURE_MODE.FILE),
+                MainWindow.TARGET_GRID | MainWindow.TARGET_REPORT);
             Update_Filter_Mark();
         }
 
@@ -244,19 +247,19 @@ namespace
 
             m_main.m_config_app.filter.col.res = item;
             m_main.Change_App_Filter();
-            m_main.Change_Grid_Report_All(4, 0, (1 << 0));
+            m_main.Change_Grid_Report_All((int)MainWindow.ENUM_REPORT.APP, 0, MainWindow.TARGET_GRID);
         }
 
         private void Set_Report()
         {
             Change_Meas_Cond_Pos();
-            if ((Convert.ToBoolean(m_main.m_rep_meas.top.slide & (1 << 1)) && (m_main.m_rep_meas.other.make == 0)) ||
+            if ((Convert.ToBoolean(m_main.m_rep_meas.top.slide & (1 << (int)ENUM_APP.REPORT_TOP_F.MAKE)) && (m_main.m_rep_meas.other.make == (int)LH_WelviNor_Constant.CONST_MAKE.ITEM_NOW)) ||
                 Setting_Check())
             {
                 Setting_Save();
-                m_main.Change_Grid_Report_All(4, 0, (1 << 1));
+                m_main.Change_Grid_Report_All((int)MainWindow.ENUM_REPORT.APP, 0, MainWindow.TARGET_REPORT);
             }
-            m_main.Visibility_Rep((1 << 1));
+            m_main.Visibility_Rep((int)ENUM_APP.MODE_REP.REP);
         }
 
         private void Set_Core()

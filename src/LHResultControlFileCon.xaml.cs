@@ -55,7 +55,7 @@ namespace LH_WelviNor_Main
 
             // The captions above are refreshed even when there is no data. In that case the data
             // fields keep their earlier text.
-            if (m_main.m_data_info[4] == null) return;
+            if (m_main.m_data_info[(int)ENUM_APP.MEASURE_MODE.FILE] == null) return;
 
             if (null != m_main.m_config_app.res.file.res)
             {
@@ -79,17 +79,17 @@ namespace LH_WelviNor_Main
             // Any other v_file value leaves the type text and both captions unchanged.
             switch (m_main.m_user_control.v_file)
             {
-                case 0:
+                case (int)ENUM_APP.FILE_MEAS.S_A:
                     list_type_d.Text = str_file_type_1;
                     list_label_t.Text = "";
                     list_comment_t.Text = "";
                     break;
-                case 1:
+                case (int)ENUM_APP.FILE_MEAS.D:
                     list_type_d.Text = str_file_type_2;
                     list_label_t.Text = str_full_file;
                     list_comment_t.Text = "";
                     break;
-                case 2:
+                case (int)ENUM_APP.FILE_MEAS.PRO:
                     list_type_d.Text = str_file_type_3;
                     list_label_t.Text = str_full_file;
                     list_comment_t.Text = str_full_comment;

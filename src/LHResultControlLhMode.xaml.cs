@@ -83,21 +83,21 @@ namespace LH_WelviNor_Main {
 
             //表示コンテンツへ表示データの登録
             switch (meas_index) {
-                case 0:
+                case (int)ENUM_APP.MEASURE_MODE.SIM:
                     // The assignment inside the condition sets b_ret true only when the data was
                     // missing and a load was started here.
                     if(b_ret = m_main.m_data_lh[meas_index][0] == null)
                         m_main.Data_Load_Simple_All();
                     break;
-                case 1:
+                case (int)ENUM_APP.MEASURE_MODE.ADV:
                     if (b_ret = m_main.m_data_lh[meas_index][0] == null) 
                         m_main.Data_Load_Advance_All();
                     break;
-                case 2:
+                case (int)ENUM_APP.MEASURE_MODE.D:
                     if (b_ret = m_main.m_data_info[meas_index] == null) 
                         m_main.Info_Data_Load_2D();
                     break;
-                case 3:
+                case (int)ENUM_APP.MEASURE_MODE.PRO:
                     if (b_ret = m_main.m_data_info[meas_index] == null)
                         m_main.Sel_Info_Data_Load_Pro(false);
                     break;
@@ -105,7 +105,7 @@ namespace LH_WelviNor_Main {
             // Column 0 of CHANGE_MODE is used when data was already present, and column 1 after a
             // load; for example, index 3 gives 3 or 0. The second argument is a one-bit mask, so
             // index 2 gives 4. An index outside 0 to 3 loads nothing and takes column 0.
-            m_main.Change_Grid_Report_All(CHANGE_MODE[meas_index, Convert.ToInt32(b_ret)], 1 << meas_index, 3);
+            m_main.Change_Grid_Report_All(CHANGE_MODE[meas_index, Convert.ToInt32(b_ret)], 1 << meas_index, MainWindow.TARGET_GRID | MainWindow.TARGET_REPORT);
         }
 
         //初期化

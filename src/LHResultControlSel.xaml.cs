@@ -135,7 +135,7 @@ namespace LH_WelviNor_Main {
             if (m_main.m_data_info[index][i_temp] == null) m_main.Sel_Info_Data_Load_Pro(true);
 
             //グリッドレポートへ表示
-            m_main.Change_Grid_Report_All(1, 1 << index, 3);
+            m_main.Change_Grid_Report_All(1, 1 << index, MainWindow.TARGET_GRID | MainWindow.TARGET_REPORT);
         }
 
         //初期化

@@ -155,7 +155,7 @@ namespace LH_WelviNor_Main
             LHResult.LHCore.LHCoreTol.LHTolTitle.Change_Language();
             Init_Language_Chart();
             // The grid's type names are in the application language.
-            Change_Grid_Report(4, 0, TARGET_GRID);
+            Change_Grid_Report((int)ENUM_REPORT.APP, 0, TARGET_GRID);
         }
 
         private void Init_Language_Chart()
