@@ -321,27 +321,27 @@ namespace
         //------------------------------------------------
         private void Init_Controls()
         {
-            m_button[0] = Button_Report;
-            m_button[1] = Button_FilterR;
-            m_button[2] = Button_FilterC;
+            m_button[(int)ENUM_BUTTON.REPORT] = Button_Report;
+            m_button[(int)ENUM_BUTTON.FILTER_R] = Button_FilterR;
+            m_button[(int)ENUM_BUTTON.FILTER_C] = Button_FilterC;
 
-            m_grid_p[0] = LHGridSub.Grid_Print;
-            m_grid_p[1] = LHGridSub.Grid_Type;
-            m_grid_p[2] = LHGridSub.Grid_Judge;
+            m_grid_p[(int)ENUM_GRID_P.RES_COL_PRINT] = LHGridSub.Grid_Print;
+            m_grid_p[(int)ENUM_GRID_P.RES_COL_TYPE] = LHGridSub.Grid_Type;
+            m_grid_p[(int)ENUM_GRID_P.RES_COL_JUDGE] = LHGridSub.Grid_Judge;
 
-            m_grid_t[0] = LHGridSub.Grid_No;
-            m_grid_t[1] = LHGridSub.Grid_Date;
-            m_grid_t[2] = LHGridSub.Grid_Label;
-            m_grid_t[3] = LHGridSub.Grid_Abs;
-            m_grid_t[4] = LHGridSub.Grid_Item;
-            m_grid_t[5] = LHGridSub.Grid_Value;
-            m_grid_t[6] = LHGridSub.Grid_Unit;
-            m_grid_t[7] = LHGridSub.Grid_Design;
-            m_grid_t[8] = LHGridSub.Grid_Tol_Up;
-            m_grid_t[9] = LHGridSub.Grid_Tol_Down;
-            m_grid_t[10] = LHGridSub.Grid_Diff;
-            m_grid_t[11] = LHGridSub.Grid_Limit_Up;
-            m_grid_t[12] = LHGridSub.Grid_Limit_Down;
+            m_grid_t[(int)ENUM_GRID_T.RES_COL_NO] = LHGridSub.Grid_No;
+            m_grid_t[(int)ENUM_GRID_T.RES_COL_DATE] = LHGridSub.Grid_Date;
+            m_grid_t[(int)ENUM_GRID_T.RES_COL_LABEL] = LHGridSub.Grid_Label;
+            m_grid_t[(int)ENUM_GRID_T.RES_COL_ABS] = LHGridSub.Grid_Abs;
+            m_grid_t[(int)ENUM_GRID_T.RES_COL_ITEM] = LHGridSub.Grid_Item;
+            m_grid_t[(int)ENUM_GRID_T.RES_COL_VALUE] = LHGridSub.Grid_Value;
+            m_grid_t[(int)ENUM_GRID_T.RES_COL_UNIT] = LHGridSub.Grid_Unit;
+            m_grid_t[(int)ENUM_GRID_T.RES_COL_DESIGN] = LHGridSub.Grid_Design;
+            m_grid_t[(int)ENUM_GRID_T.RES_COL_TOL_UP] = LHGridSub.Grid_Tol_Up;
+            m_grid_t[(int)ENUM_GRID_T.RES_COL_TOL_DOWN] = LHGridSub.Grid_Tol_Down;
+            m_grid_t[(int)ENUM_GRID_T.RES_COL_TOL_DIFF] = LHGridSub.Grid_Diff;
+            m_grid_t[(int)ENUM_GRID_T.RES_COL_LIMIT_UP] = LHGridSub.Grid_Limit_Up;
+            m_grid_t[(int)ENUM_GRID_T.RES_COL_LIMIT_DOWN] = LHGridSub.Grid_Limit_Down;
         }
     }
 }

@@ -28,7 +28,7 @@ namespace LH_WelviNor_Main {
         private MainWindow m_main = (MainWindow)System.Windows.Application.Current.MainWindow;
 
         //表示コントロール
-        private Button[] m_button = new Button[4];
+        private Button[] m_button = new Button[(int)ENUM_BUTTON.TOTAL];
         #endregion
 
         public LHResultControlLhMode() {

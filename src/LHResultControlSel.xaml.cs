@@ -26,15 +26,15 @@ namespace LH_WelviNor_Main {
         }
 
         //表示コントロール
-        private ComboBox[] m_combo = new ComboBox[1];
+        private ComboBox[] m_combo = new ComboBox[(int)ENUM_COMBO.TOTAL];
         /// <summary>
         /// Both arrays hold one control per enum entry, indexed by ENUM_COMBO and ENUM_TEXTBLOCK.
         /// m_textblock and TARGET both have exactly one entry.
         /// </summary>
-        private TextBlock[] m_textblock = new TextBlock[1];
+        private TextBlock[] m_textblock = new TextBlock[(int)ENUM_TEXTBLOCK.TOTAL];
 
         //登録データ
-        private ObservableCollection<COMBO_DATA>[] m_data = new ObservableCollection<COMBO_DATA>[1];
+        private ObservableCollection<COMBO_DATA>[] m_data = new ObservableCollection<COMBO_DATA>[(int)ENUM_COMBO.TOTAL];
 
         //メインクラスのインスタンス
         private MainWindow m_main = (MainWindow)System.Windows.Application.Current.MainWindow;
