@@ -26,7 +26,7 @@ namespace LH_WelviNor_Main
         /// Indexed by bit position in m_col. Filled in Init_Controls, which must run before any
         /// Init_Check call or the entries are null.
         /// </summary>
-        private C_CheckBox[] m_check = new C_CheckBox[13];
+        private C_CheckBox[] m_check = new C_CheckBox[(int)ENUM_APP.RESULT_F_COL.TOTAL];
 
         public LHColControl()
         {
@@ -43,67 +43,67 @@ namespace LH_WelviNor_Main
 
         private void CheckBox_Check_Parag_No(Object sender, RoutedEventArgs e)
         {
-            Check_Condition(0);
+            Check_Condition((int)ENUM_APP.RESULT_F_COL.NO);
         }
 
         private void CheckBox_Check_Parag_Date(Object sender, RoutedEventArgs e)
         {
-            Check_Condition(1);
+            Check_Condition((int)ENUM_APP.RESULT_F_COL.DATE_TIME);
         }
 
         private void CheckBox_Check_Parag_Type(Object sender, RoutedEventArgs e)
         {
-            Check_Condition(2);
+            Check_Condition((int)ENUM_APP.RESULT_F_COL.TYPE);
         }
 
         private void CheckBox_Check_Parag_Label(Object sender, RoutedEventArgs e)
         {
-            Check_Condition(3);
+            Check_Condition((int)ENUM_APP.RESULT_F_COL.LABEL);
         }
 
         private void CheckBox_Check_Parag_Abs(Object sender, RoutedEventArgs e)
         {
-            Check_Condition(4);
+            Check_Condition((int)ENUM_APP.RESULT_F_COL.ABS);
         }
 
         private void CheckBox_Check_Parag_Item(Object sender, RoutedEventArgs e)
         {
-            Check_Condition(5);
+            Check_Condition((int)ENUM_APP.RESULT_F_COL.ITEM);
         }
 
         private void CheckBox_Check_Parag_Value(Object sender, RoutedEventArgs e)
         {
-            Check_Condition(6);
+            Check_Condition((int)ENUM_APP.RESULT_F_COL.VALUE);
         }
 
         private void CheckBox_Check_Parag_Unit(Object sender, RoutedEventArgs e)
         {
-            Check_Condition(7);
+            Check_Condition((int)ENUM_APP.RESULT_F_COL.UNIT);
         }
 
         private void CheckBox_Check_Parag_Judge(Object sender, RoutedEventArgs e)
         {
-            Check_Condition(8);
+            Check_Condition((int)ENUM_APP.RESULT_F_COL.JUDGE);
         }
 
         private void CheckBox_Check_Parag_Design(Object sender, RoutedEventArgs e)
         {
-            Check_Condition(9);
+            Check_Condition((int)ENUM_APP.RESULT_F_COL.DESIGN);
         }
 
         private void CheckBox_Check_Parag_Tol(Object sender, RoutedEventArgs e)
         {
-            Check_Condition(10);
+            Check_Condition((int)ENUM_APP.RESULT_F_COL.TOL);
         }
 
         private void CheckBox_Check_Parag_Diff(Object sender, RoutedEventArgs e)
         {
-            Check_Condition(11);
+            Check_Condition((int)ENUM_APP.RESULT_F_COL.DIFF);
         }
 
         private void CheckBox_Check_Parag_Limit(Object sender, RoutedEventArgs e)
         {
-            Check_Condition(12);
+            Check_Condition((int)ENUM_APP.RESULT_F_COL.LIMIT);
         }
 
         private void Change_Event()
@@ -157,8 +157,8 @@ namespace LH_WelviNor_Main
 
         private void All_Select()
         {
-            // (1 << 13) - 1 = 8191 sets bits 0..12, one per entry of m_check.
-            m_col = CheckBox_All.onoff ? (1 << 13) - 1 : 0;
+            // RESULT_F_COL_FULL sets bits 0..12, one per entry of m_check.
+            m_col = CheckBox_All.onoff ? ENUM_APP.RESULT_F_COL_FULL : 0;
         }
 
         private void Init_Check()
@@ -171,14 +171,14 @@ namespace LH_WelviNor_Main
         {
             // Convert.ToBoolean on an int is true for any nonzero value, so the isolated bit
             // becomes on or off.
-            for (int i = 0; i < 13; i++) m_check[i].onoff = Convert.ToBoolean((m_col & (1 << i)));
+            for (int i = 0; i < (int)ENUM_APP.RESULT_F_COL.TOTAL; i++) m_check[i].onoff = Convert.ToBoolean((m_col & (1 << i)));
         }
 
         private void Init_Check_All()
         {
             // All is shown on only when every one of the 13 bits is set. Extra bits above bit 12
             // would keep it off.
-            CheckBox_All.onoff = ((m_col == ((1 << 13) - 1)) ? true : false);
+            CheckBox_All.onoff = ((m_col == ENUM_APP.RESULT_F_COL_FULL) ? true : false);
         }
 
         private void Init_Pre()
@@ -190,19 +190,19 @@ namespace LH_WelviNor_Main
         {
             // Slot order defines the bit layout of m_col: bit 0 is CheckBox_List, up to bit 12 for
             // CheckBox_Limit.
-            m_check[0] = CheckBox_List;
-            m_check[1] = CheckBox_Date;
-            m_check[2] = CheckBox_Type;
-            m_check[3] = CheckBox_Label;
-            m_check[4] = CheckBox_Abs;
-            m_check[5] = CheckBox_Item;
-            m_check[6] = CheckBox_Value;
-            m_check[7] = CheckBox_Unit;
-            m_check[8] = CheckBox_Judge;
-            m_check[9] = CheckBox_Design;
-            m_check[10] = CheckBox_Tol;
-            m_check[11] = CheckBox_Diff;
-            m_check[12] = CheckBox_Limit;
+            m_check[(int)ENUM_APP.RESULT_F_COL.NO] = CheckBox_List;
+            m_check[(int)ENUM_APP.RESULT_F_COL.DATE_TIME] = CheckBox_Date;
+            m_check[(int)ENUM_APP.RESULT_F_COL.TYPE] = CheckBox_Type;
+            m_check[(int)ENUM_APP.RESULT_F_COL.LABEL] = CheckBox_Label;
+            m_check[(int)ENUM_APP.RESULT_F_COL.ABS] = CheckBox_Abs;
+            m_check[(int)ENUM_APP.RESULT_F_COL.ITEM] = CheckBox_Item;
+            m_check[(int)ENUM_APP.RESULT_F_COL.VALUE] = CheckBox_Value;
+            m_check[(int)ENUM_APP.RESULT_F_COL.UNIT] = CheckBox_Unit;
+            m_check[(int)ENUM_APP.RESULT_F_COL.JUDGE] = CheckBox_Judge;
+            m_check[(int)ENUM_APP.RESULT_F_COL.DESIGN] = CheckBox_Design;
+            m_check[(int)ENUM_APP.RESULT_F_COL.TOL] = CheckBox_Tol;
+            m_check[(int)ENUM_APP.RESULT_F_COL.DIFF] = CheckBox_Diff;
+            m_check[(int)ENUM_APP.RESULT_F_COL.LIMIT] = CheckBox_Limit;
 
             return;
         }

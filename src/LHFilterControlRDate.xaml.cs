@@ -90,7 +90,7 @@ namespace LH_WelviNor_Main
         {
             // Bit 0 of m_config.slide belongs to this date filter, and Clear_Slide and Init_Slide
             // use the same bit.
-            Slide_Condition(0);
+            Slide_Condition((int)ENUM_SLIDE.DATE);
         }
 
         /// <summary>
@@ -200,7 +200,7 @@ namespace LH_WelviNor_Main
             // The shared slide mask is the source here, and both the slide control and the filter
             // flag are set from bit 0.
             bool code = Convert.ToBoolean(m_config.slide & (1));  // FILTER ROW 0 ~ 15
-            m_slide[0].onoff = code;
+            m_slide[(int)ENUM_SLIDE.DATE].onoff = code;
             Slide_Control_User(code);
         }
 
@@ -231,7 +231,7 @@ namespace LH_WelviNor_Main
         {
             for (int i = 0; i < (int)ENUM_TEXTBLOCK.TOTAL; i++)
                 m_textblock[i].Text = m_config.dt.Rows[TARGET[i]][m_config.lang].ToString();
-            m_slide[0].text = "ON";
+            m_slide[(int)ENUM_SLIDE.DATE].text = "ON";
         }
 
         /// <summary>
@@ -285,7 +285,7 @@ namespace LH_WelviNor_Main
         {
             // This runs on every Update, so the owner can replace m_slide and the slot is filled
             // again.
-            m_slide[0] = TextBlockSlide_Onoff;
+            m_slide[(int)ENUM_SLIDE.DATE] = TextBlockSlide_Onoff;
         }
 
         /// <summary>

@@ -59,7 +59,7 @@ namespace LH_WelviNor_Main
         // CheckBox_A
         private C_CheckBox[] m_check_a = new C_CheckBox[(int)ENUM_CHECKBOX_A.TOTAL];
         // CheckBox_I
-        private C_CheckBox[] m_check_i = new C_CheckBox[19];
+        private C_CheckBox[] m_check_i = new C_CheckBox[(int)ENUM_APP.MEASURE_ITEM_OUT.TOTAL];
 
         /// <summary>
         /// 생성자
@@ -79,7 +79,7 @@ namespace LH_WelviNor_Main
         {
             // Bit 4 of the shared slide mask belongs to this item filter, and index 4 is also the
             // m_slide slot that is used.
-            Slide_Condition(4);
+            Slide_Condition((int)ENUM_SLIDE.ITEM);
         }
 
         /// <summary>
@@ -101,7 +101,7 @@ namespace LH_WelviNor_Main
         /// <param name="e"></param>
         private void CheckBox_Check_Z(object sender, RoutedEventArgs e)
         {
-            Check_Condition(0);
+            Check_Condition((int)ENUM_APP.MEASURE_ITEM_OUT.Z);
         }
 
         /// <summary>
@@ -111,7 +111,7 @@ namespace LH_WelviNor_Main
         /// <param name="e"></param>
         private void CheckBox_Check_Zp(object sender, RoutedEventArgs e)
         {
-            Check_Condition(1);
+            Check_Condition((int)ENUM_APP.MEASURE_ITEM_OUT.ZP);
         }
 
         /// <summary>
@@ -121,7 +121,7 @@ namespace LH_WelviNor_Main
         /// <param name="e"></param>
         private void CheckBox_Check_D(object sender, RoutedEventArgs e)
         {
-            Check_Condition(2);
+            Check_Condition((int)ENUM_APP.MEASURE_ITEM_OUT.D);
         }
 
         /// <summary>
@@ -131,7 +131,7 @@ namespace LH_WelviNor_Main
         /// <param name="e"></param>
         private void CheckBox_Check_W(object sender, RoutedEventArgs e)
         {
-            Check_Condition(3);
+            Check_Condition((int)ENUM_APP.MEASURE_ITEM_OUT.W);
         }
 
         /// <summary>
@@ -141,7 +141,7 @@ namespace LH_WelviNor_Main
         /// <param name="e"></param>
         private void CheckBox_Check_Zl(object sender, RoutedEventArgs e)
         {
-            Check_Condition(4);
+            Check_Condition((int)ENUM_APP.MEASURE_ITEM_OUT.ZL);
         }
 
         /// <summary>
@@ -151,7 +151,7 @@ namespace LH_WelviNor_Main
         /// <param name="e"></param>
         private void CheckBox_Check_Zs(object sender, RoutedEventArgs e)
         {
-            Check_Condition(5);
+            Check_Condition((int)ENUM_APP.MEASURE_ITEM_OUT.ZS);
         }
 
         /// <summary>
@@ -161,7 +161,7 @@ namespace LH_WelviNor_Main
         /// <param name="e"></param>
         private void CheckBox_Check_Zd(object sender, RoutedEventArgs e)
         {
-            Check_Condition(6);
+            Check_Condition((int)ENUM_APP.MEASURE_ITEM_OUT.ZD);
         }
 
         /// <summary>
@@ -171,7 +171,7 @@ namespace LH_WelviNor_Main
         /// <param name="e"></param>
         private void CheckBox_Check_A(object sender, RoutedEventArgs e)
         {
-            Check_Condition(7);
+            Check_Condition((int)ENUM_APP.MEASURE_ITEM_OUT.A);
         }
 
         /// <summary>
@@ -181,7 +181,7 @@ namespace LH_WelviNor_Main
         /// <param name="e"></param>
         private void CheckBox_Check_Za(object sender, RoutedEventArgs e)
         {
-            Check_Condition(8);
+            Check_Condition((int)ENUM_APP.MEASURE_ITEM_OUT.ZA);
         }
 
         /// <summary>
@@ -191,7 +191,7 @@ namespace LH_WelviNor_Main
         /// <param name="e"></param>
         private void CheckBox_Check_Xa(object sender, RoutedEventArgs e)
         {
-            Check_Condition(9);
+            Check_Condition((int)ENUM_APP.MEASURE_ITEM_OUT.XA);
         }
 
         /// <summary>
@@ -201,7 +201,7 @@ namespace LH_WelviNor_Main
         /// <param name="e"></param>
         private void CheckBox_Check_Vt(object sender, RoutedEventArgs e)
         {
-            Check_Condition(10);
+            Check_Condition((int)ENUM_APP.MEASURE_ITEM_OUT.VT);
         }
 
         /// <summary>
@@ -211,7 +211,7 @@ namespace LH_WelviNor_Main
         /// <param name="e"></param>
         private void CheckBox_Check_F(object sender, RoutedEventArgs e)
         {
-            Check_Condition(11);
+            Check_Condition((int)ENUM_APP.MEASURE_ITEM_OUT.F);
         }
 
         /// <summary>
@@ -221,7 +221,7 @@ namespace LH_WelviNor_Main
         /// <param name="e"></param>
         private void CheckBox_Check_N(object sender, RoutedEventArgs e)
         {
-            Check_Condition(12);
+            Check_Condition((int)ENUM_APP.MEASURE_ITEM_OUT.N);
         }
 
         /// <summary>
@@ -231,7 +231,7 @@ namespace LH_WelviNor_Main
         /// <param name="e"></param>
         private void CheckBox_Check_X(object sender, RoutedEventArgs e)
         {
-            Check_Condition(13);
+            Check_Condition((int)ENUM_APP.MEASURE_ITEM_OUT.X);
         }
 
         /// <summary>
@@ -241,7 +241,7 @@ namespace LH_WelviNor_Main
         /// <param name="e"></param>
         private void CheckBox_Check_Xd(object sender, RoutedEventArgs e)
         {
-            Check_Condition(14);
+            Check_Condition((int)ENUM_APP.MEASURE_ITEM_OUT.XD);
         }
 
         /// <summary>
@@ -251,7 +251,7 @@ namespace LH_WelviNor_Main
         /// <param name="e"></param>
         private void CheckBox_Check_Zdd(object sender, RoutedEventArgs e)
         {
-            Check_Condition(15);
+            Check_Condition((int)ENUM_APP.MEASURE_ITEM_OUT.ZDD);
         }
 
         /// <summary>
@@ -261,7 +261,7 @@ namespace LH_WelviNor_Main
         /// <param name="e"></param>
         private void CheckBox_Check_L(object sender, RoutedEventArgs e)
         {
-            Check_Condition(16);
+            Check_Condition((int)ENUM_APP.MEASURE_ITEM_OUT.L);
         }
 
         /// <summary>
@@ -271,7 +271,7 @@ namespace LH_WelviNor_Main
         /// <param name="e"></param>
         private void CheckBox_Check_Lc(object sender, RoutedEventArgs e)
         {
-            Check_Condition(17);
+            Check_Condition((int)ENUM_APP.MEASURE_ITEM_OUT.LC);
         }
 
         /// <summary>
@@ -281,7 +281,7 @@ namespace LH_WelviNor_Main
         /// <param name="e"></param>
         private void CheckBox_Check_Ca(object sender, RoutedEventArgs e)
         {
-            Check_Condition(18);
+            Check_Condition((int)ENUM_APP.MEASURE_ITEM_OUT.CA);
         }
 
         /// <summary>
@@ -319,7 +319,7 @@ namespace LH_WelviNor_Main
         private void Clear_Slide()
         {
             // Only bit 4 is cleared, so the date filter's bit 0 is left as it is.
-            m_config.slide &= ~(1 << 4);
+            m_config.slide &= ~(1 << (int)ENUM_SLIDE.ITEM);
         }
 
         /// <summary>
@@ -391,8 +391,8 @@ namespace LH_WelviNor_Main
         {
             // The slide state, and with it the filter flag, is restored from bit 4 of the shared
             // mask.
-            bool code = Convert.ToBoolean(m_config.slide & (1 << 4));  // FILTER ROW 0 ~ 15
-            m_slide[4].onoff = code;
+            bool code = Convert.ToBoolean(m_config.slide & (1 << (int)ENUM_SLIDE.ITEM));  // FILTER ROW 0 ~ 15
+            m_slide[(int)ENUM_SLIDE.ITEM].onoff = code;
             Slide_Control_User(code);
         }
 
@@ -414,7 +414,7 @@ namespace LH_WelviNor_Main
         private void Init_Check_Data()
         {
             // Each item box is set from its own bit, so box i shows bit i of the mask.
-            for (int i = 0; i < 19; i++)
+            for (int i = 0; i < (int)ENUM_APP.MEASURE_ITEM_OUT.TOTAL; i++)
                 m_check_i[i].onoff = Convert.ToBoolean(m_config.item & (1 << i));
         }
 
@@ -451,9 +451,9 @@ namespace LH_WelviNor_Main
 
             for (i = 0; i < (int)ENUM_CHECKBOX_A.TOTAL; i++)
                 m_check_a[i].text = m_config.dt.Rows[TARGET_C[i]][m_config.lang].ToString();
-            for (i = 0; i < 19; i++)
+            for (i = 0; i < (int)ENUM_APP.MEASURE_ITEM_OUT.TOTAL; i++)
                 m_check_i[i].text = m_const.STRING_ITEM[i];
-            m_slide[4].text = "ON";
+            m_slide[(int)ENUM_SLIDE.ITEM].text = "ON";
         }
 
         /// <summary>
@@ -474,25 +474,25 @@ namespace LH_WelviNor_Main
             m_textblock[(int)ENUM_TEXTBLOCK.FILTER_ENABLE] = TextBlock_Enable;
             m_textblock[(int)ENUM_TEXTBLOCK.MEAS_ITEM] = TextBlock_Item;
             m_check_a[(int)ENUM_CHECKBOX_A.ALL_SELECT] = CheckBox_All;
-            m_check_i[0] = CheckBox_Z;
-            m_check_i[1] = CheckBox_ZP;
-            m_check_i[2] = CheckBox_D;
-            m_check_i[3] = CheckBox_W;
-            m_check_i[4] = CheckBox_ZL;
-            m_check_i[5] = CheckBox_ZS;
-            m_check_i[6] = CheckBox_ZD;
-            m_check_i[7] = CheckBox_A;
-            m_check_i[8] = CheckBox_ZA;
-            m_check_i[9] = CheckBox_XA;
-            m_check_i[10] = CheckBox_VT;
-            m_check_i[11] = CheckBox_F;
-            m_check_i[12] = CheckBox_N;
-            m_check_i[13] = CheckBox_X;
-            m_check_i[14] = CheckBox_XD;
-            m_check_i[15] = CheckBox_ZDD;
-            m_check_i[16] = CheckBox_L;
-            m_check_i[17] = CheckBox_LC;
-            m_check_i[18] = CheckBox_CA;
+            m_check_i[(int)ENUM_APP.MEASURE_ITEM_OUT.Z] = CheckBox_Z;
+            m_check_i[(int)ENUM_APP.MEASURE_ITEM_OUT.ZP] = CheckBox_ZP;
+            m_check_i[(int)ENUM_APP.MEASURE_ITEM_OUT.D] = CheckBox_D;
+            m_check_i[(int)ENUM_APP.MEASURE_ITEM_OUT.W] = CheckBox_W;
+            m_check_i[(int)ENUM_APP.MEASURE_ITEM_OUT.ZL] = CheckBox_ZL;
+            m_check_i[(int)ENUM_APP.MEASURE_ITEM_OUT.ZS] = CheckBox_ZS;
+            m_check_i[(int)ENUM_APP.MEASURE_ITEM_OUT.ZD] = CheckBox_ZD;
+            m_check_i[(int)ENUM_APP.MEASURE_ITEM_OUT.A] = CheckBox_A;
+            m_check_i[(int)ENUM_APP.MEASURE_ITEM_OUT.ZA] = CheckBox_ZA;
+            m_check_i[(int)ENUM_APP.MEASURE_ITEM_OUT.XA] = CheckBox_XA;
+            m_check_i[(int)ENUM_APP.MEASURE_ITEM_OUT.VT] = CheckBox_VT;
+            m_check_i[(int)ENUM_APP.MEASURE_ITEM_OUT.F] = CheckBox_F;
+            m_check_i[(int)ENUM_APP.MEASURE_ITEM_OUT.N] = CheckBox_N;
+            m_check_i[(int)ENUM_APP.MEASURE_ITEM_OUT.X] = CheckBox_X;
+            m_check_i[(int)ENUM_APP.MEASURE_ITEM_OUT.XD] = CheckBox_XD;
+            m_check_i[(int)ENUM_APP.MEASURE_ITEM_OUT.ZDD] = CheckBox_ZDD;
+            m_check_i[(int)ENUM_APP.MEASURE_ITEM_OUT.L] = CheckBox_L;
+            m_check_i[(int)ENUM_APP.MEASURE_ITEM_OUT.LC] = CheckBox_LC;
+            m_check_i[(int)ENUM_APP.MEASURE_ITEM_OUT.CA] = CheckBox_CA;
         }
 
         /// <summary>
@@ -502,7 +502,7 @@ namespace LH_WelviNor_Main
         {
             // m_slide is owned by the caller, and this puts the slide into slot 4 again on every
             // Update.
-            m_slide[4] = TextBlockSlide_Onoff;
+            m_slide[(int)ENUM_SLIDE.ITEM] = TextBlockSlide_Onoff;
         }
 
         /// <summary>

@@ -107,7 +107,7 @@ namespace LH_WelviNor_Main
             int list = (int) ENUM_LIST.NULL;
 
             Conv conv = new Conv();
-            conv.Set_Ptr_Int( m_textbox[index], (void*) ( &list ), -int.MaxValue, int.MaxValue, 4 );
+            conv.Set_Ptr_Int( m_textbox[index], (void*) ( &list ), -int.MaxValue, int.MaxValue, (int) ENUM_ARITH.INT );
             m_config.list[index] = list;
         }
 

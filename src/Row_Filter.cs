@@ -25,7 +25,7 @@ namespace LH_WelviNor_Main
         public bool Keep(RESULT_BASE r)
         {
             if (On(ENUM_SLIDE.DATE) &&
-                (r.r_date_time < m_date[(int)ENUM_LIST.START] || r.r_date_time > m_date[(int)ENUM_LIST.END])) return false;
+                (r.r_date_time < m_date[(int)ENUM_APP.FILTER_ROW_ELEM_DATE.START] || r.r_date_time > m_date[(int)ENUM_APP.FILTER_ROW_ELEM_DATE.END])) return false;
             if (On(ENUM_SLIDE.LIST) &&
                 (Out(r.r_no < m_list[(int)ENUM_LIST.START], m_list[(int)ENUM_LIST.START]) ||
                  Out(r.r_no > m_list[(int)ENUM_LIST.END], m_list[(int)ENUM_LIST.END]))) return false;

@@ -69,7 +69,7 @@ namespace LH_WelviNor_Main.Tests
             Assert.False(f.Keep(ROW));
 
             f = Filter(ENUM_SLIDE.ITEM);
-            f.m_item = 1 << 18;
+            f.m_item = 1 << (int)ENUM_APP.MEASURE_ITEM_OUT.CA;
             Assert.True(f.Keep(ROW));
             f.m_item = 0;
             Assert.False(f.Keep(ROW));
