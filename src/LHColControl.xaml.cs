@@ -178,7 +178,7 @@ namespace LH_WelviNor_Main
         {
             // All is shown on only when every one of the 13 bits is set. Extra bits above bit 12
             // would keep it off.
-            CheckBox_All.onoff = ((m_col == ENUM_APP.RESULT_F_COL_FULL) ? true : false);
+            CheckBox_All.onoff = (m_col == ENUM_APP.RESULT_F_COL_FULL);
         }
 
         private void Init_Pre()

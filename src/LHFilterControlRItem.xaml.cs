@@ -425,7 +425,7 @@ namespace LH_WelviNor_Main
         {
             // This compares the whole mask with 0x7FFFF, so the box is checked only when all of
             // bits 0 to 18 are set.
-            CheckBox_All.onoff = (m_config.item == 0x7FFFF) ? true : false;
+            CheckBox_All.onoff = (m_config.item == 0x7FFFF);
         }
 
         /// <summary>

@@ -163,7 +163,7 @@ namespace LH_WelviNor_Main
 
         private void Init_Check_All()
         {
-            m_check_a[(int) ENUM_CHECKBOX.ALL_SELECT].onoff = ( m_config.judge == (int) COND_FILTER_JUDGE_ON.ALL ) ? true : false;
+            m_check_a[(int) ENUM_CHECKBOX.ALL_SELECT].onoff = ( m_config.judge == (int) COND_FILTER_JUDGE_ON.ALL );
         }
 
         private void Init_Pre()

@@ -315,7 +315,7 @@ namespace LH_WelviNor_Main
 
         private void Init_Check_All()
         {
-            m_check_a[(int) ENUM_CHECKBOX_A.ALL_SELECT].onoff = ( m_config.type == (int) COND_FILTER_TYPE_ON.ALL ) ? true : false;
+            m_check_a[(int) ENUM_CHECKBOX_A.ALL_SELECT].onoff = ( m_config.type == (int) COND_FILTER_TYPE_ON.ALL );
         }
 
         private void Init_Pre()

@@ -200,7 +200,7 @@ namespace LH_WelviNor_Main
                 DataGrid_N.Columns[ii].Visibility = Convert.ToBoolean(col & (1 << ii)) ? Visibility.Visible : Visibility.Hidden;
             }
             // The print checkbox column follows mode alone, whatever bit 0 of col says.
-            DataGrid_N.Columns[0].Visibility = (mode == true) ? Visibility.Visible : Visibility.Hidden;
+            DataGrid_N.Columns[0].Visibility = mode ? Visibility.Visible : Visibility.Hidden;
         }
 
         private void Data_DataContext(System.Collections.ObjectModel.ObservableCollection<RESULT_GRID> grid)

@@ -56,7 +56,7 @@ namespace LH_WelviNor_Main
             str_res.str = m_main.m_config_app.res.file.res;
 
             // A true result ends here and keeps the previously saved path.
-            if (Convert.ToBoolean(m_main.Open_FileDialog(str_res, restext)))
+            if (m_main.Open_FileDialog(str_res, restext))
             {
                 return;
             }
