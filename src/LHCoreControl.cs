@@ -17,7 +17,7 @@ namespace LH_WelviNor_Main
         /// Passed with m_button to Button_Change_Language; holds one entry for the single RETURN
         /// slot.
         /// </summary>
-        int[] TARGET = new int[] { 9 };
+        int[] TARGET = new int[] { (int)LANGUAGE_DATA_APP.LANG_RETURN };
         U_ButtonBoxT[] m_button = new U_ButtonBoxT[(int)ENUM_BUTTON.TOTAL];
         /// <summary>
         /// Evaluated during construction. The application's main window must already be a
@@ -51,9 +51,9 @@ namespace LH_WelviNor_Main
         private void Set_Return()
         {
             m_main.Delete_Vtf();
-            m_main.Visibility_Res(1);
-            m_main.Visibility_Rep(1);
-            m_main.Change_Grid_Report(4, 0, 2);
+            m_main.Visibility_Res((int)ENUM_APP.MODE_RES.LIST);
+            m_main.Visibility_Rep((int)ENUM_APP.MODE_REP.RES);
+            m_main.Change_Grid_Report((int)MainWindow.ENUM_REPORT.APP, 0, MainWindow.TARGET_REPORT);
         }
 
         private void Init_Pre()

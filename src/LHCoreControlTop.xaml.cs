@@ -21,7 +21,7 @@ namespace LH_WelviNor_Main
         };
         // DB TARGET
         private int[] TARGET = new int[] {
-                172// Report DB 아이디 :172 :Report Generation
+                (int)LANGUAGE_DATA_APP.LANG_REPORT // Report DB 아이디 :172 :Report Generation
             };
 
         // 버튼 타입
@@ -75,9 +75,7 @@ namespace LH_WelviNor_Main
         /// </summary>
         private void Report()
         {
-            // Visibility_Rep decides what the value 2 selects; this control only passes it
-            // through.
-            m_main.Visibility_Rep(2);
+            m_main.Visibility_Rep((int)ENUM_APP.MODE_REP.REP);
         }
 
         /// <summary>

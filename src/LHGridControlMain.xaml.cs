@@ -54,15 +54,19 @@ namespace
         // Param
         //------------------------------------------------
         private int[] TARGET_B = new int[(int)ENUM_BUTTON.TOTAL] {
-            172,174,175,
+            (int)LANGUAGE_DATA_APP.LANG_REPORT, (int)LANGUAGE_DATA_APP.LANG_FILTER, (int)LANGUAGE_DATA_APP.LANG_VIEW_ITEM,
         };
 
         private int[] TARGET_G_P = new int[(int)ENUM_GRID_P.TOTAL] {
-            156,160,164,
+            (int)LANGUAGE_DATA_APP.LANG_RES_COL_PRINT, (int)LANGUAGE_DATA_APP.LANG_RES_COL_TYPE, (int)LANGUAGE_DATA_APP.LANG_RES_COL_JUDGE,
         };
 
         private int[] TARGET_G_T = new int[(int)ENUM_GRID_T.TOTAL] {
-            157,171,159,158,161,162,163,165,166,167,168,169,170,
+            (int)LANGUAGE_DATA_APP.LANG_RES_COL_NO, (int)LANGUAGE_DATA_APP.LANG_RES_COL_DATE, (int)LANGUAGE_DATA_APP.LANG_RES_COL_LABEL,
+            (int)LANGUAGE_DATA_APP.LANG_RES_COL_ABS, (int)LANGUAGE_DATA_APP.LANG_RES_COL_ITEM, (int)LANGUAGE_DATA_APP.LANG_RES_COL_VALUE,
+            (int)LANGUAGE_DATA_APP.LANG_RES_COL_UNIT, (int)LANGUAGE_DATA_APP.LANG_RES_COL_DESIGN, (int)LANGUAGE_DATA_APP.LANG_RES_COL_TOL_UP,
+            (int)LANGUAGE_DATA_APP.LANG_RES_COL_TOL_DOWN, (int)LANGUAGE_DATA_APP.LANG_RES_COL_TOL_DIFF, (int)LANGUAGE_DATA_APP.LANG_RES_COL_LIMIT_UP,
+            (int)LANGUAGE_DATA_APP.LANG_RES_COL_LIMIT_DOWN,
         };
 
         private int[,] ID = new int[,] {
@@ -194,7 +198,7 @@ namespace
         private unsafe void Set_FilterR()
         {
             string lang = m_main.DB_LANG_COL[m_main.m_config_app.app.lang.app];
-            DataTable dt = m_main.m_dt[0];
+            DataTable dt = m_main.m_dt[(int)DATABASE.APP];
             int mode = m_main.m_config_app.filter.row.sel;
             int filter_on = m_main.m_config_app.filter.row.slide;
             int judge_on = m_main.m_config_app.filter.row.judge.judge;
@@ -218,7 +222,10 @@ namespace
             m_main.m_config_app.filter.row.judge.judge = judge_on;
             m_main.m_config_app.filter.row.type.type = type_on;
             m_main.m_config_app.filter.row.item.item = item_on;
-            m_main.Change_Grid_Report_All(2, (1 << 0) | (1 << 1) | (1 << 2) | (1 << 3) | (1 << 4), 3);
+            m_main.Change_Grid_Report_All(2,
+                (1 << (int)ENUM_APP.MEASURE_MODE.SIM) | (1 << (int)ENUM_APP.MEASURE_MODE.ADV) | (1 << (int)ENUM_APP.MEASURE_MODE.D) |
+                (1 << (int)ENUM_APP.MEASURE_MODE.PRO) | (1 << (int)ENUM_APP.MEASURE_MODE.FILE),
+                MainWindow.TARGET_GRID | MainWindow.TARGET_REPORT);
             Update_Filter_Mark();
         }
 
@@ -240,19 +247,19 @@ namespace
 
             m_main.m_config_app.filter.col.res = item;
             m_main.Change_App_Filter();
-            m_main.Change_Grid_Report_All(4, 0, (1 << 0));
+            m_main.Change_Grid_Report_All((int)MainWindow.ENUM_REPORT.APP, 0, MainWindow.TARGET_GRID);
         }
 
         private void Set_Report()
         {
             Change_Meas_Cond_Pos();
-            if ((Convert.ToBoolean(m_main.m_rep_meas.top.slide & (1 << 1)) && (m_main.m_rep_meas.other.make == 0)) ||
+            if ((Convert.ToBoolean(m_main.m_rep_meas.top.slide & (1 << (int)ENUM_APP.REPORT_TOP_F.MAKE)) && (m_main.m_rep_meas.other.make == (int)LH_WelviNor_Constant.CONST_MAKE.ITEM_NOW)) ||
                 Setting_Check())
             {
                 Setting_Save();
-                m_main.Change_Grid_Report_All(4, 0, (1 << 1));
+                m_main.Change_Grid_Report_All((int)MainWindow.ENUM_REPORT.APP, 0, MainWindow.TARGET_REPORT);
             }
-            m_main.Visibility_Rep((1 << 1));
+            m_main.Visibility_Rep((int)ENUM_APP.MODE_REP.REP);
         }
 
         private void Set_Core()
@@ -314,27 +321,27 @@ namespace
         //------------------------------------------------
         private void Init_Controls()
         {
-            m_button[0] = Button_Report;
-            m_button[1] = Button_FilterR;
-            m_button[2] = Button_FilterC;
+            m_button[(int)ENUM_BUTTON.REPORT] = Button_Report;
+            m_button[(int)ENUM_BUTTON.FILTER_R] = Button_FilterR;
+            m_button[(int)ENUM_BUTTON.FILTER_C] = Button_FilterC;
 
-            m_grid_p[0] = LHGridSub.Grid_Print;
-            m_grid_p[1] = LHGridSub.Grid_Type;
-            m_grid_p[2] = LHGridSub.Grid_Judge;
+            m_grid_p[(int)ENUM_GRID_P.RES_COL_PRINT] = LHGridSub.Grid_Print;
+            m_grid_p[(int)ENUM_GRID_P.RES_COL_TYPE] = LHGridSub.Grid_Type;
+            m_grid_p[(int)ENUM_GRID_P.RES_COL_JUDGE] = LHGridSub.Grid_Judge;
 
-            m_grid_t[0] = LHGridSub.Grid_No;
-            m_grid_t[1] = LHGridSub.Grid_Date;
-            m_grid_t[2] = LHGridSub.Grid_Label;
-            m_grid_t[3] = LHGridSub.Grid_Abs;
-            m_grid_t[4] = LHGridSub.Grid_Item;
-            m_grid_t[5] = LHGridSub.Grid_Value;
-            m_grid_t[6] = LHGridSub.Grid_Unit;
-            m_grid_t[7] = LHGridSub.Grid_Design;
-            m_grid_t[8] = LHGridSub.Grid_Tol_Up;
-            m_grid_t[9] = LHGridSub.Grid_Tol_Down;
-            m_grid_t[10] = LHGridSub.Grid_Diff;
-            m_grid_t[11] = LHGridSub.Grid_Limit_Up;
-            m_grid_t[12] = LHGridSub.Grid_Limit_Down;
+            m_grid_t[(int)ENUM_GRID_T.RES_COL_NO] = LHGridSub.Grid_No;
+            m_grid_t[(int)ENUM_GRID_T.RES_COL_DATE] = LHGridSub.Grid_Date;
+            m_grid_t[(int)ENUM_GRID_T.RES_COL_LABEL] = LHGridSub.Grid_Label;
+            m_grid_t[(int)ENUM_GRID_T.RES_COL_ABS] = LHGridSub.Grid_Abs;
+            m_grid_t[(int)ENUM_GRID_T.RES_COL_ITEM] = LHGridSub.Grid_Item;
+            m_grid_t[(int)ENUM_GRID_T.RES_COL_VALUE] = LHGridSub.Grid_Value;
+            m_grid_t[(int)ENUM_GRID_T.RES_COL_UNIT] = LHGridSub.Grid_Unit;
+            m_grid_t[(int)ENUM_GRID_T.RES_COL_DESIGN] = LHGridSub.Grid_Design;
+            m_grid_t[(int)ENUM_GRID_T.RES_COL_TOL_UP] = LHGridSub.Grid_Tol_Up;
+            m_grid_t[(int)ENUM_GRID_T.RES_COL_TOL_DOWN] = LHGridSub.Grid_Tol_Down;
+            m_grid_t[(int)ENUM_GRID_T.RES_COL_TOL_DIFF] = LHGridSub.Grid_Diff;
+            m_grid_t[(int)ENUM_GRID_T.RES_COL_LIMIT_UP] = LHGridSub.Grid_Limit_Up;
+            m_grid_t[(int)ENUM_GRID_T.RES_COL_LIMIT_DOWN] = LHGridSub.Grid_Limit_Down;
         }
     }
 }

@@ -41,22 +41,21 @@ namespace LH_WelviNor_Main
         private void Init_Language()
         {
             int idx;
-            // Index 0 is DATABASE.APP, the application text table.
-            DataTable dt = m_main.m_dt[0];
+            DataTable dt = m_main.m_dt[(int)DATABASE.APP];
             string lang = m_main.DB_LANG_COL[m_main.m_config_app.app.lang.app];
 
             string str_full_file = dt.Rows[(int)LANGUAGE_DATA_APP.LANG_RES_LABEL][lang].ToString() + ":";
             string str_full_comment = dt.Rows[(int)LANGUAGE_DATA_APP.LANG_RES_COMMENT][lang].ToString() + ":";
             // Types 1, 2 and 3 are shown for v_file 0, 1 and 2 respectively.
-            string str_file_type_1 = dt.Rows[28][lang].ToString();
-            string str_file_type_2 = dt.Rows[26][lang].ToString();
-            string str_file_type_3 = dt.Rows[27][lang].ToString();
+            string str_file_type_1 = dt.Rows[(int)LANGUAGE_DATA_APP.LANG_MEAS_S_D][lang].ToString();
+            string str_file_type_2 = dt.Rows[(int)LANGUAGE_DATA_APP.LANG_MEAS_2D][lang].ToString();
+            string str_file_type_3 = dt.Rows[(int)LANGUAGE_DATA_APP.LANG_MEAS_PROG][lang].ToString();
 
             for (idx = 0; idx < (int)ENUM_TEXTBLOCK.TOTAL; idx++) m_textblock[idx].Text = dt.Rows[TARGET[idx]][lang].ToString() + ":";
 
             // The captions above are refreshed even when there is no data. In that case the data
             // fields keep their earlier text.
-            if (m_main.m_data_info[4] == null) return;
+            if (m_main.m_data_info[(int)ENUM_APP.MEASURE_MODE.FILE] == null) return;
 
             if (null != m_main.m_config_app.res.file.res)
             {
@@ -80,17 +79,17 @@ namespace LH_WelviNor_Main
             // Any other v_file value leaves the type text and both captions unchanged.
             switch (m_main.m_user_control.v_file)
             {
-                case 0:
+                case (int)ENUM_APP.FILE_MEAS.S_A:
                     list_type_d.Text = str_file_type_1;
                     list_label_t.Text = "";
                     list_comment_t.Text = "";
                     break;
-                case 1:
+                case (int)ENUM_APP.FILE_MEAS.D:
                     list_type_d.Text = str_file_type_2;
                     list_label_t.Text = str_full_file;
                     list_comment_t.Text = "";
                     break;
-                case 2:
+                case (int)ENUM_APP.FILE_MEAS.PRO:
                     list_type_d.Text = str_file_type_3;
                     list_label_t.Text = str_full_file;
                     list_comment_t.Text = str_full_comment;

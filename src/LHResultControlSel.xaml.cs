@@ -10,7 +10,7 @@ namespace LH_WelviNor_Main {
         #region プリミティブ
         //表示コントロールのID
         private int[] TARGET = new int[] {
-            149     //結果分析条件
+            (int)LANGUAGE_DATA_APP.LANG_RES_PROG_SEL     //結果分析条件
         };
         #endregion
         //表示コントロールの列挙子
@@ -26,15 +26,15 @@ namespace LH_WelviNor_Main {
         }
 
         //表示コントロール
-        private ComboBox[] m_combo = new ComboBox[1];
+        private ComboBox[] m_combo = new ComboBox[(int)ENUM_COMBO.TOTAL];
         /// <summary>
         /// Both arrays hold one control per enum entry, indexed by ENUM_COMBO and ENUM_TEXTBLOCK.
         /// m_textblock and TARGET both have exactly one entry.
         /// </summary>
-        private TextBlock[] m_textblock = new TextBlock[1];
+        private TextBlock[] m_textblock = new TextBlock[(int)ENUM_TEXTBLOCK.TOTAL];
 
         //登録データ
-        private ObservableCollection<COMBO_DATA>[] m_data = new ObservableCollection<COMBO_DATA>[1];
+        private ObservableCollection<COMBO_DATA>[] m_data = new ObservableCollection<COMBO_DATA>[(int)ENUM_COMBO.TOTAL];
 
         //メインクラスのインスタンス
         private MainWindow m_main = (MainWindow)System.Windows.Application.Current.MainWindow;
@@ -135,7 +135,7 @@ namespace LH_WelviNor_Main {
             if (m_main.m_data_info[index][i_temp] == null) m_main.Sel_Info_Data_Load_Pro(true);
 
             //グリッドレポートへ表示
-            m_main.Change_Grid_Report_All(1, 1 << index, 3);
+            m_main.Change_Grid_Report_All(1, 1 << index, MainWindow.TARGET_GRID | MainWindow.TARGET_REPORT);
         }
 
         //初期化
