@@ -24,8 +24,7 @@ namespace LH_WelviNor_Main
     public enum LANGUAGE_DATA_APP
     {
         /// <summary>
-        /// LANG_OK is row 0. Raw row numbers used in the result screens (5, 26 to 28, 145 to 150)
-        /// bypass this enum, so they do not follow any reordering here.
+        /// LANG_OK is row 0.
         /// </summary>
         LANG_OK, LANG_CANCEL, LANG_ARI, LANG_NON,
         LANG_ALL_SELECT, LANG_READ_FILE, LANG_FILTER_ENABLE, 
@@ -226,8 +225,7 @@ namespace LH_WelviNor_Main
     public enum DATABASE
     {
         /// <summary>
-        /// The order matches the m_dt slots: APP is 0, which is why LHResultControlFileCon reads
-        /// the app texts from m_dt[0]. TOTAL is 4.
+        /// The order matches the m_dt slots: APP is 0. TOTAL is 4.
         /// </summary>
         APP, REP, PRINT, DEFAULT, TOTAL       // ０オリジン補正済
     };
@@ -269,7 +267,7 @@ namespace LH_WelviNor_Main
     };
 
     /// <summary>
-    /// Sizes in bytes of the value Combo.Set_Id writes through its pointer.
+    /// Sizes in bytes of the value behind the pointers that Combo.Set_Id and Conv take.
     /// </summary>
     public enum ENUM_ARITH { INT = sizeof(int) };
 
