@@ -26,7 +26,12 @@ namespace LH_WelviNor_Main
         /// One entry per section in enum order, passed with the boxes for language lookup; keep its
         /// length equal to TOTAL.
         /// </summary>
-        private int[] TARGET = new int[] { 212, 213, 214, 215, 216, 217 };
+        private int[] TARGET = new int[]
+        {
+            (int)LANGUAGE_DATA_APP.LANG_REP_PRINT_SET, (int)LANGUAGE_DATA_APP.LANG_REP_PAPER_SET,
+            (int)LANGUAGE_DATA_APP.LANG_REP_PAGE_HEAD, (int)LANGUAGE_DATA_APP.LANG_REP_PAGE_TOP,
+            (int)LANGUAGE_DATA_APP.LANG_REP_LIST_ITEM, (int)LANGUAGE_DATA_APP.LANG_REP_LIST_SEL,
+        };
         public REPORT_CONTROL m_report_control = new REPORT_CONTROL();
         private C_AcordionBox[] m_acordion = new C_AcordionBox[(int)ENUM_ACORDION.TOTAL];
         private MainWindow m_main = (MainWindow)System.Windows.Application.Current.MainWindow;

@@ -12,11 +12,15 @@ namespace LH_WelviNor_Main
 		public REPORT_CONTROL m_report_control;
 
 		// 切り替えリスト //
-		private int[,] TARGET_R = new int[,] { { 231, 232 } };
+		private int[,] TARGET_R = new int[,] { { (int)LANGUAGE_DATA_APP.LANG_REP_LOGO, (int)LANGUAGE_DATA_APP.LANG_REP_USER_IMAGE } };
 		/// <summary>
 		/// TARGET_S has one text row for each ENUM_SLIDE value, in the same order.
 		/// </summary>
-		private int[] TARGET_S = new int[] { 230, 233, 234, 235 };
+		private int[] TARGET_S = new int[]
+		{
+			(int)LANGUAGE_DATA_APP.LANG_REP_HEAD_IMAGE, (int)LANGUAGE_DATA_APP.LANG_REP_NO,
+			(int)LANGUAGE_DATA_APP.LANG_REP_PAGE_NO, (int)LANGUAGE_DATA_APP.LANG_REP_FOOT,
+		};
 
 		// テキスト処理 //
 		private int m_paste = 0;
@@ -233,9 +237,9 @@ namespace LH_WelviNor_Main
 		{
 			// ダイアログを開くフィルター設定 //
 			string lang = m_main.DB_LANG_COL[m_main.m_config_app.app.lang.app];
-			// Rows 287 and 288 hold the filter captions in the current language column.
-			string png = m_main.m_dt[0].Rows[288][lang].ToString();
-			string all = m_main.m_dt[0].Rows[287][lang].ToString();
+			// LANG_FILE_IMAGE and LANG_FILE_ALL hold the filter captions in the current language column.
+			string png = m_main.m_dt[(int)DATABASE.APP].Rows[(int)LANGUAGE_DATA_APP.LANG_FILE_IMAGE][lang].ToString();
+			string all = m_main.m_dt[(int)DATABASE.APP].Rows[(int)LANGUAGE_DATA_APP.LANG_FILE_ALL][lang].ToString();
 
 			// 設定 //
 			string filter = png + " |*.png|" + png + " |*.jpg|" + png + " |*.bmp|" + all + " |*.*";
@@ -351,7 +355,7 @@ namespace LH_WelviNor_Main
 		{
 			// テキストボックス設定 //
 			m_main.Radio_Change_Language(m_radio, TARGET_R);
-			m_main.Slide_Change_Language(m_slide, TARGET_S, 0);
+			m_main.Slide_Change_Language(m_slide, TARGET_S, (int)DATABASE.APP);
 		}
 
 		// テキストボックスのプレビュー onオンリー //

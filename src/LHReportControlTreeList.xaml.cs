@@ -10,7 +10,7 @@ namespace LH_WelviNor_Main
 		public REPORT_CONTROL m_report_control;
 
 		// 切り替えリスト //
-		private int[] TARGET = new int[] { 238 };
+		private int[] TARGET = new int[] { (int)LANGUAGE_DATA_APP.LANG_REP_SAME_APP };
 
 		// コントロール //
 		private C_TextBlockSlide[] m_slide = new C_TextBlockSlide[(int)ENUM_SLIDE.TOTAL];
@@ -107,7 +107,7 @@ namespace LH_WelviNor_Main
 		private void Init_Language()
 		{
 			// テキストボックス設定 //
-			m_main.Slide_Change_Language(m_slide, TARGET, 0);
+			m_main.Slide_Change_Language(m_slide, TARGET, (int)DATABASE.APP);
 		}
 
 		// コントロールの初期化 //

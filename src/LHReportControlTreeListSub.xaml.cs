@@ -19,12 +19,19 @@ namespace LH_WelviNor_Main
         private int[] TARGET_A = { 4 };
 
         // CHECK BOXES
-        private int[] TARGET_CA = { 4 };
+        private int[] TARGET_CA = { (int)LANGUAGE_DATA_APP.LANG_ALL_SELECT };
         /// <summary>
         /// Parallel to m_check_c: entry i is the text index for box i, so both arrays must keep
         /// length 14 and the same order.
         /// </summary>
-        private int[] TARGET_CC = { 268, 269, 281, 272, 271, 270, 273, 274, 275, 276, 277, 278, 279, 280 };
+        private int[] TARGET_CC =
+        {
+            (int)LANGUAGE_DATA_APP.LANG_LHCOL_SERIAL, (int)LANGUAGE_DATA_APP.LANG_LHCOL_NO, (int)LANGUAGE_DATA_APP.LANG_LHCOL_DATE,
+            (int)LANGUAGE_DATA_APP.LANG_LHCOL_TYPE, (int)LANGUAGE_DATA_APP.LANG_LHCOL_LABEL, (int)LANGUAGE_DATA_APP.LANG_LHCOL_ABS,
+            (int)LANGUAGE_DATA_APP.LANG_LHCOL_ITEM, (int)LANGUAGE_DATA_APP.LANG_LHCOL_VALUE, (int)LANGUAGE_DATA_APP.LANG_LHCOL_UNIT,
+            (int)LANGUAGE_DATA_APP.LANG_LHCOL_JUDGE, (int)LANGUAGE_DATA_APP.LANG_LHCOL_DESIGN, (int)LANGUAGE_DATA_APP.LANG_LHCOL_TOL,
+            (int)LANGUAGE_DATA_APP.LANG_LHCOL_DIFF, (int)LANGUAGE_DATA_APP.LANG_LHCOL_LIMIT,
+        };
 
         public REPORT_CONTROL m_report_control;
 

@@ -130,18 +130,24 @@ namespace LH_WelviNor_Main
         //-------------------------
         private int[] TARGET_T = new int[2]
         {
-            220, 221,
+            (int)LANGUAGE_DATA_APP.LANG_REP_DIR, (int)LANGUAGE_DATA_APP.LANG_REP_SIZE,
         };
         //--------------------------
         private int[] TARGET_B = new int[1]
         {
-            17,
+            (int)LANGUAGE_DATA_APP.LANG_RESET,
         };
         //-------------------------
         private int[] TARGET_U = new int[22]
         {
-            222, 223, 224, 225, 226, 227,228, 229,
-            268, 269, 281, 272, 271, 270, 273, 274, 275, 276, 277, 278, 279, 280,
+            (int)LANGUAGE_DATA_APP.LANG_REP_UP, (int)LANGUAGE_DATA_APP.LANG_REP_DOWN, (int)LANGUAGE_DATA_APP.LANG_REP_LEFT,
+            (int)LANGUAGE_DATA_APP.LANG_REP_TITLE, (int)LANGUAGE_DATA_APP.LANG_REP_HEIGHT_O, (int)LANGUAGE_DATA_APP.LANG_REP_HEIGHT_R,
+            (int)LANGUAGE_DATA_APP.LANG_REP_WIDTH_T, (int)LANGUAGE_DATA_APP.LANG_REP_WIDTH_D,
+            (int)LANGUAGE_DATA_APP.LANG_LHCOL_SERIAL, (int)LANGUAGE_DATA_APP.LANG_LHCOL_NO, (int)LANGUAGE_DATA_APP.LANG_LHCOL_DATE,
+            (int)LANGUAGE_DATA_APP.LANG_LHCOL_TYPE, (int)LANGUAGE_DATA_APP.LANG_LHCOL_LABEL, (int)LANGUAGE_DATA_APP.LANG_LHCOL_ABS,
+            (int)LANGUAGE_DATA_APP.LANG_LHCOL_ITEM, (int)LANGUAGE_DATA_APP.LANG_LHCOL_VALUE, (int)LANGUAGE_DATA_APP.LANG_LHCOL_UNIT,
+            (int)LANGUAGE_DATA_APP.LANG_LHCOL_JUDGE, (int)LANGUAGE_DATA_APP.LANG_LHCOL_DESIGN, (int)LANGUAGE_DATA_APP.LANG_LHCOL_TOL,
+            (int)LANGUAGE_DATA_APP.LANG_LHCOL_DIFF, (int)LANGUAGE_DATA_APP.LANG_LHCOL_LIMIT,
         };
         //---------------------------
         private int[] INTERVAL_ADD = new int[2]
@@ -151,7 +157,7 @@ namespace LH_WelviNor_Main
         //--------------------------
         private int[] COMBO_CONT_DIR = new int[]
         {
-            284, 285,
+            (int)LANGUAGE_DATA_APP.LANG_DIR_VERT, (int)LANGUAGE_DATA_APP.LANG_DIR_HOL,
         };
         //------------------------
         public string[] LANG_PAPER_MEDIA = new string[]
@@ -1162,9 +1168,9 @@ namespace LH_WelviNor_Main
         private void Init_Language_Lang()
         {
             //---------pre
-            DataTable m_dt_lang = m_main.m_dt[0];
-            // m_col is the column of m_dt[0] for the app language. TARGET_B and TARGET_T give the
-            // row for each control, in the order of their enums.
+            DataTable m_dt_lang = m_main.m_dt[(int)DATABASE.APP];
+            // m_col is the column of the APP table for the app language. TARGET_B and TARGET_T give
+            // the row for each control, in the order of their enums.
             string m_col = m_main.DB_LANG_COL[m_main.m_config_app.app.lang.app];
             //---------change       
             for (int i = 0; i < (int)ENUM_BUTTON.TOTAL; i++)
@@ -1177,7 +1183,7 @@ namespace LH_WelviNor_Main
         {
             //---------pre
             STRUCT_APP.CONFIG_APP_APP_UNIT m_unit = m_main.m_config_app.app.unit;
-            DataTable m_dt_lang = m_main.m_dt[0];
+            DataTable m_dt_lang = m_main.m_dt[(int)DATABASE.APP];
             string m_col = m_main.DB_LANG_COL[m_main.m_config_app.app.lang.app];
             // Every unit label gets the current measurement unit in parentheses. For example, if
             // Get_Str_Meas_Unit_Con returns "mm", a row text "Top" becomes "Top(mm)". Each label

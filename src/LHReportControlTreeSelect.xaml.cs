@@ -7,10 +7,10 @@ namespace LH_WelviNor_Main
 	public partial class LHReportControlTreeSelect : System.Windows.Controls.UserControl
 	{
 		// テキストブロック切り替えリスト //
-		private int[] TARGET_T = new int[] { 239 };
+		private int[] TARGET_T = new int[] { (int)LANGUAGE_DATA_APP.LANG_REP_SEL };
 
 		// ボタン切り替えリスト //
-		private int[] TARGET_B = new int[] { 239 };
+		private int[] TARGET_B = new int[] { (int)LANGUAGE_DATA_APP.LANG_REP_SEL };
 
 		// コントロール //
 		private System.Windows.Controls.TextBlock[] m_textblock = new System.Windows.Controls.TextBlock[(int)ENUM_TEXTBLOCK.TOTAL];

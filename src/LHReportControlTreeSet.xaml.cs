@@ -94,27 +94,27 @@ namespace LH_WelviNor_Main
             string LANG_CODE = m_main.DB_LANG_COL[m_main.m_config_app.app.lang.app];
 
             //言語
-            string Text_t_5 = m_main.m_dt[0].Rows[22][LANG_CODE].ToString();//「曲線モード」
-            string Text_t_6 = m_main.m_dt[0].Rows[218][LANG_CODE].ToString();//「プラグ選択」
-            string Text_t_7 = m_main.m_dt[0].Rows[284][LANG_CODE].ToString();//「以下の条件を設定」(アサート)
-            string Text_t_8 = m_main.m_dt[0].Rows[285][LANG_CODE].ToString();//「以上の条件が入力されたら」(アサート)
-            string Text_t_9 = m_main.m_dt[0].Rows[219][LANG_CODE].ToString();//「試験開始PLUGターン数」
-            string Text_t_10 = m_main.m_dt[0].Rows[143][LANG_CODE].ToString();//「LH絶対値」
-            string Text_t_11 = m_main.m_dt[0].Rows[2][LANG_CODE].ToString();//「採取回数」
-            string Text_t_12 = m_main.m_dt[0].Rows[3][LANG_CODE].ToString();//「伝送時間」
-            string Text_t_13 = m_main.m_dt[0].Rows[291][LANG_CODE].ToString();//「簡易モード」
-            string Text_t_14 = m_main.m_dt[0].Rows[23][LANG_CODE].ToString();//「最終PLUGターン数」
+            string Text_t_5 = m_main.m_dt[(int)DATABASE.APP].Rows[(int)LANGUAGE_DATA_APP.LANG_SET][LANG_CODE].ToString();//「曲線モード」
+            string Text_t_6 = m_main.m_dt[(int)DATABASE.APP].Rows[(int)LANGUAGE_DATA_APP.LANG_REP_PAPER][LANG_CODE].ToString();//「プラグ選択」
+            string Text_t_7 = m_main.m_dt[(int)DATABASE.APP].Rows[(int)LANGUAGE_DATA_APP.LANG_DIR_VERT][LANG_CODE].ToString();//「以下の条件を設定」(アサート)
+            string Text_t_8 = m_main.m_dt[(int)DATABASE.APP].Rows[(int)LANGUAGE_DATA_APP.LANG_DIR_HOL][LANG_CODE].ToString();//「以上の条件が入力されたら」(アサート)
+            string Text_t_9 = m_main.m_dt[(int)DATABASE.APP].Rows[(int)LANGUAGE_DATA_APP.LANG_REP_CONTENTS][LANG_CODE].ToString();//「試験開始PLUGターン数」
+            string Text_t_10 = m_main.m_dt[(int)DATABASE.APP].Rows[(int)LANGUAGE_DATA_APP.LANG_CON_TOLELANCE][LANG_CODE].ToString();//「LH絶対値」
+            string Text_t_11 = m_main.m_dt[(int)DATABASE.APP].Rows[(int)LANGUAGE_DATA_APP.LANG_ARI][LANG_CODE].ToString();//「採取回数」
+            string Text_t_12 = m_main.m_dt[(int)DATABASE.APP].Rows[(int)LANGUAGE_DATA_APP.LANG_NON][LANG_CODE].ToString();//「伝送時間」
+            string Text_t_13 = m_main.m_dt[(int)DATABASE.APP].Rows[(int)LANGUAGE_DATA_APP.LANG_CUSTOM_SET][LANG_CODE].ToString();//「簡易モード」
+            string Text_t_14 = m_main.m_dt[(int)DATABASE.APP].Rows[(int)LANGUAGE_DATA_APP.LANG_ALL][LANG_CODE].ToString();//「最終PLUGターン数」
             //--------
             //モード
             string model_4 = m_main.DB_PATARN_COL[0];
             // Row 0 of the pattern table picks between the two assert texts; only "0" chooses the
             // first.
-            string model_5 = ((m_main.m_dt[2].Rows[0][model_4].ToString() == "0") ? (Text_t_7) : (Text_t_8));
+            string model_5 = ((m_main.m_dt[(int)DATABASE.PRINT].Rows[(int)PATARN_DATA_PRINT.DIR][model_4].ToString() == "0") ? (Text_t_7) : (Text_t_8));
             string model_6;
             // Row 26 picks the absolute-value label; "0" gives the transmission-time text and
             // anything else the sample-count text.
-            string model_7 = ((m_main.m_dt[2].Rows[26][model_4].ToString() == "0") ? (Text_t_12) : (Text_t_11));
-            model_6 = m_main.m_dt[2].Rows[25][model_4].ToString();
+            string model_7 = ((m_main.m_dt[(int)DATABASE.PRINT].Rows[(int)PATARN_DATA_PRINT.COMMENT_B][model_4].ToString() == "0") ? (Text_t_12) : (Text_t_11));
+            model_6 = m_main.m_dt[(int)DATABASE.PRINT].Rows[(int)PATARN_DATA_PRINT.COMMENT_A][model_4].ToString();
             // A turn count of "-1" in row 25 is shown as the final PLUG turn text instead of a
             // number.
             if (model_6 == "-1") model_6 = Text_t_14;//「最終PLUGターン数」
@@ -125,18 +125,18 @@ namespace LH_WelviNor_Main
             m_radio[(int)ENUM_RADIO.SET].text_12 = Text_t_6 + ":" + model_5 + "," + Text_t_9 + ":" + model_6.ToString() + "\n(" + Text_t_10 + ":" + model_7 + ")";
 
             model_4 = m_main.DB_PATARN_COL[1];
-            model_5 = ((m_main.m_dt[2].Rows[0][model_4].ToString() == "0") ? (Text_t_7) : (Text_t_8));
-            model_7 = ((m_main.m_dt[2].Rows[26][model_4].ToString() == "0") ? (Text_t_12) : (Text_t_11));
-            model_6 = m_main.m_dt[2].Rows[25][model_4].ToString();
+            model_5 = ((m_main.m_dt[(int)DATABASE.PRINT].Rows[(int)PATARN_DATA_PRINT.DIR][model_4].ToString() == "0") ? (Text_t_7) : (Text_t_8));
+            model_7 = ((m_main.m_dt[(int)DATABASE.PRINT].Rows[(int)PATARN_DATA_PRINT.COMMENT_B][model_4].ToString() == "0") ? (Text_t_12) : (Text_t_11));
+            model_6 = m_main.m_dt[(int)DATABASE.PRINT].Rows[(int)PATARN_DATA_PRINT.COMMENT_A][model_4].ToString();
             if (model_6 == "-1") model_6 = Text_t_14;//「最終PLUGターン数」
 
             m_radio[(int)ENUM_RADIO.SET].text_21 = Text_t_5 + "2";
             m_radio[(int)ENUM_RADIO.SET].text_22 = Text_t_6 + ":" + model_5 + "," + Text_t_9 + ":" + model_6.ToString() + "\n(" + Text_t_10 + ":" + model_7 + ")";
 
             model_4 = m_main.DB_PATARN_COL[2];
-            model_5 = ((m_main.m_dt[2].Rows[0][model_4].ToString() == "0") ? (Text_t_7) : (Text_t_8));
-            model_7 = ((m_main.m_dt[2].Rows[26][model_4].ToString() == "0") ? (Text_t_12) : (Text_t_11));
-            model_6 = m_main.m_dt[2].Rows[25][model_4].ToString();
+            model_5 = ((m_main.m_dt[(int)DATABASE.PRINT].Rows[(int)PATARN_DATA_PRINT.DIR][model_4].ToString() == "0") ? (Text_t_7) : (Text_t_8));
+            model_7 = ((m_main.m_dt[(int)DATABASE.PRINT].Rows[(int)PATARN_DATA_PRINT.COMMENT_B][model_4].ToString() == "0") ? (Text_t_12) : (Text_t_11));
+            model_6 = m_main.m_dt[(int)DATABASE.PRINT].Rows[(int)PATARN_DATA_PRINT.COMMENT_A][model_4].ToString();
             if (model_6 == "-1") model_6 = Text_t_14;//「最終PLUGターン数」
 
             m_radio[(int)ENUM_RADIO.SET].text_31 = Text_t_5 + "3";

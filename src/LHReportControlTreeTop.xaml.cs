@@ -23,16 +23,16 @@ namespace LH_WelviNor_Main
 		/// One row per radio control in m_radio; passed to Radio_Change_Language with m_radio.
 		/// </summary>
 		private int[,] TARGET_R = {
-			{236, 237},					//製品名称
+			{(int)LANGUAGE_DATA_APP.LANG_REP_AUTO, (int)LANGUAGE_DATA_APP.LANG_REP_MANUAL},	//製品名称
 		};
 		/// <summary>
 		/// One caption entry per field, in field order 0 to 8; passed to SlideText_Change_Language
 		/// with m_slide_text.
 		/// </summary>
 		private int[] TARGET_S = {
-			1, 2, 3,					//ファイル№、製造国名、指摘者
-			4, 5, 6,					//機種、機種№、機種バーション
-			7, 8, 9,					//備考
+			(int)LANGUAGE_DATA_REP.LANG_TOP_NO, (int)LANGUAGE_DATA_REP.LANG_TOP_MAKE, (int)LANGUAGE_DATA_REP.LANG_TOP_WORK,	//ファイル№、製造国名、指摘者
+			(int)LANGUAGE_DATA_REP.LANG_TOP_SERIAL, (int)LANGUAGE_DATA_REP.LANG_TOP_MAN, (int)LANGUAGE_DATA_REP.LANG_TOP_MACHINE,	//機種、機種№、機種バーション
+			(int)LANGUAGE_DATA_REP.LANG_TOP_MSERIAL, (int)LANGUAGE_DATA_REP.LANG_TOP_VERSION, (int)LANGUAGE_DATA_REP.LANG_TOP_REMARK,	//備考
 		};
 		/// <summary>
 		/// Maximum length of each field, in field order; the remark field (index 8) allows 640 and
@@ -391,7 +391,7 @@ namespace LH_WelviNor_Main
 			//ﾗｼﾞｵﾎﾞﾀﾝ
 			m_main.Radio_Change_Language(m_radio, TARGET_R);
 			//ｽﾗｲﾄﾃｷｽﾄﾎﾞｯｸｽ
-			m_main.SlideText_Change_Language(m_slide_text, TARGET_S, 1);
+			m_main.SlideText_Change_Language(m_slide_text, TARGET_S, (int)DATABASE.REP);
 		}
 		private void Init_Controls()
 		{

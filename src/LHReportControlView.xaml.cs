@@ -201,7 +201,7 @@ namespace LH_WelviNor_Main
 		};
 		private int[] LANGUAGE_HEAD_ID = new int[]
 		{
-			0
+			(int)LANGUAGE_DATA_REP.LANG_HEDDER_TITLE
 		};
 		private string[] LANGUAGE_TOP_STR = new string[]
 		{

@@ -296,17 +296,17 @@ namespace LH_WelviNor_Main
 		private void Init_Language()
 		{
 			// 名称設定(ボタン) //
-			for (int i = 0; i < (int)ENUM_BUTTON.TOTAL; i++) m_button[i].Content = m_dt[0].Rows[TARGET_B[i]][m_lang].ToString();
+			for (int i = 0; i < (int)ENUM_BUTTON.TOTAL; i++) m_button[i].Content = m_dt[(int)DATABASE.APP].Rows[TARGET_B[i]][m_lang].ToString();
 
 			// 名称設定(グリッド) //
-			for (int i = 0; i < (int)ENUM_GRID_P.TOTAL; i++) m_grid_p[i].Header = m_dt[0].Rows[TARGET_G_P[i]][m_lang].ToString();
-			for (int i = 0; i < (int)ENUM_GRID_T.TOTAL; i++) m_grid_t[i].Header = m_dt[0].Rows[TARGET_G_T[i]][m_lang].ToString();
+			for (int i = 0; i < (int)ENUM_GRID_P.TOTAL; i++) m_grid_p[i].Header = m_dt[(int)DATABASE.APP].Rows[TARGET_G_P[i]][m_lang].ToString();
+			for (int i = 0; i < (int)ENUM_GRID_T.TOTAL; i++) m_grid_t[i].Header = m_dt[(int)DATABASE.APP].Rows[TARGET_G_T[i]][m_lang].ToString();
 
 			// 名称設定(テキストボックス) //
-			CheckBox_All.text = m_dt[0].Rows[TARGET_T[(int)ENUM_TEXTBLOCK.ALL_SELECT]][m_lang].ToString();
+			CheckBox_All.text = m_dt[(int)DATABASE.APP].Rows[TARGET_T[(int)ENUM_TEXTBLOCK.ALL_SELECT]][m_lang].ToString();
 
 			// 名称設定(Window) //
-			Title = m_dt[0].Rows[172][m_lang].ToString() + " " + m_dt[0].Rows[173][m_lang].ToString();
+			Title = m_dt[(int)DATABASE.APP].Rows[(int)LANGUAGE_DATA_APP.LANG_REPORT][m_lang].ToString() + " " + m_dt[(int)DATABASE.APP].Rows[(int)LANGUAGE_DATA_APP.LANG_REPORT_SET][m_lang].ToString();
 		}
 
 		// ウィンドウ設定 //
