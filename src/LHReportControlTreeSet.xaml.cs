@@ -94,57 +94,57 @@ namespace LH_WelviNor_Main
             string LANG_CODE = m_main.DB_LANG_COL[m_main.m_config_app.app.lang.app];
 
             //言語
-            string Text_t_5 = m_main.m_dt[(int)DATABASE.APP].Rows[(int)LANGUAGE_DATA_APP.LANG_SET][LANG_CODE].ToString();//「曲線モード」
-            string Text_t_6 = m_main.m_dt[(int)DATABASE.APP].Rows[(int)LANGUAGE_DATA_APP.LANG_REP_PAPER][LANG_CODE].ToString();//「プラグ選択」
-            string Text_t_7 = m_main.m_dt[(int)DATABASE.APP].Rows[(int)LANGUAGE_DATA_APP.LANG_DIR_VERT][LANG_CODE].ToString();//「以下の条件を設定」(アサート)
-            string Text_t_8 = m_main.m_dt[(int)DATABASE.APP].Rows[(int)LANGUAGE_DATA_APP.LANG_DIR_HOL][LANG_CODE].ToString();//「以上の条件が入力されたら」(アサート)
-            string Text_t_9 = m_main.m_dt[(int)DATABASE.APP].Rows[(int)LANGUAGE_DATA_APP.LANG_REP_CONTENTS][LANG_CODE].ToString();//「試験開始PLUGターン数」
-            string Text_t_10 = m_main.m_dt[(int)DATABASE.APP].Rows[(int)LANGUAGE_DATA_APP.LANG_CON_TOLELANCE][LANG_CODE].ToString();//「LH絶対値」
-            string Text_t_11 = m_main.m_dt[(int)DATABASE.APP].Rows[(int)LANGUAGE_DATA_APP.LANG_ARI][LANG_CODE].ToString();//「採取回数」
-            string Text_t_12 = m_main.m_dt[(int)DATABASE.APP].Rows[(int)LANGUAGE_DATA_APP.LANG_NON][LANG_CODE].ToString();//「伝送時間」
-            string Text_t_13 = m_main.m_dt[(int)DATABASE.APP].Rows[(int)LANGUAGE_DATA_APP.LANG_CUSTOM_SET][LANG_CODE].ToString();//「簡易モード」
-            string Text_t_14 = m_main.m_dt[(int)DATABASE.APP].Rows[(int)LANGUAGE_DATA_APP.LANG_ALL][LANG_CODE].ToString();//「最終PLUGターン数」
+            string text_set = m_main.m_dt[(int)DATABASE.APP].Rows[(int)LANGUAGE_DATA_APP.LANG_SET][LANG_CODE].ToString();//「曲線モード」
+            string text_paper = m_main.m_dt[(int)DATABASE.APP].Rows[(int)LANGUAGE_DATA_APP.LANG_REP_PAPER][LANG_CODE].ToString();//「プラグ選択」
+            string text_vert = m_main.m_dt[(int)DATABASE.APP].Rows[(int)LANGUAGE_DATA_APP.LANG_DIR_VERT][LANG_CODE].ToString();//「以下の条件を設定」(アサート)
+            string text_hol = m_main.m_dt[(int)DATABASE.APP].Rows[(int)LANGUAGE_DATA_APP.LANG_DIR_HOL][LANG_CODE].ToString();//「以上の条件が入力されたら」(アサート)
+            string text_contents = m_main.m_dt[(int)DATABASE.APP].Rows[(int)LANGUAGE_DATA_APP.LANG_REP_CONTENTS][LANG_CODE].ToString();//「試験開始PLUGターン数」
+            string text_tol = m_main.m_dt[(int)DATABASE.APP].Rows[(int)LANGUAGE_DATA_APP.LANG_CON_TOLELANCE][LANG_CODE].ToString();//「LH絶対値」
+            string text_ari = m_main.m_dt[(int)DATABASE.APP].Rows[(int)LANGUAGE_DATA_APP.LANG_ARI][LANG_CODE].ToString();//「採取回数」
+            string text_non = m_main.m_dt[(int)DATABASE.APP].Rows[(int)LANGUAGE_DATA_APP.LANG_NON][LANG_CODE].ToString();//「伝送時間」
+            string text_custom = m_main.m_dt[(int)DATABASE.APP].Rows[(int)LANGUAGE_DATA_APP.LANG_CUSTOM_SET][LANG_CODE].ToString();//「簡易モード」
+            string text_all = m_main.m_dt[(int)DATABASE.APP].Rows[(int)LANGUAGE_DATA_APP.LANG_ALL][LANG_CODE].ToString();//「最終PLUGターン数」
             //--------
             //モード
-            string model_4 = m_main.DB_PATARN_COL[0];
-            // Row 0 of the pattern table picks between the two assert texts; only "0" chooses the
-            // first.
-            string model_5 = ((m_main.m_dt[(int)DATABASE.PRINT].Rows[(int)PATARN_DATA_PRINT.DIR][model_4].ToString() == "0") ? (Text_t_7) : (Text_t_8));
-            string model_6;
-            // Row 26 picks the absolute-value label; "0" gives the transmission-time text and
-            // anything else the sample-count text.
-            string model_7 = ((m_main.m_dt[(int)DATABASE.PRINT].Rows[(int)PATARN_DATA_PRINT.COMMENT_B][model_4].ToString() == "0") ? (Text_t_12) : (Text_t_11));
-            model_6 = m_main.m_dt[(int)DATABASE.PRINT].Rows[(int)PATARN_DATA_PRINT.COMMENT_A][model_4].ToString();
-            // A turn count of "-1" in row 25 is shown as the final PLUG turn text instead of a
-            // number.
-            if (model_6 == "-1") model_6 = Text_t_14;//「最終PLUGターン数」
+            string col = m_main.DB_PATARN_COL[0];
+            // The pattern's DIR row gives the paper direction: "0" is portrait, anything else
+            // landscape.
+            string dir = ((m_main.m_dt[(int)DATABASE.PRINT].Rows[(int)PATARN_DATA_PRINT.DIR][col].ToString() == "0") ? (text_vert) : (text_hol));
+            string contents;
+            // COMMENT_B tells whether the pattern prints the tolerance: "0" gives the no text and
+            // anything else the yes text.
+            string tol = ((m_main.m_dt[(int)DATABASE.PRINT].Rows[(int)PATARN_DATA_PRINT.COMMENT_B][col].ToString() == "0") ? (text_non) : (text_ari));
+            contents = m_main.m_dt[(int)DATABASE.PRINT].Rows[(int)PATARN_DATA_PRINT.COMMENT_A][col].ToString();
+            // COMMENT_A is the number of columns the pattern prints; "-1" is shown as the all text
+            // instead of a number.
+            if (contents == "-1") contents = text_all;//「最終PLUGターン数」
 
-            m_radio[(int)ENUM_RADIO.SET].text_11 = Text_t_5 + "1";
-            // This builds a two-line label, such as "plug:assert,turns:5" then "(abs:time)", with
-            // the newline splitting the lines.
-            m_radio[(int)ENUM_RADIO.SET].text_12 = Text_t_6 + ":" + model_5 + "," + Text_t_9 + ":" + model_6.ToString() + "\n(" + Text_t_10 + ":" + model_7 + ")";
+            m_radio[(int)ENUM_RADIO.SET].text_11 = text_set + "1";
+            // This builds a two-line label, such as "Paper:Portrait,Contents:All" then
+            // "(Tolerance:Yes)", with the newline splitting the lines.
+            m_radio[(int)ENUM_RADIO.SET].text_12 = text_paper + ":" + dir + "," + text_contents + ":" + contents.ToString() + "\n(" + text_tol + ":" + tol + ")";
 
-            model_4 = m_main.DB_PATARN_COL[1];
-            model_5 = ((m_main.m_dt[(int)DATABASE.PRINT].Rows[(int)PATARN_DATA_PRINT.DIR][model_4].ToString() == "0") ? (Text_t_7) : (Text_t_8));
-            model_7 = ((m_main.m_dt[(int)DATABASE.PRINT].Rows[(int)PATARN_DATA_PRINT.COMMENT_B][model_4].ToString() == "0") ? (Text_t_12) : (Text_t_11));
-            model_6 = m_main.m_dt[(int)DATABASE.PRINT].Rows[(int)PATARN_DATA_PRINT.COMMENT_A][model_4].ToString();
-            if (model_6 == "-1") model_6 = Text_t_14;//「最終PLUGターン数」
+            col = m_main.DB_PATARN_COL[1];
+            dir = ((m_main.m_dt[(int)DATABASE.PRINT].Rows[(int)PATARN_DATA_PRINT.DIR][col].ToString() == "0") ? (text_vert) : (text_hol));
+            tol = ((m_main.m_dt[(int)DATABASE.PRINT].Rows[(int)PATARN_DATA_PRINT.COMMENT_B][col].ToString() == "0") ? (text_non) : (text_ari));
+            contents = m_main.m_dt[(int)DATABASE.PRINT].Rows[(int)PATARN_DATA_PRINT.COMMENT_A][col].ToString();
+            if (contents == "-1") contents = text_all;//「最終PLUGターン数」
 
-            m_radio[(int)ENUM_RADIO.SET].text_21 = Text_t_5 + "2";
-            m_radio[(int)ENUM_RADIO.SET].text_22 = Text_t_6 + ":" + model_5 + "," + Text_t_9 + ":" + model_6.ToString() + "\n(" + Text_t_10 + ":" + model_7 + ")";
+            m_radio[(int)ENUM_RADIO.SET].text_21 = text_set + "2";
+            m_radio[(int)ENUM_RADIO.SET].text_22 = text_paper + ":" + dir + "," + text_contents + ":" + contents.ToString() + "\n(" + text_tol + ":" + tol + ")";
 
-            model_4 = m_main.DB_PATARN_COL[2];
-            model_5 = ((m_main.m_dt[(int)DATABASE.PRINT].Rows[(int)PATARN_DATA_PRINT.DIR][model_4].ToString() == "0") ? (Text_t_7) : (Text_t_8));
-            model_7 = ((m_main.m_dt[(int)DATABASE.PRINT].Rows[(int)PATARN_DATA_PRINT.COMMENT_B][model_4].ToString() == "0") ? (Text_t_12) : (Text_t_11));
-            model_6 = m_main.m_dt[(int)DATABASE.PRINT].Rows[(int)PATARN_DATA_PRINT.COMMENT_A][model_4].ToString();
-            if (model_6 == "-1") model_6 = Text_t_14;//「最終PLUGターン数」
+            col = m_main.DB_PATARN_COL[2];
+            dir = ((m_main.m_dt[(int)DATABASE.PRINT].Rows[(int)PATARN_DATA_PRINT.DIR][col].ToString() == "0") ? (text_vert) : (text_hol));
+            tol = ((m_main.m_dt[(int)DATABASE.PRINT].Rows[(int)PATARN_DATA_PRINT.COMMENT_B][col].ToString() == "0") ? (text_non) : (text_ari));
+            contents = m_main.m_dt[(int)DATABASE.PRINT].Rows[(int)PATARN_DATA_PRINT.COMMENT_A][col].ToString();
+            if (contents == "-1") contents = text_all;//「最終PLUGターン数」
 
-            m_radio[(int)ENUM_RADIO.SET].text_31 = Text_t_5 + "3";
-            m_radio[(int)ENUM_RADIO.SET].text_32 = Text_t_6 + ":" + model_5 + "," + Text_t_9 + ":" + model_6.ToString() + "\n(" + Text_t_10 + ":" + model_7 + ")";
+            m_radio[(int)ENUM_RADIO.SET].text_31 = text_set + "3";
+            m_radio[(int)ENUM_RADIO.SET].text_32 = text_paper + ":" + dir + "," + text_contents + ":" + contents.ToString() + "\n(" + text_tol + ":" + tol + ")";
 
-            // The fourth option is the simple mode; it reads nothing from the pattern table, and
+            // The fourth option is the custom set; it reads nothing from the pattern table, and
             // its second line is left empty.
-            m_radio[(int)ENUM_RADIO.SET].text_41 = Text_t_13;
+            m_radio[(int)ENUM_RADIO.SET].text_41 = text_custom;
             m_radio[(int)ENUM_RADIO.SET].text_42 = "";
         }//private void Init_Language()
 
