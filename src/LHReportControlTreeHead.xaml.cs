@@ -327,7 +327,7 @@ namespace LH_WelviNor_Main
 				ret = !(b0 & b1);
 				break;
 			case (int)ENUM_TEXTBOX.FOOT:
-				// Bit 8 is the FOOT slide, since ENUM_SLIDE.FOOT is 3 and 1 << 3 = 8.
+				// Mask 8 is the FOOT slide's bit, since ENUM_SLIDE.FOOT is 3 and 1 << 3 = 8.
 				b0 = Convert.ToBoolean(m_main.m_rep_meas.head.slide & 8);
 				ret = !b0;
 				break;
@@ -362,7 +362,7 @@ namespace LH_WelviNor_Main
 		private void TextBox_PreviewString(int index, TextCompositionEventArgs e, int len)
 		{
 			// 入力文字=制限文字は拒否! //
-			e.Handled = m_preview.Check_Num(m_textbox[index], null, e.Text, 5, len);
+			e.Handled = m_preview.Check_Num(m_textbox[index], null, e.Text, (int)TEXT_PRE_MODE.TEXT, len);
 		}
 
 		// テキストボックスのペーストイベント //
@@ -370,7 +370,7 @@ namespace LH_WelviNor_Main
 		{
 			// If the pasted text needs re-checking, the text is read again about 0.1 s later
 			// through the timer, after the paste has been applied to the TextBox.
-			if (!m_preview.Check_Code(m_textbox[index], null, e, 5, len))
+			if (!m_preview.Check_Code(m_textbox[index], null, e, (int)TEXT_PRE_MODE.TEXT, len))
 			{
 				// 特定インデックスを保存 //
 				m_paste = index;

@@ -46,7 +46,7 @@ namespace LH_WelviNor_Main
         private void RadioBox_Check(object sender, RoutedEventArgs e)
         {
             //ラジオ切り替え
-            m_main.m_rep_meas.other.patarn = m_radio[0].Get_Check();
+            m_main.m_rep_meas.other.patarn = m_radio[(int)ENUM_RADIO.SET].Get_Check();
 
             // The stored pattern is updated before Change_Patarn and the grid refresh so that both
             // see the new choice.

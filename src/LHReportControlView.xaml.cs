@@ -927,8 +927,8 @@ namespace LH_WelviNor_Main
 					continue;
 
 				s = tf[i];
-				// Field 1 shows the current time instead of the stored text when make is ITEM_NOW.
-				if (i == 1 && make == (int)LH_WelviNor_Constant.CONST_MAKE.ITEM_NOW)
+				// The make field shows the current time instead of the stored text when make is ITEM_NOW.
+				if (i == (int)ENUM_APP.REPORT_TOP_F.MAKE && make == (int)LH_WelviNor_Constant.CONST_MAKE.ITEM_NOW)
 					s = DateTime.Now.ToString("G");
 
 				TextField tff;
@@ -1136,7 +1136,7 @@ namespace LH_WelviNor_Main
 			{
 				// An image value of 1 uses the user's file, and only when its path is non-empty.
 				// Any other value uses the embedded image.
-				if (image == 1)
+				if (image == (int)ENUM_APP.RADIO_IMAGE.USER)
 				{
 					if (file != null)
 					{

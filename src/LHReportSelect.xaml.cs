@@ -69,7 +69,7 @@ namespace LH_WelviNor_Main
 			Window_Style window_style = new Window_Style();
 			base.OnSourceInitialized(e);
 			// The base call comes first so the window handle exists before the style is applied.
-			window_style.SourceInitialized(this, 131072);
+			window_style.SourceInitialized(this, SYSTEM.WS_MINIMIZEBOX);
 		}
 
 		// Decideボタン //
