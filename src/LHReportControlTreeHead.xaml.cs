@@ -183,7 +183,7 @@ namespace LH_WelviNor_Main
 			if (m_slide[index].onoff) m_main.m_rep_meas.head.slide |= mask; else m_main.m_rep_meas.head.slide &= ~mask;
 
 			// 出力更新 //
-			m_main.Change_Grid_Report_All(4, 0, 3);
+			m_main.Change_Grid_Report_All((int)MainWindow.ENUM_REPORT.APP, 0, MainWindow.TARGET_GRID | MainWindow.TARGET_REPORT);
 		}
 
 		// ラジオ条件 //
@@ -210,7 +210,7 @@ namespace LH_WelviNor_Main
 			}
 
 			// 出力更新 //
-			m_main.Change_Grid_Report_All(4, 0, 3);
+			m_main.Change_Grid_Report_All((int)MainWindow.ENUM_REPORT.APP, 0, MainWindow.TARGET_GRID | MainWindow.TARGET_REPORT);
 		}
 
 		// テキスト条件 //
@@ -229,7 +229,7 @@ namespace LH_WelviNor_Main
 			if (Check_Update_Text(index)) return;
 
 			// 出力更新 //
-			m_main.Change_Grid_Report_All(4, 0, 3);
+			m_main.Change_Grid_Report_All((int)MainWindow.ENUM_REPORT.APP, 0, MainWindow.TARGET_GRID | MainWindow.TARGET_REPORT);
 		}
 
 		// イメージ設定処理 //
@@ -257,7 +257,7 @@ namespace LH_WelviNor_Main
 			m_textbox[(int)ENUM_TEXTBOX.IMAGE].Text = m_main.m_rep_meas.file.image;
 
 			// 出力更新 //
-			m_main.Change_Grid_Report_All(4, 0, 3);
+			m_main.Change_Grid_Report_All((int)MainWindow.ENUM_REPORT.APP, 0, MainWindow.TARGET_GRID | MainWindow.TARGET_REPORT);
 		}
 
 		// スライド初期化 //

@@ -73,7 +73,7 @@ namespace LH_WelviNor_Main
 			m_main.Report_Filter();
 
 			// 出力更新 //
-			m_main.Change_Grid_Report_All(4, 0, 3);
+			m_main.Change_Grid_Report_All((int)MainWindow.ENUM_REPORT.APP, 0, MainWindow.TARGET_GRID | MainWindow.TARGET_REPORT);
 		}
 
 		// スライド初期化 //

@@ -165,7 +165,7 @@ namespace LH_WelviNor_Main
             m_main.Report_Filter();
 
             // Refresh Report.
-            m_main.Change_Grid_Report_All(4, 0, 3);
+            m_main.Change_Grid_Report_All((int)MainWindow.ENUM_REPORT.APP, 0, MainWindow.TARGET_GRID | MainWindow.TARGET_REPORT);
         }
 
         private void Check_Condition_All()
@@ -178,7 +178,7 @@ namespace LH_WelviNor_Main
             m_main.Report_Filter();
 
             // Refresh Report.
-            m_main.Change_Grid_Report_All(4, 0, 3);
+            m_main.Change_Grid_Report_All((int)MainWindow.ENUM_REPORT.APP, 0, MainWindow.TARGET_GRID | MainWindow.TARGET_REPORT);
         }
 
         private void All_Select()

@@ -838,7 +838,7 @@ namespace LH_WelviNor_Main
             Init_Text_Box();
             Init_Text_Head();
             //---------update
-            m_main.Change_Grid_Report_All(4, 0, 2);
+            m_main.Change_Grid_Report_All((int)MainWindow.ENUM_REPORT.APP, 0, MainWindow.TARGET_REPORT);
         }
         //--------------------------------------------------
         private void Init_Combo_Add_Lang()
@@ -892,7 +892,7 @@ namespace LH_WelviNor_Main
             Init_Text_Margin();
             Init_Text_Box();
             Init_Text_Head();
-            m_main.Change_Grid_Report_All(4, 0, 2);
+            m_main.Change_Grid_Report_All((int)MainWindow.ENUM_REPORT.APP, 0, MainWindow.TARGET_REPORT);
         }
         //-------------------------------------------------- 
         private unsafe void Text_Add_M(int index, bool mode, bool type)
@@ -1143,7 +1143,7 @@ namespace LH_WelviNor_Main
         private void Update_Report()
         {
             //--------update
-            m_main.Change_Grid_Report_All(4, 0, 2);
+            m_main.Change_Grid_Report_All((int)MainWindow.ENUM_REPORT.APP, 0, MainWindow.TARGET_REPORT);
         }
         //-------------------------------------------------
         private void Init_Pre()

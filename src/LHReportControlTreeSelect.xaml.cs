@@ -105,7 +105,7 @@ namespace LH_WelviNor_Main
 			if (grid_ans) m_main.Setting_Load();
 
 			// 更新があれば画面を表示しなおす //
-			if (grid_ans | ans) m_main.Change_Grid_Report_All(4, 0, 2);
+			if (grid_ans | ans) m_main.Change_Grid_Report_All((int)MainWindow.ENUM_REPORT.APP, 0, MainWindow.TARGET_REPORT);
 		}
 
 		// 変更チェック //

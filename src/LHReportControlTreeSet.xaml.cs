@@ -51,7 +51,7 @@ namespace LH_WelviNor_Main
             // The stored pattern is updated before Change_Patarn and the grid refresh so that both
             // see the new choice.
             m_main.Change_Patarn();
-            m_main.Change_Grid_Report_All(4, 0, 2);
+            m_main.Change_Grid_Report_All((int)MainWindow.ENUM_REPORT.APP, 0, MainWindow.TARGET_REPORT);
         }//private void RadioBox_Check(object sender, RoutedEventArgs e)
 
         /*-------------------*/

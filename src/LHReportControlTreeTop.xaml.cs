@@ -241,8 +241,8 @@ namespace LH_WelviNor_Main
 			if (m_slide_text[index].TextBlockSlide.onoff == true)	m_main.m_rep_meas.top.slide |= l_long;
 			else													m_main.m_rep_meas.top.slide &= ~l_long;
 
-			// The three numbers are used the same way in every redraw call in this control.
-			m_main.Change_Grid_Report_All(4, 0, 3);
+			// Every change in this control redraws the grid and the report with the same call.
+			m_main.Change_Grid_Report_All((int)MainWindow.ENUM_REPORT.APP, 0, MainWindow.TARGET_GRID | MainWindow.TARGET_REPORT);
 		}
 		private void Radio_Condition(int index)
 		{
@@ -265,7 +265,7 @@ namespace LH_WelviNor_Main
 					break;
 			}
 
-			m_main.Change_Grid_Report_All(4, 0, 3);
+			m_main.Change_Grid_Report_All((int)MainWindow.ENUM_REPORT.APP, 0, MainWindow.TARGET_GRID | MainWindow.TARGET_REPORT);
 		}
 
 		private void Text_Condition(int index)
@@ -283,7 +283,7 @@ namespace LH_WelviNor_Main
 			// redraw is skipped.
 			if (Check_Update_Text(index) == true)	return;
 
-			m_main.Change_Grid_Report_All(4, 0, 3);
+			m_main.Change_Grid_Report_All((int)MainWindow.ENUM_REPORT.APP, 0, MainWindow.TARGET_GRID | MainWindow.TARGET_REPORT);
 
 		}
 
