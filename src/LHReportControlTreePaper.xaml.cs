@@ -128,17 +128,17 @@ namespace LH_WelviNor_Main
             TOTAL,
         };     
         //-------------------------
-        private int[] TARGET_T = new int[2]
+        private int[] TARGET_T = new int[(int)ENUM_TEXTBLOCK_LANG.TOTAL]
         {
             (int)LANGUAGE_DATA_APP.LANG_REP_DIR, (int)LANGUAGE_DATA_APP.LANG_REP_SIZE,
         };
         //--------------------------
-        private int[] TARGET_B = new int[1]
+        private int[] TARGET_B = new int[(int)ENUM_BUTTON.TOTAL]
         {
             (int)LANGUAGE_DATA_APP.LANG_RESET,
         };
         //-------------------------
-        private int[] TARGET_U = new int[22]
+        private int[] TARGET_U = new int[(int)ENUM_TEXTBLOCK_UNIT.TOTAL]
         {
             (int)LANGUAGE_DATA_APP.LANG_REP_UP, (int)LANGUAGE_DATA_APP.LANG_REP_DOWN, (int)LANGUAGE_DATA_APP.LANG_REP_LEFT,
             (int)LANGUAGE_DATA_APP.LANG_REP_TITLE, (int)LANGUAGE_DATA_APP.LANG_REP_HEIGHT_O, (int)LANGUAGE_DATA_APP.LANG_REP_HEIGHT_R,
@@ -165,29 +165,29 @@ namespace LH_WelviNor_Main
             "Unknown", "ISOA3", "ISOA4", "NorthAmerica11x17", "NorthAmerica9x11",
         };
         //--------------------------
-        private int[][] COMBO_CONT_STR_2 = new int[2][];
+        private int[][] COMBO_CONT_STR_2 = new int[(int)ENUM_COMBO.TOTAL][];
         //-------------------------
-        private string[][] COMBO_CONT_STR_3 = new string[2][];
+        private string[][] COMBO_CONT_STR_3 = new string[(int)ENUM_COMBO.TOTAL][];
         //---------------------------
-        private int[] LEN_COMBO = new int[2];
+        private int[] LEN_COMBO = new int[(int)ENUM_COMBO.TOTAL];
         //--------------------------
-        private unsafe void*[] m_p_combo = new void*[2];
+        private unsafe void*[] m_p_combo = new void*[(int)ENUM_COMBO.TOTAL];
         //------------------------
-        private ObservableCollection<COMBO_DATA>[] m_data = new ObservableCollection<COMBO_DATA>[2];
+        private ObservableCollection<COMBO_DATA>[] m_data = new ObservableCollection<COMBO_DATA>[(int)ENUM_COMBO.TOTAL];
         //-------------------------
-        private ComboBox[] m_combo = new ComboBox[2];
+        private ComboBox[] m_combo = new ComboBox[(int)ENUM_COMBO.TOTAL];
         //-------------------------
-        private Button[] m_button = new Button[1];
+        private Button[] m_button = new Button[(int)ENUM_BUTTON.TOTAL];
         //-------------------------
-        private TextBlock[] m_textblock_l = new TextBlock[2];
+        private TextBlock[] m_textblock_l = new TextBlock[(int)ENUM_TEXTBLOCK_LANG.TOTAL];
         //----------------------------
-        private TextBlock[] m_textblock_u = new TextBlock[22];
+        private TextBlock[] m_textblock_u = new TextBlock[(int)ENUM_TEXTBLOCK_UNIT.TOTAL];
         //-------------------------
-        private TextBox[] m_textbox_m = new TextBox[3];
+        private TextBox[] m_textbox_m = new TextBox[(int)ENUM_TEXTBOX_MARGIN.TOTAL];
         //-------------------------
-        private TextBox[] m_textbox_b = new TextBox[5];
+        private TextBox[] m_textbox_b = new TextBox[(int)ENUM_TEXTBOX_BOX.TOTAL];
         //-------------------------
-        private TextBox[] m_textbox_h = new TextBox[14];
+        private TextBox[] m_textbox_h = new TextBox[(int)ENUM_TEXTBOX_HEAD.TOTAL];
         //--------------------------
         private MainWindow m_main = (MainWindow)Application.Current.MainWindow;
         //--------------------------------------------------
@@ -958,11 +958,11 @@ namespace LH_WelviNor_Main
                 // back the unchanged value. For example, typing "abc" restores the old text, and
                 // the method returns at the equality check.
                 if (!double.TryParse(m_textbox_m[index].Text, out temp))
-                    m_textbox_m[index].Text = m_main.Change_Value_Str_Con(m_main.m_config_app.app.unit, *m_value, 0, m_i);
+                    m_textbox_m[index].Text = m_main.Change_Value_Str_Con(m_main.m_config_app.app.unit, *m_value, (int)CONV_CHANGE_MODE.LENGTH, m_i);
                 // The text is converted from the display unit back to the stored value, within
                 // -1e308 to 1e308. The result goes only into m_temp, so the stored value is
                 // written once, after the comparison.
-                m_main.Change_Unit_Inv_Con(m_main.m_config_app.app.unit, m_textbox_m[index].Text, &m_temp, -1e308, 1e308, 0);
+                m_main.Change_Unit_Inv_Con(m_main.m_config_app.app.unit, m_textbox_m[index].Text, &m_temp, -1e308, 1e308, (int)CONV_CHANGE_MODE.LENGTH);
             }
             // The report refresh is skipped when the converted value equals the stored one. This
             // also covers rejected input, which was just reset to the stored value.
@@ -985,8 +985,8 @@ namespace LH_WelviNor_Main
                 double temp;
                 // Input handling is the same as in Text_Condition_M, applied to the box values.
                 if (!double.TryParse(m_textbox_b[index].Text, out temp))
-                    m_textbox_b[index].Text = m_main.Change_Value_Str_Con(m_main.m_config_app.app.unit, *m_value, 0, m_i);
-                m_main.Change_Unit_Inv_Con(m_main.m_config_app.app.unit, m_textbox_b[index].Text, &m_temp, -1e308, 1e308, 0);
+                    m_textbox_b[index].Text = m_main.Change_Value_Str_Con(m_main.m_config_app.app.unit, *m_value, (int)CONV_CHANGE_MODE.LENGTH, m_i);
+                m_main.Change_Unit_Inv_Con(m_main.m_config_app.app.unit, m_textbox_b[index].Text, &m_temp, -1e308, 1e308, (int)CONV_CHANGE_MODE.LENGTH);
             }
             // No refresh happens when nothing changed, as in Text_Condition_M.
             m_value = Get_Lang_Pos_B(index);
@@ -1007,8 +1007,8 @@ namespace LH_WelviNor_Main
                 double temp;
                 // Input handling is the same as in Text_Condition_M, applied to the column widths.
                 if (!double.TryParse(m_textbox_h[index].Text, out temp))
-                    m_textbox_h[index].Text = m_main.Change_Value_Str_Con(m_main.m_config_app.app.unit, *m_value, 0, m_i);
-                m_main.Change_Unit_Inv_Con(m_main.m_config_app.app.unit, m_textbox_h[index].Text, &m_temp, -1e308, 1e308, 0);
+                    m_textbox_h[index].Text = m_main.Change_Value_Str_Con(m_main.m_config_app.app.unit, *m_value, (int)CONV_CHANGE_MODE.LENGTH, m_i);
+                m_main.Change_Unit_Inv_Con(m_main.m_config_app.app.unit, m_textbox_h[index].Text, &m_temp, -1e308, 1e308, (int)CONV_CHANGE_MODE.LENGTH);
             }
             // No refresh happens when nothing changed, as in Text_Condition_M.
             m_value = Get_Lang_Pos_H(index);
@@ -1029,7 +1029,7 @@ namespace LH_WelviNor_Main
             //---------change
             for (int i = 0; i < (int)ENUM_TEXTBOX_MARGIN.TOTAL; i++)
                 m_textbox_m[i].Text = m_main.Change_Value_Str_Con(
-                    m_main.m_config_app.app.unit, m_value[i], 0, m_i);
+                    m_main.m_config_app.app.unit, m_value[i], (int)CONV_CHANGE_MODE.LENGTH, m_i);
         }
         //--------------------------------------------------
         private unsafe void Init_Text_Box()
@@ -1042,7 +1042,7 @@ namespace LH_WelviNor_Main
             //---------change
             for (int i = 0; i < (int)ENUM_TEXTBOX_BOX.TOTAL; i++)
                 m_textbox_b[i].Text = m_main.Change_Value_Str_Con(
-                    m_main.m_config_app.app.unit, m_value[i], 0, m_i);
+                    m_main.m_config_app.app.unit, m_value[i], (int)CONV_CHANGE_MODE.LENGTH, m_i);
         }
         //--------------------------------------------------
         private unsafe void Init_Text_Head()
@@ -1055,7 +1055,7 @@ namespace LH_WelviNor_Main
             //---------change
             for (int i = 0; i < (int)ENUM_TEXTBOX_HEAD.TOTAL; i++)
                 m_textbox_h[i].Text = m_main.Change_Value_Str_Con(
-                    m_unit, *Get_Lang_Pos_H(i), 0, m_i);
+                    m_unit, *Get_Lang_Pos_H(i), (int)CONV_CHANGE_MODE.LENGTH, m_i);
         }
         //--------------------------------------------------
         private unsafe void Init_Point()
@@ -1112,7 +1112,7 @@ namespace LH_WelviNor_Main
                 if (*pos > 1e308) *pos = 1e308;
             }
             //--------return
-            return m_main.Change_Value_Str_Con(m_unit, *pos, 0, m_i);
+            return m_main.Change_Value_Str_Con(m_unit, *pos, (int)CONV_CHANGE_MODE.LENGTH, m_i);
         }
         //--------------------------------------------------
         private void Update_Filter()
@@ -1189,7 +1189,7 @@ namespace LH_WelviNor_Main
             // Get_Str_Meas_Unit_Con returns "mm", a row text "Top" becomes "Top(mm)". Each label
             // is rebuilt from its row on every call, so repeated unit changes never stack
             // suffixes.
-            string m_str = "(" + m_main.Get_Str_Meas_Unit_Con(m_unit, 0) + ")";
+            string m_str = "(" + m_main.Get_Str_Meas_Unit_Con(m_unit, (int)CONV_CHANGE_MODE.LENGTH) + ")";
             //---------change      
             for (int i = 0; i < (int)ENUM_TEXTBLOCK_UNIT.TOTAL; i++)
                 m_textblock_u[i].Text = m_dt_lang.Rows[TARGET_U[i]][m_col].ToString() + m_str;
@@ -1264,16 +1264,17 @@ namespace LH_WelviNor_Main
         //-------------------------------------------------
         private void Init_Key_Limit()
         {
-            // Title uses mode 3 and the other boxes use 2. Title is also the only field whose step
-            // buttons allow negative values. The column width controls get no mode here.
-            TextBlockTextBoxB_Top.m_mode = 2;
-            TextBlockTextBoxB_Bottom.m_mode = 2;
-            TextBlockTextBoxB_Left.m_mode = 2;
-            TextBlockTextBoxB_Title.m_mode = 3;
-            TextBlockTextBoxB_HeightO.m_mode = 2;
-            TextBlockTextBoxB_HeightR.m_mode = 2;
-            TextBlockTextBoxB_WidthT.m_mode = 2;
-            TextBlockTextBoxB_WidthD.m_mode = 2;
+            // Title takes signed decimals (DOUBLE) and the other boxes positive ones (DOUBLE_P).
+            // Title is also the only field whose step buttons allow negative values. The column
+            // width controls set their own mode.
+            TextBlockTextBoxB_Top.m_mode = (int)TEXT_PRE_MODE.DOUBLE_P;
+            TextBlockTextBoxB_Bottom.m_mode = (int)TEXT_PRE_MODE.DOUBLE_P;
+            TextBlockTextBoxB_Left.m_mode = (int)TEXT_PRE_MODE.DOUBLE_P;
+            TextBlockTextBoxB_Title.m_mode = (int)TEXT_PRE_MODE.DOUBLE;
+            TextBlockTextBoxB_HeightO.m_mode = (int)TEXT_PRE_MODE.DOUBLE_P;
+            TextBlockTextBoxB_HeightR.m_mode = (int)TEXT_PRE_MODE.DOUBLE_P;
+            TextBlockTextBoxB_WidthT.m_mode = (int)TEXT_PRE_MODE.DOUBLE_P;
+            TextBlockTextBoxB_WidthD.m_mode = (int)TEXT_PRE_MODE.DOUBLE_P;
         }
         //-------------------------------------------------
         private void Init_Constant()
@@ -1283,11 +1284,11 @@ namespace LH_WelviNor_Main
                 // The item values for the two combos come from the main window. The item text
                 // arrays are left null here and are filled by Init_Combo_Add_Lang, so the combos
                 // have no content until Init_Update or Change_Language has run.
-                int[][] m_int_l = new int[2][]
+                int[][] m_int_l = new int[(int)ENUM_COMBO.TOTAL][]
                 {
                     m_main.INT_PAPER_DIR, m_main.INT_PAPER_MEDIA,
                 };
-                string[][] m_str_l = new string[2][];
+                string[][] m_str_l = new string[(int)ENUM_COMBO.TOTAL][];
                 //------change
                 for (int i = 0; i < (int)ENUM_COMBO.TOTAL; i++)
                 {
@@ -1295,7 +1296,7 @@ namespace LH_WelviNor_Main
                     COMBO_CONT_STR_3[i] = m_str_l[i];
                     // Both combos pass this same length, together with m_p_combo, to
                     // Change_Ptr_Value and Set_Id.
-                    LEN_COMBO[i] = 4;
+                    LEN_COMBO[i] = (int)ENUM_ARITH.INT;
                 }
             }
         }
