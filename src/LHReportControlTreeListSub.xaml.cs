@@ -36,12 +36,12 @@ namespace LH_WelviNor_Main
         public REPORT_CONTROL m_report_control;
 
         // Controls Binding
-        private C_CheckBox[] m_check_a = new C_CheckBox[1];
+        private C_CheckBox[] m_check_a = new C_CheckBox[(int)ENUM_CHECKBOX_A.TOTAL];
         /// <summary>
         /// Indexed by filter bit and filled by Init_Controls from the constructor before any
         /// handler can run.
         /// </summary>
-        private C_CheckBox[] m_check_c = new C_CheckBox[14];
+        private C_CheckBox[] m_check_c = new C_CheckBox[(int)ENUM_APP.REPORT_F_COL.TOTAL];
 
         /// <summary>
         /// Resolved when the control is constructed, so the main window must already exist and be a
@@ -62,72 +62,72 @@ namespace LH_WelviNor_Main
 
         private void CheckBox_Click_Serial(Object sender, RoutedEventArgs e)
         {
-            Check_Condition(0);
+            Check_Condition((int)ENUM_APP.REPORT_F_COL.SERIAL);
         }
 
         private void CheckBox_Click_No(Object sender, RoutedEventArgs e)
         {
-            Check_Condition(1);
+            Check_Condition((int)ENUM_APP.REPORT_F_COL.NO);
         }
 
         private void CheckBox_Click_Date(Object sender, RoutedEventArgs e)
         {
-            Check_Condition(2);
+            Check_Condition((int)ENUM_APP.REPORT_F_COL.DATE_TIME);
         }
 
         private void CheckBox_Click_Type(Object sender, RoutedEventArgs e)
         {
-            Check_Condition(3);
+            Check_Condition((int)ENUM_APP.REPORT_F_COL.TYPE);
         }
 
         private void CheckBox_Click_Label(Object sender, RoutedEventArgs e)
         {
-            Check_Condition(4);
+            Check_Condition((int)ENUM_APP.REPORT_F_COL.LABEL);
         }
 
         private void CheckBox_Click_Abs(Object sender, RoutedEventArgs e)
         {
-            Check_Condition(5);
+            Check_Condition((int)ENUM_APP.REPORT_F_COL.ABS);
         }
 
         private void CheckBox_Click_Item(Object sender, RoutedEventArgs e)
         {
-            Check_Condition(6);
+            Check_Condition((int)ENUM_APP.REPORT_F_COL.ITEM);
         }
 
         private void CheckBox_Click_Value(Object sender, RoutedEventArgs e)
         {
-            Check_Condition(7);
+            Check_Condition((int)ENUM_APP.REPORT_F_COL.VALUE);
         }
 
         private void CheckBox_Click_Unit(Object sender, RoutedEventArgs e)
         {
-            Check_Condition(8);
+            Check_Condition((int)ENUM_APP.REPORT_F_COL.UNIT);
         }
 
         private void CheckBox_Click_Judge(Object sender, RoutedEventArgs e)
         {
-            Check_Condition(9);
+            Check_Condition((int)ENUM_APP.REPORT_F_COL.JUDGE);
         }
 
         private void CheckBox_Click_Design(Object sender, RoutedEventArgs e)
         {
-            Check_Condition(10);
+            Check_Condition((int)ENUM_APP.REPORT_F_COL.DESIGN);
         }
 
         private void CheckBox_Click_Tol(Object sender, RoutedEventArgs e)
         {
-            Check_Condition(11);
+            Check_Condition((int)ENUM_APP.REPORT_F_COL.TOL);
         }
 
         private void CheckBox_Click_Diff(Object sender, RoutedEventArgs e)
         {
-            Check_Condition(12);
+            Check_Condition((int)ENUM_APP.REPORT_F_COL.DIFF);
         }
 
         private void CheckBox_Click_Limit(Object sender, RoutedEventArgs e)
         {
-            Check_Condition(13);
+            Check_Condition((int)ENUM_APP.REPORT_F_COL.LIMIT);
         }
 
         public void Init_Update()
@@ -183,8 +183,8 @@ namespace LH_WelviNor_Main
 
         private void All_Select()
         {
-            // 16383 is (1 << 14) - 1, bits 0..13, one for each of the 14 boxes in m_check_c.
-            m_main.m_rep_meas.other.filter = CheckBox_All.onoff ? 16383 : 0;
+            // REPORT_F_COL_FULL has bits 0..13 set, one for each of the 14 boxes in m_check_c.
+            m_main.m_rep_meas.other.filter = CheckBox_All.onoff ? ENUM_APP.REPORT_F_COL_FULL : 0;
         }
 
         private void Init_Check()
@@ -202,14 +202,14 @@ namespace LH_WelviNor_Main
 
             // Reads the shared mask once and sets each box from its own bit. Bit i maps to
             // m_check_c[i].
-            i = 0; while (i < 14) { m_check_c[i].onoff = Convert.ToBoolean((data & (1 << i))); i++; }
+            i = 0; while (i < (int)ENUM_APP.REPORT_F_COL.TOTAL) { m_check_c[i].onoff = Convert.ToBoolean((data & (1 << i))); i++; }
         }
 
         private void Init_Check_All()
         {
-            // All is on only when the mask equals exactly 16383, that is, all 14 bits set and
-            // nothing higher.
-            CheckBox_All.onoff = ((m_main.m_rep_meas.other.filter == 16383) ? true : false);
+            // All is on only when the mask equals exactly REPORT_F_COL_FULL, that is, all 14 bits
+            // set and nothing higher.
+            CheckBox_All.onoff = ((m_main.m_rep_meas.other.filter == ENUM_APP.REPORT_F_COL_FULL) ? true : false);
         }
 
         private void Init_Pre()
@@ -229,24 +229,24 @@ namespace LH_WelviNor_Main
         private void Init_Controls()
         {
             // CHECK BOXES
-            m_check_a[0] = CheckBox_All;
+            m_check_a[(int)ENUM_CHECKBOX_A.ALL_SELECT] = CheckBox_All;
 
             // Slot order fixes the bit layout of the filter mask: bit 0 is CheckBox_Serial, up to
             // bit 13 for CheckBox_Limit.
-            m_check_c[0] = CheckBox_Serial;
-            m_check_c[1] = CheckBox_No;
-            m_check_c[2] = CheckBox_Date;
-            m_check_c[3] = CheckBox_Type;
-            m_check_c[4] = CheckBox_Label;
-            m_check_c[5] = CheckBox_Abs;
-            m_check_c[6] = CheckBox_Item;
-            m_check_c[7] = CheckBox_Value;
-            m_check_c[8] = CheckBox_Unit;
-            m_check_c[9] = CheckBox_Judge;
-            m_check_c[10] = CheckBox_Design;
-            m_check_c[11] = CheckBox_Tol;
-            m_check_c[12] = CheckBox_Diff;
-            m_check_c[13] = CheckBox_Limit;
+            m_check_c[(int)ENUM_APP.REPORT_F_COL.SERIAL] = CheckBox_Serial;
+            m_check_c[(int)ENUM_APP.REPORT_F_COL.NO] = CheckBox_No;
+            m_check_c[(int)ENUM_APP.REPORT_F_COL.DATE_TIME] = CheckBox_Date;
+            m_check_c[(int)ENUM_APP.REPORT_F_COL.TYPE] = CheckBox_Type;
+            m_check_c[(int)ENUM_APP.REPORT_F_COL.LABEL] = CheckBox_Label;
+            m_check_c[(int)ENUM_APP.REPORT_F_COL.ABS] = CheckBox_Abs;
+            m_check_c[(int)ENUM_APP.REPORT_F_COL.ITEM] = CheckBox_Item;
+            m_check_c[(int)ENUM_APP.REPORT_F_COL.VALUE] = CheckBox_Value;
+            m_check_c[(int)ENUM_APP.REPORT_F_COL.UNIT] = CheckBox_Unit;
+            m_check_c[(int)ENUM_APP.REPORT_F_COL.JUDGE] = CheckBox_Judge;
+            m_check_c[(int)ENUM_APP.REPORT_F_COL.DESIGN] = CheckBox_Design;
+            m_check_c[(int)ENUM_APP.REPORT_F_COL.TOL] = CheckBox_Tol;
+            m_check_c[(int)ENUM_APP.REPORT_F_COL.DIFF] = CheckBox_Diff;
+            m_check_c[(int)ENUM_APP.REPORT_F_COL.LIMIT] = CheckBox_Limit;
 
             return;
         }
