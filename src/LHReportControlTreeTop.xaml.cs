@@ -44,8 +44,8 @@ namespace LH_WelviNor_Main
 			96, 96, 640,
 		};
 
-		private U_TextBlockSlideTextBox[] m_slide_text = new U_TextBlockSlideTextBox[9];
-		private C_RadioBoxH[] m_radio = new C_RadioBoxH[1];
+		private U_TextBlockSlideTextBox[] m_slide_text = new U_TextBlockSlideTextBox[(int)ENUM_APP.REPORT_TOP_F.TOTAL];
+		private C_RadioBoxH[] m_radio = new C_RadioBoxH[(int)ENUM_RADIO.TOTAL];
 		private TEXTBOX_PREVIEW m_preview = new TEXTBOX_PREVIEW();
 
 		/// <summary>
@@ -69,7 +69,7 @@ namespace LH_WelviNor_Main
 			//-------------------------------------
 			//No
 			//-------------------------------------
-			Slide_Condition(0);
+			Slide_Condition((int)ENUM_APP.REPORT_TOP_F.NO);
 		}
 		//ｽﾗｲﾄﾃｷｽﾄﾎﾞｯｸｽｲﾍﾞﾝﾄ(Make)
 		private void TextBlockSlideTextBox_Click_Make(object sender, RoutedEventArgs e)
@@ -77,7 +77,7 @@ namespace LH_WelviNor_Main
 			//-------------------------------------
 			//Make
 			//-------------------------------------
-			Slide_Condition(1);
+			Slide_Condition((int)ENUM_APP.REPORT_TOP_F.MAKE);
 		}
 		//ｽﾗｲﾄﾃｷｽﾄﾎﾞｯｸｽｲﾍﾞﾝﾄ(Work)
 		private void TextBlockSlideTextBox_Click_Work(object sender, RoutedEventArgs e)
@@ -85,7 +85,7 @@ namespace LH_WelviNor_Main
 			//-------------------------------------
 			//Work
 			//-------------------------------------
-			Slide_Condition(2);
+			Slide_Condition((int)ENUM_APP.REPORT_TOP_F.WORK);
 		}
 		//ｽﾗｲﾄﾃｷｽﾄﾎﾞｯｸｽｲﾍﾞﾝﾄ(Serial)
 		private void TextBlockSlideTextBox_Click_Serial(object sender, RoutedEventArgs e)
@@ -93,7 +93,7 @@ namespace LH_WelviNor_Main
 			//-------------------------------------
 			//Serial
 			//-------------------------------------
-			Slide_Condition(3);
+			Slide_Condition((int)ENUM_APP.REPORT_TOP_F.SERIAL);
 		}
 		//ｽﾗｲﾄﾃｷｽﾄﾎﾞｯｸｽｲﾍﾞﾝﾄ(Man)
 		private void TextBlockSlideTextBox_Click_Man(object sender, RoutedEventArgs e)
@@ -101,7 +101,7 @@ namespace LH_WelviNor_Main
 			//-------------------------------------
 			//Man
 			//-------------------------------------
-			Slide_Condition(4);
+			Slide_Condition((int)ENUM_APP.REPORT_TOP_F.MAN);
 		}
 		//ｽﾗｲﾄﾃｷｽﾄﾎﾞｯｸｽｲﾍﾞﾝﾄ(Machine)
 		private void TextBlockSlideTextBox_Click_Machine(object sender, RoutedEventArgs e)
@@ -109,7 +109,7 @@ namespace LH_WelviNor_Main
 			//-------------------------------------
 			//Machine
 			//-------------------------------------
-			Slide_Condition(5);
+			Slide_Condition((int)ENUM_APP.REPORT_TOP_F.MACHINE);
 		}
 		//ｽﾗｲﾄﾃｷｽﾄﾎﾞｯｸｽｲﾍﾞﾝﾄ(Mserial)
 		private void TextBlockSlideTextBox_Click_Mserial(object sender, RoutedEventArgs e)
@@ -117,7 +117,7 @@ namespace LH_WelviNor_Main
 			//-------------------------------------
 			//Mserial
 			//-------------------------------------
-			Slide_Condition(6);
+			Slide_Condition((int)ENUM_APP.REPORT_TOP_F.MSERIAL);
 		}
 		//ｽﾗｲﾄﾃｷｽﾄﾎﾞｯｸｽｲﾍﾞﾝﾄ(Version)
 		private void TextBlockSlideTextBox_Click_Version(object sender, RoutedEventArgs e)
@@ -125,7 +125,7 @@ namespace LH_WelviNor_Main
 			//-------------------------------------
 			//Version
 			//-------------------------------------
-			Slide_Condition(7);
+			Slide_Condition((int)ENUM_APP.REPORT_TOP_F.VERSION);
 		}
 		//ｽﾗｲﾄﾃｷｽﾄﾎﾞｯｸｽｲﾍﾞﾝﾄ(Remark)
 		private void TextBlockSlideTextBox_Click_Remark(object sender, RoutedEventArgs e)
@@ -133,7 +133,7 @@ namespace LH_WelviNor_Main
 			//-------------------------------------
 			//Remark
 			//-------------------------------------
-			Slide_Condition(8);
+			Slide_Condition((int)ENUM_APP.REPORT_TOP_F.REMARK);
 		}
 		//ﾗｼﾞｵﾎﾞｯｸｽｲﾍﾞﾝﾄ(MAKE)
 		private void RadioBox_Check_Make(object sender, RoutedEventArgs e)
@@ -143,47 +143,47 @@ namespace LH_WelviNor_Main
 		//ｽﾗｲﾄﾃｷｽﾄﾎﾞｯｸｽﾃｷｽﾄﾎﾞｯｸｽｲﾍﾞﾝﾄ(No)
 		private void TextBlockSlideTextBox_Change_No(object sender, RoutedEventArgs e)
 		{
-			Text_Condition(0);
+			Text_Condition((int)ENUM_APP.REPORT_TOP_F.NO);
 		}
 		//ｽﾗｲﾄﾃｷｽﾄﾎﾞｯｸｽﾃｷｽﾄﾎﾞｯｸｽｲﾍﾞﾝﾄ(Make)
 		private void TextBlockSlideTextBox_Change_Make(object sender, RoutedEventArgs e)
 		{
-			Text_Condition(1);
+			Text_Condition((int)ENUM_APP.REPORT_TOP_F.MAKE);
 		}
 		//ｽﾗｲﾄﾃｷｽﾄﾎﾞｯｸｽﾃｷｽﾄﾎﾞｯｸｽｲﾍﾞﾝﾄ(Work)
 		private void TextBlockSlideTextBox_Change_Work(object sender, RoutedEventArgs e)
 		{
-			Text_Condition(2);
+			Text_Condition((int)ENUM_APP.REPORT_TOP_F.WORK);
 		}
 		//ｽﾗｲﾄﾃｷｽﾄﾎﾞｯｸｽﾃｷｽﾄﾎﾞｯｸｽｲﾍﾞﾝﾄ(Serial)
 		private void TextBlockSlideTextBox_Change_Serial(object sender, RoutedEventArgs e)
 		{
-			Text_Condition(3);
+			Text_Condition((int)ENUM_APP.REPORT_TOP_F.SERIAL);
 		}
 		//ｽﾗｲﾄﾃｷｽﾄﾎﾞｯｸｽﾃｷｽﾄﾎﾞｯｸｽｲﾍﾞﾝﾄ(Man)
 		private void TextBlockSlideTextBox_Change_Man(object sender, RoutedEventArgs e)
 		{
-			Text_Condition(4);
+			Text_Condition((int)ENUM_APP.REPORT_TOP_F.MAN);
 		}
 		//ｽﾗｲﾄﾃｷｽﾄﾎﾞｯｸｽﾃｷｽﾄﾎﾞｯｸｽｲﾍﾞﾝﾄ(Machine)
 		private void TextBlockSlideTextBox_Change_Machine(object sender, RoutedEventArgs e)
 		{
-			Text_Condition(5);
+			Text_Condition((int)ENUM_APP.REPORT_TOP_F.MACHINE);
 		}
 		//ｽﾗｲﾄﾃｷｽﾄﾎﾞｯｸｽﾃｷｽﾄﾎﾞｯｸｽｲﾍﾞﾝﾄ(Mserial)
 		private void TextBlockSlideTextBox_Change_Mserial(object sender, RoutedEventArgs e)
 		{
-			Text_Condition(6);
+			Text_Condition((int)ENUM_APP.REPORT_TOP_F.MSERIAL);
 		}
 		//ｽﾗｲﾄﾃｷｽﾄﾎﾞｯｸｽﾃｷｽﾄﾎﾞｯｸｽｲﾍﾞﾝﾄ(Version)
 		private void TextBlockSlideTextBox_Change_Version(object sender, RoutedEventArgs e)
 		{
-			Text_Condition(7);
+			Text_Condition((int)ENUM_APP.REPORT_TOP_F.VERSION);
 		}
 		//ｽﾗｲﾄﾃｷｽﾄﾎﾞｯｸｽﾃｷｽﾄﾎﾞｯｸｽｲﾍﾞﾝﾄ(Remark)
 		private void TextBlockSlideTextBox_Change_Remark(object sender, RoutedEventArgs e)
 		{
-			Text_Condition(8);
+			Text_Condition((int)ENUM_APP.REPORT_TOP_F.REMARK);
 		}
 
 		/// <summary>
@@ -298,7 +298,7 @@ namespace LH_WelviNor_Main
 			int l_data = m_main.m_rep_meas.top.slide;
 			// Reads bits 0 to 8 of top.slide, the same layout Slide_Condition writes; any higher
 			// bits are ignored here.
-			for (int cnt = 0; cnt < 9; cnt++)	m_slide_text[cnt].TextBlockSlide.onoff = Convert.ToBoolean((l_data & (1 << cnt)));
+			for (int cnt = 0; cnt < (int)ENUM_APP.REPORT_TOP_F.TOTAL; cnt++)	m_slide_text[cnt].TextBlockSlide.onoff = Convert.ToBoolean((l_data & (1 << cnt)));
 		}
 		private void Init_Radio()
 		{
@@ -312,7 +312,7 @@ namespace LH_WelviNor_Main
 			//-------------------------------------
 			//Text反映
 			//-------------------------------------
-			for (int cnt = 0; cnt < 9; cnt++)	m_slide_text[cnt].TextBox.Text = Get_Text(cnt);
+			for (int cnt = 0; cnt < (int)ENUM_APP.REPORT_TOP_F.TOTAL; cnt++)	m_slide_text[cnt].TextBox.Text = Get_Text(cnt);
 		}
 		private string Get_Text(int index)
 		{
@@ -335,15 +335,15 @@ namespace LH_WelviNor_Main
 			//-------------------------------------
 			switch (index)
 			{
-				case 0: m_main.m_rep_meas.top.no = str;		break;
-				case 1: m_main.m_rep_meas.top.make = str;		break;
-				case 2: m_main.m_rep_meas.top.work = str;		break;
-				case 3: m_main.m_rep_meas.top.serial = str;	break;
-				case 4: m_main.m_rep_meas.top.man = str;		break;
-				case 5: m_main.m_rep_meas.top.machine = str;	break;
-				case 6: m_main.m_rep_meas.top.mserial = str;	break;
-				case 7: m_main.m_rep_meas.top.version = str;	break;
-				case 8: m_main.m_rep_meas.top.remark = str;	break;
+				case (int)ENUM_APP.REPORT_TOP_F.NO: m_main.m_rep_meas.top.no = str;		break;
+				case (int)ENUM_APP.REPORT_TOP_F.MAKE: m_main.m_rep_meas.top.make = str;		break;
+				case (int)ENUM_APP.REPORT_TOP_F.WORK: m_main.m_rep_meas.top.work = str;		break;
+				case (int)ENUM_APP.REPORT_TOP_F.SERIAL: m_main.m_rep_meas.top.serial = str;	break;
+				case (int)ENUM_APP.REPORT_TOP_F.MAN: m_main.m_rep_meas.top.man = str;		break;
+				case (int)ENUM_APP.REPORT_TOP_F.MACHINE: m_main.m_rep_meas.top.machine = str;	break;
+				case (int)ENUM_APP.REPORT_TOP_F.MSERIAL: m_main.m_rep_meas.top.mserial = str;	break;
+				case (int)ENUM_APP.REPORT_TOP_F.VERSION: m_main.m_rep_meas.top.version = str;	break;
+				case (int)ENUM_APP.REPORT_TOP_F.REMARK: m_main.m_rep_meas.top.remark = str;	break;
 			}
 			return;
 		}
@@ -356,7 +356,7 @@ namespace LH_WelviNor_Main
 
 			switch (index)
 			{
-				case 1:
+				case (int)ENUM_APP.REPORT_TOP_F.MAKE:
 					{
 						bool l_make = Convert.ToBoolean(m_main.m_rep_meas.other.make);
 						//Slide/makeの組合せで表示情報が切り替わる
@@ -380,7 +380,7 @@ namespace LH_WelviNor_Main
 			//-------------------------------------
 			//スライドテキストの最大文字数を設定
 			//-------------------------------------
-			for (int cnt = 0; cnt < 9; cnt++)	m_slide_text[cnt].m_length = LEN_LENGTH[cnt];
+			for (int cnt = 0; cnt < (int)ENUM_APP.REPORT_TOP_F.TOTAL; cnt++)	m_slide_text[cnt].m_length = LEN_LENGTH[cnt];
 		}
 
 		//-------------------------------------
@@ -398,19 +398,19 @@ namespace LH_WelviNor_Main
 			//------------------------------------------
 			//ｺﾝﾄﾛｰﾙを配列に展開
 			//------------------------------------------
-			m_radio[0] = this.RadioBox_Make;
+			m_radio[(int)ENUM_RADIO.MAKE] = this.RadioBox_Make;
 
 			// The index given to each control is its field number, and it must match the indices
 			// passed by the click and change handlers.
-			m_slide_text[0] = this.TextBlockSlideTextBox_No;
-			m_slide_text[1] = this.TextBlockSlideTextBox_Make;
-			m_slide_text[2] = this.TextBlockSlideTextBox_Work;
-			m_slide_text[3] = this.TextBlockSlideTextBox_Serial;
-			m_slide_text[4] = this.TextBlockSlideTextBox_Man;
-			m_slide_text[5] = this.TextBlockSlideTextBox_Machine;
-			m_slide_text[6] = this.TextBlockSlideTextBox_Mserial;
-			m_slide_text[7] = this.TextBlockSlideTextBox_Version;
-			m_slide_text[8] = this.TextBlockSlideTextBox_Remark;
+			m_slide_text[(int)ENUM_APP.REPORT_TOP_F.NO] = this.TextBlockSlideTextBox_No;
+			m_slide_text[(int)ENUM_APP.REPORT_TOP_F.MAKE] = this.TextBlockSlideTextBox_Make;
+			m_slide_text[(int)ENUM_APP.REPORT_TOP_F.WORK] = this.TextBlockSlideTextBox_Work;
+			m_slide_text[(int)ENUM_APP.REPORT_TOP_F.SERIAL] = this.TextBlockSlideTextBox_Serial;
+			m_slide_text[(int)ENUM_APP.REPORT_TOP_F.MAN] = this.TextBlockSlideTextBox_Man;
+			m_slide_text[(int)ENUM_APP.REPORT_TOP_F.MACHINE] = this.TextBlockSlideTextBox_Machine;
+			m_slide_text[(int)ENUM_APP.REPORT_TOP_F.MSERIAL] = this.TextBlockSlideTextBox_Mserial;
+			m_slide_text[(int)ENUM_APP.REPORT_TOP_F.VERSION] = this.TextBlockSlideTextBox_Version;
+			m_slide_text[(int)ENUM_APP.REPORT_TOP_F.REMARK] = this.TextBlockSlideTextBox_Remark;
 		}
 
 
