@@ -209,7 +209,7 @@ namespace LH_WelviNor_Main
         {
             // All is on only when the mask equals exactly REPORT_F_COL_FULL, that is, all 14 bits
             // set and nothing higher.
-            CheckBox_All.onoff = ((m_main.m_rep_meas.other.filter == ENUM_APP.REPORT_F_COL_FULL) ? true : false);
+            CheckBox_All.onoff = (m_main.m_rep_meas.other.filter == ENUM_APP.REPORT_F_COL_FULL);
         }
 
         private void Init_Pre()

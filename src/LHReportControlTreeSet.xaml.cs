@@ -122,7 +122,7 @@ namespace LH_WelviNor_Main
             m_radio[(int)ENUM_RADIO.SET].text_11 = text_set + "1";
             // This builds a two-line label, such as "Paper:Portrait,Contents:All" then
             // "(Tolerance:Yes)", with the newline splitting the lines.
-            m_radio[(int)ENUM_RADIO.SET].text_12 = text_paper + ":" + dir + "," + text_contents + ":" + contents.ToString() + "\n(" + text_tol + ":" + tol + ")";
+            m_radio[(int)ENUM_RADIO.SET].text_12 = text_paper + ":" + dir + "," + text_contents + ":" + contents + "\n(" + text_tol + ":" + tol + ")";
 
             col = m_main.DB_PATARN_COL[1];
             dir = ((m_main.m_dt[(int)DATABASE.PRINT].Rows[(int)PATARN_DATA_PRINT.DIR][col].ToString() == "0") ? (text_vert) : (text_hol));
@@ -131,7 +131,7 @@ namespace LH_WelviNor_Main
             if (contents == "-1") contents = text_all;//「最終PLUGターン数」
 
             m_radio[(int)ENUM_RADIO.SET].text_21 = text_set + "2";
-            m_radio[(int)ENUM_RADIO.SET].text_22 = text_paper + ":" + dir + "," + text_contents + ":" + contents.ToString() + "\n(" + text_tol + ":" + tol + ")";
+            m_radio[(int)ENUM_RADIO.SET].text_22 = text_paper + ":" + dir + "," + text_contents + ":" + contents + "\n(" + text_tol + ":" + tol + ")";
 
             col = m_main.DB_PATARN_COL[2];
             dir = ((m_main.m_dt[(int)DATABASE.PRINT].Rows[(int)PATARN_DATA_PRINT.DIR][col].ToString() == "0") ? (text_vert) : (text_hol));
@@ -140,7 +140,7 @@ namespace LH_WelviNor_Main
             if (contents == "-1") contents = text_all;//「最終PLUGターン数」
 
             m_radio[(int)ENUM_RADIO.SET].text_31 = text_set + "3";
-            m_radio[(int)ENUM_RADIO.SET].text_32 = text_paper + ":" + dir + "," + text_contents + ":" + contents.ToString() + "\n(" + text_tol + ":" + tol + ")";
+            m_radio[(int)ENUM_RADIO.SET].text_32 = text_paper + ":" + dir + "," + text_contents + ":" + contents + "\n(" + text_tol + ":" + tol + ")";
 
             // The fourth option is the custom set; it reads nothing from the pattern table, and
             // its second line is left empty.

@@ -238,7 +238,7 @@ namespace LH_WelviNor_Main
 			int l_long = 1 << index;
 			// Bit n of top.slide is the show flag of field n, so index 8 (remark) is bit 0x100.
 			// Only the bit for this field is changed.
-			if (m_slide_text[index].TextBlockSlide.onoff == true)	m_main.m_rep_meas.top.slide |= l_long;
+			if (m_slide_text[index].TextBlockSlide.onoff)	m_main.m_rep_meas.top.slide |= l_long;
 			else													m_main.m_rep_meas.top.slide &= ~l_long;
 
 			// Every change in this control redraws the grid and the report with the same call.
@@ -261,7 +261,7 @@ namespace LH_WelviNor_Main
 					// Only bit 1 (value 2) is tested here: that is the show flag of field 1, the
 					// maker entry. If that field is hidden, the maker option is saved but the grid
 					// is not redrawn.
-					if (Convert.ToBoolean(m_main.m_rep_meas.top.slide & 2) == false)	return;
+					if (!Convert.ToBoolean(m_main.m_rep_meas.top.slide & 2))	return;
 					break;
 			}
 
@@ -281,7 +281,7 @@ namespace LH_WelviNor_Main
 			Update_Value(index, l_str);
 			// The value is already stored, so a hidden field keeps its new text; only the grid
 			// redraw is skipped.
-			if (Check_Update_Text(index) == true)	return;
+			if (Check_Update_Text(index))	return;
 
 			m_main.Change_Grid_Report_All((int)MainWindow.ENUM_REPORT.APP, 0, MainWindow.TARGET_GRID | MainWindow.TARGET_REPORT);
 

@@ -329,7 +329,7 @@ namespace LH_WelviNor_Main
 			Report_Zoom();
 			Wait_Completed();
 			
-			if (init == false)
+			if (!init)
 				Set_Page_Current(page);
 
 			m_busy = false;
@@ -363,7 +363,7 @@ namespace LH_WelviNor_Main
 					dlg = true;
 				}
 
-				if (dlg == true)
+				if (dlg)
 					Report_Print_Dlg();
 				else
 					using (po.PrintQueue)
@@ -426,7 +426,7 @@ namespace LH_WelviNor_Main
 			dlg.MaxPage = (uint)_flexReport.PageCount;
 
 			// ShowDialog returns bool?. Cancel or null converts to false and aborts printing.
-			if (Convert.ToBoolean(dlg.ShowDialog()) == false)
+			if (!Convert.ToBoolean(dlg.ShowDialog()))
 				return;
 
 			C1PrintOptions po = new C1PrintOptions();
@@ -514,8 +514,7 @@ namespace LH_WelviNor_Main
 		private void Set_Layout_Head()
 		{
 			int size = Head_Layout(LAYOUT_HEAD);
-			var sec = _flexReport.Sections.PageHeader;
-			sec.SubSections.ElementAt(0).Height = size;
+			_flexReport.Sections.PageHeader.SubSections.ElementAt(0).Height = size;
 		}
 		private unsafe void Set_Layout_Top(ObservableCollection<RESULT_REP> rep, STRUCT_APP.CONFIG_APP_REP_PAGE* pos, double* head)
 		{
@@ -651,11 +650,9 @@ namespace LH_WelviNor_Main
 
 			/////
 
-			var hdr = _flexReport.Sections.Header;
-
 			// The 145 of padding matches the gap above the title. The first subsection holds this
 			// block; the column titles follow in the next one.
-			hdr.SubSections.ElementAt(0).Height = top + 145;
+			_flexReport.Sections.Header.SubSections.ElementAt(0).Height = top + 145;
 		}
 		private unsafe void Set_Layout_Parag(ObservableCollection<RESULT_REP> rep, STRUCT_APP.CONFIG_APP_REP_PAGE* pos1, int col, double* parag)
 		{
@@ -1073,8 +1070,7 @@ namespace LH_WelviNor_Main
 				left += width + 250;
 			}
 
-			var ftr = _flexReport.Sections.Footer;
-			ftr.Visible=Convert.ToBoolean(k);
+			_flexReport.Sections.Footer.Visible=Convert.ToBoolean(k);
 		}
 
 		///////////////////
@@ -1091,7 +1087,7 @@ namespace LH_WelviNor_Main
 
 			iff = (ImageField)_flexReport.Fields[code[(int)LH_WelviNor_Constant.CONST_LAYOUT_HEAD.L_IMAGE]];
 			iff.Visible = Convert.ToBoolean(slide & (int)LH_WelviNor_Constant.CONST_SLIDE_CHECK.S_HEAD_IMAGE);
-			if (iff.Visible == true)
+			if (iff.Visible)
 			{
 				iff.Height = 700;
 				height2 = 700;
@@ -1099,7 +1095,7 @@ namespace LH_WelviNor_Main
 
 			tff = (TextField)_flexReport.Fields[code[(int)LH_WelviNor_Constant.CONST_LAYOUT_HEAD.L_NAME]];
 			tff.Visible = Convert.ToBoolean(slide & (int)LH_WelviNor_Constant.CONST_SLIDE_CHECK.S_HEAD_NAME);
-			if (tff.Visible == true)
+			if (tff.Visible)
 			{
 				tff.Height = 350;
 				tff.Top = height1;
@@ -1109,7 +1105,7 @@ namespace LH_WelviNor_Main
 
 			tff = (TextField)_flexReport.Fields[code[(int)LH_WelviNor_Constant.CONST_LAYOUT_HEAD.L_PAGE]];
 			tff.Visible = Convert.ToBoolean(slide & (int)LH_WelviNor_Constant.CONST_SLIDE_CHECK.S_HEAD_PAGE);
-			if (tff.Visible == true)
+			if (tff.Visible)
 			{
 				tff.Height = 350;
 				tff.Top = height1;
@@ -1205,7 +1201,7 @@ namespace LH_WelviNor_Main
 		}
 		private void Update_Zoom_All()
 		{
-			if (m_throw == false)
+			if (!m_throw)
 				Update_Zoom();
 			m_throw = false;
 		}

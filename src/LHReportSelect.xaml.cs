@@ -121,7 +121,7 @@ namespace LH_WelviNor_Main
 		private void Close(CancelEventArgs e)
 		{
 			// キャンセル設定 //
-			e.Cancel = (this.IsEnabled == false);
+			e.Cancel = !this.IsEnabled;
 		}
 
 		// ウィンドウ終了処理 //
