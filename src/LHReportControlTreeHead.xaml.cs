@@ -12,11 +12,15 @@ namespace LH_WelviNor_Main
 		public REPORT_CONTROL m_report_control;
 
 		// 切り替えリスト //
-		private int[,] TARGET_R = new int[,] { { 231, 232 } };
+		private int[,] TARGET_R = new int[,] { { (int)LANGUAGE_DATA_APP.LANG_REP_LOGO, (int)LANGUAGE_DATA_APP.LANG_REP_USER_IMAGE } };
 		/// <summary>
 		/// TARGET_S has one text row for each ENUM_SLIDE value, in the same order.
 		/// </summary>
-		private int[] TARGET_S = new int[] { 230, 233, 234, 235 };
+		private int[] TARGET_S = new int[]
+		{
+			(int)LANGUAGE_DATA_APP.LANG_REP_HEAD_IMAGE, (int)LANGUAGE_DATA_APP.LANG_REP_NO,
+			(int)LANGUAGE_DATA_APP.LANG_REP_PAGE_NO, (int)LANGUAGE_DATA_APP.LANG_REP_FOOT,
+		};
 
 		// テキスト処理 //
 		private int m_paste = 0;
@@ -179,7 +183,7 @@ namespace LH_WelviNor_Main
 			if (m_slide[index].onoff) m_main.m_rep_meas.head.slide |= mask; else m_main.m_rep_meas.head.slide &= ~mask;
 
 			// 出力更新 //
-			m_main.Change_Grid_Report_All(4, 0, 3);
+			m_main.Change_Grid_Report_All((int)MainWindow.ENUM_REPORT.APP, 0, MainWindow.TARGET_GRID | MainWindow.TARGET_REPORT);
 		}
 
 		// ラジオ条件 //
@@ -206,7 +210,7 @@ namespace LH_WelviNor_Main
 			}
 
 			// 出力更新 //
-			m_main.Change_Grid_Report_All(4, 0, 3);
+			m_main.Change_Grid_Report_All((int)MainWindow.ENUM_REPORT.APP, 0, MainWindow.TARGET_GRID | MainWindow.TARGET_REPORT);
 		}
 
 		// テキスト条件 //
@@ -225,7 +229,7 @@ namespace LH_WelviNor_Main
 			if (Check_Update_Text(index)) return;
 
 			// 出力更新 //
-			m_main.Change_Grid_Report_All(4, 0, 3);
+			m_main.Change_Grid_Report_All((int)MainWindow.ENUM_REPORT.APP, 0, MainWindow.TARGET_GRID | MainWindow.TARGET_REPORT);
 		}
 
 		// イメージ設定処理 //
@@ -233,9 +237,9 @@ namespace LH_WelviNor_Main
 		{
 			// ダイアログを開くフィルター設定 //
 			string lang = m_main.DB_LANG_COL[m_main.m_config_app.app.lang.app];
-			// Rows 287 and 288 hold the filter captions in the current language column.
-			string png = m_main.m_dt[0].Rows[288][lang].ToString();
-			string all = m_main.m_dt[0].Rows[287][lang].ToString();
+			// LANG_FILE_IMAGE and LANG_FILE_ALL hold the filter captions in the current language column.
+			string png = m_main.m_dt[(int)DATABASE.APP].Rows[(int)LANGUAGE_DATA_APP.LANG_FILE_IMAGE][lang].ToString();
+			string all = m_main.m_dt[(int)DATABASE.APP].Rows[(int)LANGUAGE_DATA_APP.LANG_FILE_ALL][lang].ToString();
 
 			// 設定 //
 			string filter = png + " |*.png|" + png + " |*.jpg|" + png + " |*.bmp|" + all + " |*.*";
@@ -253,7 +257,7 @@ namespace LH_WelviNor_Main
 			m_textbox[(int)ENUM_TEXTBOX.IMAGE].Text = m_main.m_rep_meas.file.image;
 
 			// 出力更新 //
-			m_main.Change_Grid_Report_All(4, 0, 3);
+			m_main.Change_Grid_Report_All((int)MainWindow.ENUM_REPORT.APP, 0, MainWindow.TARGET_GRID | MainWindow.TARGET_REPORT);
 		}
 
 		// スライド初期化 //
@@ -323,7 +327,7 @@ namespace LH_WelviNor_Main
 				ret = !(b0 & b1);
 				break;
 			case (int)ENUM_TEXTBOX.FOOT:
-				// Bit 8 is the FOOT slide, since ENUM_SLIDE.FOOT is 3 and 1 << 3 = 8.
+				// Mask 8 is the FOOT slide's bit, since ENUM_SLIDE.FOOT is 3 and 1 << 3 = 8.
 				b0 = Convert.ToBoolean(m_main.m_rep_meas.head.slide & 8);
 				ret = !b0;
 				break;
@@ -351,14 +355,14 @@ namespace LH_WelviNor_Main
 		{
 			// テキストボックス設定 //
 			m_main.Radio_Change_Language(m_radio, TARGET_R);
-			m_main.Slide_Change_Language(m_slide, TARGET_S, 0);
+			m_main.Slide_Change_Language(m_slide, TARGET_S, (int)DATABASE.APP);
 		}
 
 		// テキストボックスのプレビュー onオンリー //
 		private void TextBox_PreviewString(int index, TextCompositionEventArgs e, int len)
 		{
 			// 入力文字=制限文字は拒否! //
-			e.Handled = m_preview.Check_Num(m_textbox[index], null, e.Text, 5, len);
+			e.Handled = m_preview.Check_Num(m_textbox[index], null, e.Text, (int)TEXT_PRE_MODE.TEXT, len);
 		}
 
 		// テキストボックスのペーストイベント //
@@ -366,7 +370,7 @@ namespace LH_WelviNor_Main
 		{
 			// If the pasted text needs re-checking, the text is read again about 0.1 s later
 			// through the timer, after the paste has been applied to the TextBox.
-			if (!m_preview.Check_Code(m_textbox[index], null, e, 5, len))
+			if (!m_preview.Check_Code(m_textbox[index], null, e, (int)TEXT_PRE_MODE.TEXT, len))
 			{
 				// 特定インデックスを保存 //
 				m_paste = index;

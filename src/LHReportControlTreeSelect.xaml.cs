@@ -7,10 +7,10 @@ namespace LH_WelviNor_Main
 	public partial class LHReportControlTreeSelect : System.Windows.Controls.UserControl
 	{
 		// テキストブロック切り替えリスト //
-		private int[] TARGET_T = new int[] { 239 };
+		private int[] TARGET_T = new int[] { (int)LANGUAGE_DATA_APP.LANG_REP_SEL };
 
 		// ボタン切り替えリスト //
-		private int[] TARGET_B = new int[] { 239 };
+		private int[] TARGET_B = new int[] { (int)LANGUAGE_DATA_APP.LANG_REP_SEL };
 
 		// コントロール //
 		private System.Windows.Controls.TextBlock[] m_textblock = new System.Windows.Controls.TextBlock[(int)ENUM_TEXTBLOCK.TOTAL];
@@ -105,7 +105,7 @@ namespace LH_WelviNor_Main
 			if (grid_ans) m_main.Setting_Load();
 
 			// 更新があれば画面を表示しなおす //
-			if (grid_ans | ans) m_main.Change_Grid_Report_All(4, 0, 2);
+			if (grid_ans | ans) m_main.Change_Grid_Report_All((int)MainWindow.ENUM_REPORT.APP, 0, MainWindow.TARGET_REPORT);
 		}
 
 		// 変更チェック //
