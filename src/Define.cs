@@ -9,7 +9,6 @@ using System.Drawing.Printing;
 
 using C1.WPF;               // FlexViewer
 using C1.WPF.Document;      // FlexViewer
-using C1.C1Preview;         // FlexViewer
 using System.Globalization; // 日付計算
 using System.Windows.Threading;
 
