@@ -671,7 +671,7 @@ namespace LH_WelviNor_Main
             // The items ticked are the columns the result grid shows, as its column filter sets them.
             m_main.m_config_app.filter.col.res = LHAppViewFilter.m_col;
             m_main.Change_App_Filter();
-            m_main.Change_Grid_Report_All(4, 0, MainWindow.TARGET_GRID);
+            m_main.Change_Grid_Report_All((int)MainWindow.ENUM_REPORT.APP, 0, MainWindow.TARGET_GRID);
         }
         //--------------------------------------------------------------------------------------------------------------
         // 단위 업데이트.

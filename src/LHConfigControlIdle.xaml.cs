@@ -148,7 +148,7 @@ namespace LH_WelviNor_Main
             path.str = "";
 
             // A true result means the dialog was cancelled.
-            if (Convert.ToBoolean(m_main.Save_FileDialog(path, filter))) return;
+            if (m_main.Save_FileDialog(path, filter)) return;
 
             m_main.m_config_lh[(int)CONFIG_LH_MODE.EDIT].Save(path.str);
         }

@@ -247,8 +247,8 @@ namespace LH_WelviNor_Main
 			// ファイルダイアログを開く //
 			CSTRING path = new CSTRING();
 			path.str = m_main.m_rep_meas.file.image;
-			// A nonzero result from Open_FileDialog leaves the stored path unchanged.
-			if (Convert.ToBoolean(m_main.Open_FileDialog(path, filter))) return;
+			// A true result from Open_FileDialog leaves the stored path unchanged.
+			if (m_main.Open_FileDialog(path, filter)) return;
 
 			// 設定 //
 			m_main.m_rep_meas.file.image = path.str;
